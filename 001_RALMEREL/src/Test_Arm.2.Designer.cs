@@ -17,10 +17,6 @@ namespace RALMEREL
 {
     public partial class Test_Arm : Form
     {
-        public Test_Arm()
-        {
-            InitializeComponent();
-        }
 
         #region "رویداد های دکمه ها"
 
@@ -294,10 +290,6 @@ namespace RALMEREL
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
-        {
-
-        }
 
         private static void restartApp()
         {

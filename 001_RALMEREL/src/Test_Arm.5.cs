@@ -15,9 +15,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using WelvaNor;
-using ClassAscii;
-using ClassLCD;
+using static RALMEREL.WelvaNor;
 
 namespace RALMEREL
 {
@@ -68,7 +66,7 @@ namespace RALMEREL
             lblwait.Invalidate();
             lblwait.Refresh();
 
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
 
             try
             {
@@ -256,7 +254,7 @@ namespace RALMEREL
             int ErrRTCOff = 0;
             int ErrLowPowerOff = 0;
 
-            WelvaNor.WelvaNor ctrl = new WelvaNor.WelvaNor();
+            WelvaNor ctrl = new WelvaNor();
             // Convert.ToInt32 throws FormatException on an empty or non-numeric timeout box, and
             // nothing in this method catches it.
             ctrl.WriteTimeOut = Convert.ToInt32(txtWriteTimeout_ms.Text);
@@ -400,7 +398,7 @@ namespace RALMEREL
             SetStatus(txtErrContrast, "");
             Thread.Sleep(50);
 
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
 
             IRTC.Read_LCD_Contrast(device, out No_contrast, out err);
 
@@ -447,7 +445,7 @@ namespace RALMEREL
             int err = 0;
             int No_contrast = Convert.ToInt32(nudContrast.Text);
 
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
 
             IRTC.Write_LCD_Contrast(device, No_contrast, out err);
             // txtErrContrast is overwritten with the new code. ErrNone returns at once, without a
@@ -516,7 +514,7 @@ namespace RALMEREL
            
             string error = "";
 
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
             IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
 
             int errNum = 0;
@@ -581,7 +579,7 @@ namespace RALMEREL
         {
             string error = "";
 
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
             IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
 
             int errNum = 0;
@@ -659,7 +657,7 @@ namespace RALMEREL
 
             string error = "";
 
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
             IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
 
             int errNum = 0;
@@ -818,7 +816,7 @@ namespace RALMEREL
         /// </summary>
         private void DgvMaster_SelectionChanged(object sender, EventArgs e)
         {
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
             DataTable dtdepot= new DataTable();
             dtdepot = IRTC.GetdetailDataTable(rep[DgvMaster.CurrentRow.Index]);
 
@@ -853,7 +851,7 @@ namespace RALMEREL
         {
             string error = "";
 
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
             IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
 
             int errNum = 0;
@@ -895,7 +893,7 @@ namespace RALMEREL
         {
             string error = "";
 
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
             IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
 
             int errNum = 0;
@@ -996,7 +994,7 @@ namespace RALMEREL
             months = Convert.ToInt32(txtMo.Text);
             days = Convert.ToInt32(txtD.Text);
 
-            WelvaNor.WelvaNor IRTC = new WelvaNor.WelvaNor();
+            WelvaNor IRTC = new WelvaNor();
             string error = "";
             IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
 

@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using HidSharp;
-using IRT;
 using System.Threading;
 
 
