@@ -822,10 +822,10 @@ private bool Delete_All_Files(object sender, EventArgs e)
                 // t2 waits one second after starting, so its model request is sent about a second
                 // after t1 begins.
                 System.Threading.Thread.Sleep(1000);
-                // This runs off the UI thread, so the label is changed through SetStatus_Label and
+                // This runs off the UI thread, so the text box is changed through SetStatus and
                 // not set directly.
-                SetStatus_Label(lblCharDeviceModel, "phase 2 > d b e v i c e  m o d e l");
-                armC.Get_dIEVICE_MODEL(device, ref deviceModel, ref errNum);
+                SetStatus(txtCharDeviceModel, "phase 2 > d b e v i c e  m o d e l");
+                armC.Read_Device_Model2(device, ref deviceModel, ref errNum);
                 
             });
                         // Both threads start back to back. Neither is joined, so the UI thread
@@ -834,6 +834,8 @@ private bool Delete_All_Files(object sender, EventArgs e)
                         t2.Start()  ;
         }
 
+        private delegate void SetLabelCallback(System.Windows.Forms.Label label, string text);
+        private delegate void SetTextCallback(TextBox textBox, string text);
         // Delegate for setting text
         private void SetText(TextBox textBox, string text)
         {

@@ -98,7 +98,7 @@ namespace RALMEREL
             // lblTotal and progressBar1 are passed by ref so the write can report progress on them
             // while it runs. If reading the local file failed, the catch above only shows a
             // message and buffer is still null when it reaches this call.
-            tester.WriteFileBulk(device, strSelectedField, buffer, out status,
+            tester.WriteFileBulk(device, strSelectedField, buffer, ref status,
                 ref lblFrom, ref lblTotal, ref progressBar1);
             //--------------------------------------------
             stopwatch.Stop();
@@ -249,10 +249,10 @@ namespace RALMEREL
             // With the checkbox cleared, the overload without the progress controls is used, which
             // skips the label updates during the read.
             if (chkUpdateLbl.Checked)
-                tester.ReadFileBulk(device, strSelectedField, Filesize, out buff, out status,
+                tester.ReadFileBulk(device, strSelectedField, Filesize, ref buff, ref status,
                                             ref lblFrom, ref lblTotal, ref progressBar1);
             else
-                tester.ReadFileBulk(device, strSelectedField, Filesize, out buff, out status);
+                tester.ReadFileBulk(device, strSelectedField, Filesize, ref buff, ref status);
             
             stopwatch.Stop();
             if (status == WelvaNor.Error_Response.ERROR_DeviceSelected)
@@ -355,10 +355,10 @@ namespace RALMEREL
             WelvaNor tester = new WelvaNor();
             Stopwatch stopwatch = Stopwatch.StartNew();
             if (chkUpdateLbl.Checked)
-                tester.ReadFileBulk(device, strSelectedField, Filesize, out buff, out status,
+                tester.ReadFileBulk(device, strSelectedField, Filesize, ref buff, ref status,
                                             ref lblFrom, ref lblTotal, ref progressBar1);
             else
-                tester.ReadFileBulk(device, strSelectedField, Filesize, out buff, out status);
+                tester.ReadFileBulk(device, strSelectedField, Filesize, ref buff, ref status);
             stopwatch.Stop();
             if (status == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
@@ -468,10 +468,10 @@ namespace RALMEREL
                 // labels are updated as well.
                 if (chkUpdateLbl.Checked)
                     tester.ReadFile(device, strSelectedField, FileIndex, Convert.ToInt32(txtFromOffs.Text),
-                                    Convert.ToInt32(txtNumOfss.Text), out buff, out status, ref lblFrom, ref lblTotal, ref progressBar1);
+                                    Convert.ToInt32(txtNumOfss.Text), ref buff, ref status, ref lblFrom, ref lblTotal, ref progressBar1);
                 else
                     tester.ReadFile(device, strSelectedField, FileIndex, Convert.ToInt32(txtFromOffs.Text),
-                                    Convert.ToInt32(txtNumOfss.Text), out buff, out status, ref progressBar1);
+                                    Convert.ToInt32(txtNumOfss.Text), ref buff, ref status, ref progressBar1);
                 if (status == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {
                     MessageBox.Show("دستگاهی انتخاب نشده است" +
@@ -578,7 +578,7 @@ namespace RALMEREL
             //--------------------------------------------
             string strSelectedField = dgvReadFileProperty.CurrentRow.Cells["Name"].Value.ToString();
             WelvaNor tester = new WelvaNor();
-            tester.Open_File(device, strSelectedField, out status);
+            tester.Open_File(device, strSelectedField, ref status);
             if (status == WelvaNor.Error_Response.ErrNone)
             {
                 MessageBox.Show("باز کردن فایل با موفقیت انجام شد",
@@ -618,7 +618,7 @@ namespace RALMEREL
             int FirstEmptySectorNo = 0;
             int FirstEmptySectorAddress = 0;
             WelvaNor tester = new WelvaNor();
-            tester.Read_First_Empty_Sector(device, out FirstEmptySectorNo, out FirstEmptySectorAddress, out status);
+            tester.Read_First_Empty_Sector(device, ref FirstEmptySectorNo, ref FirstEmptySectorAddress, ref status);
             if (status == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
                 MessageBox.Show("دستگاهی انتخاب نشده است" +
@@ -676,7 +676,7 @@ namespace RALMEREL
             // longer combo box text.
             char action=Convert.ToChar(cmbSetUP_Status.Text);
             WelvaNor tester = new WelvaNor();
-            tester.Set_User_Program_Status(device, Convert.ToByte(txtSetUP_Num.Text), action, out status);
+            tester.Set_User_Program_Status(device, Convert.ToByte(txtSetUP_Num.Text), action, ref status);
             txtErrSetUP.Text = status.ToString();
             if (status == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
@@ -702,7 +702,7 @@ namespace RALMEREL
         {
             int status = 0;
             WelvaNor tester = new WelvaNor();
-            tester.Close_All_Files(device, out status);
+            tester.Close_All_Files(device, ref status);
             if (status == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
                 MessageBox.Show("دستگاهی انتخاب نشده است" +

@@ -82,7 +82,7 @@ namespace RALMEREL
                     // The checkbox is read again for each row and passed to Delete_File as its
                     // physical-or-virtual flag.
                     bool PhysicalOrVirtual = chkDeletePhysically.Checked;
-                    IRTC.Delete_File(device, fileName, PhysicalOrVirtual, MaxSize, out err);
+                    IRTC.Delete_File(device, fileName, PhysicalOrVirtual, MaxSize, ref err);
 
 
                     // Codes are checked in this order: no device selected, then a stream write
@@ -180,7 +180,7 @@ namespace RALMEREL
                 // passed by value; err receives the call's result.
                 int LowPower = 0;
                 int errorCode = 0;
-                IRTC.WriteHardProperty(device, LowPower, errorCode, out err);
+                IRTC.WriteHardProperty(device, LowPower, errorCode, ref err);
                 // On ErrNone the success message is shown, and the method falls past the two
                 // checks below to set result to true. Codes other than the three handled here also
                 // reach result = true, without any message.
@@ -313,8 +313,8 @@ namespace RALMEREL
             // All results come back through out parameters. ErrorsOff also serves as the call's
             // status code and is checked below against the Error_Response and Error_File
             // constants. The other four codes are shown as they are.
-            ctrl.ErrorsOffStatus(device, fileName, MaxFileSize, out ErrChar,
-                out strDate, out strTime, out ErrorsOff, out BlueOff, out ErrFileOff, out ErrRTCOff, out ErrLowPowerOff);
+            ctrl.ErrorsOffStatus(device, fileName, MaxFileSize, ref ErrChar,
+                ref strDate, ref strTime, ref ErrorsOff, ref BlueOff, ref ErrFileOff, ref ErrRTCOff, ref ErrLowPowerOff);
 
             // The boxes are filled before the status check, so even a failed read shows whatever
             // the out values hold.
@@ -400,7 +400,7 @@ namespace RALMEREL
 
             WelvaNor IRTC = new WelvaNor();
 
-            IRTC.Read_LCD_Contrast(device, out No_contrast, out err);
+            IRTC.Read_LCD_Contrast(device, ref No_contrast, ref err);
 
             // The error code is written before any check, so it appears for every outcome,
             // including Err_Stream_Write, which returns early.
@@ -447,7 +447,7 @@ namespace RALMEREL
 
             WelvaNor IRTC = new WelvaNor();
 
-            IRTC.Write_LCD_Contrast(device, No_contrast, out err);
+            IRTC.Write_LCD_Contrast(device, No_contrast, ref err);
             // txtErrContrast is overwritten with the new code. ErrNone returns at once, without a
             // confirmation message.
             txtErrContrast.Text = err.ToString();
@@ -515,7 +515,7 @@ namespace RALMEREL
             string error = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
 
             int errNum = 0;
             int No_RecordsCount = 0;
@@ -526,7 +526,7 @@ namespace RALMEREL
             SetStatus(txtReportCountAscii, "");
             Thread.Sleep(50);
 
-            IRTC.Read_Report_count(device, out No_RecordsCount, out errNum);
+            IRTC.Read_Report_count(device, ref No_RecordsCount, ref errNum);
 
             Thread.Sleep(100);
 
@@ -580,7 +580,7 @@ namespace RALMEREL
             string error = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
 
             int errNum = 0;
             string datetimeCount = "";
@@ -594,9 +594,9 @@ namespace RALMEREL
 
             // Both bounds are parsed from text boxes, so an empty or non-numeric entry throws
             // FormatException before the read is sent.
-            IRTC.Read_Report_number(device, out errNum, Convert.ToInt32(txtRepFrom.Text),
+            IRTC.Read_Report_number(device, ref errNum, Convert.ToInt32(txtRepFrom.Text),
                 Convert.ToInt32(txtRepTo.Text),
-                out rep);
+                ref rep);
 
             Thread.Sleep(100);
 
@@ -658,7 +658,7 @@ namespace RALMEREL
             string error = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
 
             int errNum = 0;
 
@@ -852,7 +852,7 @@ namespace RALMEREL
             string error = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
 
             int errNum = 0;
             string datetimeCount = "";
@@ -861,7 +861,7 @@ namespace RALMEREL
             SetStatus(txtErrReport, "");
             SetStatus(txtReportAscii, "");
             Thread.Sleep(50);
-            IRTC.Delete_Report_number(device, out datetimeCount, out errNum, Convert.ToInt32(txtRepFrom.Text),
+            IRTC.Delete_Report_number(device, ref datetimeCount, ref errNum, Convert.ToInt32(txtRepFrom.Text),
                 Convert.ToInt32(txtRepTo.Text));
 
             Thread.Sleep(100);
@@ -894,7 +894,7 @@ namespace RALMEREL
             string error = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
 
             int errNum = 0;
             string datetimeCount = "";
@@ -903,7 +903,7 @@ namespace RALMEREL
             SetStatus(txtErrReport, "");
             SetStatus(txtReportAscii, "");
             Thread.Sleep(50);
-            IRTC.Delete_All_Report(device, out datetimeCount, out errNum);
+            IRTC.Delete_All_Report(device, ref datetimeCount, ref errNum);
 
             Thread.Sleep(100);
 
@@ -996,9 +996,9 @@ namespace RALMEREL
 
             WelvaNor IRTC = new WelvaNor();
             string error = "";
-            IRTC.select_Device(USB_HID_Name, out device, out error, out P_id, out V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
 
-            IRTC.Set_DateTime(device, out errNum, years, months, days, hours, Minutes, Seconds);
+            IRTC.Set_DateTime(device, ref errNum, years, months, days, hours, Minutes, Seconds);
 
             // Clearing and refreshing the box before writing the new code makes it repaint
             // visibly, even when the new code equals the old one.

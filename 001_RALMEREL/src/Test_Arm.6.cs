@@ -27,7 +27,7 @@ namespace RALMEREL
             bool IsFinish = false;
             WelvaNor armC = new WelvaNor();
             string DeviceModel = null;
-            byte[] output; int errNum = 0;
+            byte[] output = null; int errNum = 0;
 
             // The progress shown here runs on a timer and does not follow the read itself: 100
             // steps of 100 ms each. Without the flag, the bar reaches 99 after about ten seconds
@@ -72,7 +72,7 @@ namespace RALMEREL
 
                 // The read blocks this thread until it is done, and it fills DeviceModel, errNum
                 // and output; the form's labels and progress bar are handed to it by ref.
-                armC.Read_Device_Model5(device, out DeviceModel, out errNum, ref lblFrom, ref lblTotal, ref progressBar1, out output);
+                armC.Read_Device_Model5(device, ref DeviceModel, ref errNum, ref lblFrom, ref lblTotal, ref progressBar1, ref output);
                 sw.Stop();
                 IsFinish = true;
                 // The time is formatted as seconds with at most two decimals: 3.456 s becomes

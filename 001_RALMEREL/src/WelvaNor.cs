@@ -295,11 +295,13 @@ namespace RALMEREL
         }
 
         /// <summary>
-        /// Returns an array with one slot per report. Every slot is left null.
+        /// Returns one table per report, with the report's row.
         /// </summary>
         public DataTable[] GetReportDataTables(WelvaNor.report_type[] report)
         {
             DataTable[] dataTables = new DataTable[report.Length];
+            for (int i = 0; i < report.Length; i++)
+                dataTables[i] = GetReportDataTable(new[] { report[i] }, report[i].devicemodel);
 
             return dataTables;
         }

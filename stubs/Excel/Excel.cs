@@ -62,6 +62,7 @@ namespace Microsoft.Office.Interop.Excel
 		}
 		public Range this[int index] => new Range(ws, ws.Sheet.Cells[cells.Start.Row, cells.Start.Column + index - 1]);
 		public Range Rows => this;
+		public Range Cells => this;
 		public Interior Interior => new Interior(cells);
 		public void AutoFit() { cells?.AutoFitColumns(); }
 
