@@ -402,7 +402,7 @@ namespace RALMEREL
             WelvaNor dc = new WelvaNor() ;
             // The device is picked by the fixed name string. device, P_id and V_id are fields
             // filled by reference. A null device means no match was found.
-            dc.select_Device("ZENREMEX USB HID",ref device,ref path,ref P_id,ref V_id);
+            dc.select_Device(USB_HID_Name,ref device,ref path,ref P_id,ref V_id);
             if (device != null)
             {
                  
