@@ -79,6 +79,7 @@ namespace RALMEREL
 
                     string AppRFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\RFiles";
                     String strSelectedField = "test758.txt";
+                    Directory.CreateDirectory(AppRFile);
 
                     // Writes all 58 bytes as decimals joined by " , ". For example, bytes 1 and
                     // 200 give "1 , 200".

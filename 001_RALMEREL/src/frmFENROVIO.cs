@@ -237,9 +237,12 @@ namespace RALMEREL
 
             fenrovioGeneral.ReadDFlashSize(device, ref BufSize, ref Err);
 
-            // Success is silent. Only failures produce a dialog.
+            // Success shows the size. Only failures produce a dialog.
             if (Err == WelvaNor.Error_Response.ErrNone)
+            {
+                txtDFlashSize.Text = BufSize.ToString();
                 return;
+            }
 
 
             if (Err == WelvaNor.Error_Response.ERROR_DeviceSelected)

@@ -1020,7 +1020,48 @@ namespace IRT_Report
                                          int Repindex = 0
                                          )
         {
+            // Each table goes under its headings, one blank row after the one before it.
+            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            excelApp.Workbooks.Add();
+            Microsoft.Office.Interop.Excel._Worksheet workSheet = excelApp.ActiveSheet;
+            int row = 1;
+            foreach (DataTable tbl in mdt.Where(t => t != null))
+            {
+                for (int j = 0; j < tbl.Columns.Count; j++)
+                    workSheet.Cells[row, j + 1] = tbl.Columns[j].ColumnName;
+                foreach (DataRow dr in tbl.Rows)
+                {
+                    row++;
+                    for (int j = 0; j < tbl.Columns.Count; j++)
+                        workSheet.Cells[row, j + 1] = dr[j];
+                }
+                row += 2;
+            }
+            workSheet.Columns.AutoFit();
+            workSheet.SaveAs(excelFilePath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            excelApp.Quit();
+        }
 
+        /// <summary>
+        /// Writes one workbook per report into folder. A null list stands for the reports behind
+        /// the grid's selected rows.
+        /// </summary>
+        private void WorkerDoWork2(string folder, DataTable Ldts, List<WelvaNor.report_type> reports)
+        {
+            WelvaNor IRT = new WelvaNor();
+            if (reports == null)
+                reports = DgvMaster.SelectedRows.Cast<DataGridViewRow>().OrderBy(row => row.Index).Select(row => rep[row.Index]).ToList();
+            DataTable[] tables = IRT.GetReportDataTables(reports.ToArray());
+            for (int k = 0; k < tables.Length; k++)
+                ExportToExcel(new[] { tables[k] }, Path.Combine(folder, "IRT_Report_" + (k + 1) + ".xlsx"), k);
+        }
+
+        /// <summary>
+        /// Worker body of the Excel output: writes the grid's table to Curr_Path.
+        /// </summary>
+        private void WorkerDoWork_Convert_toExcel3(object sender, EventArgs e)
+        {
+            ExportToExcel(new[] { (DataTable)DgvMaster.DataSource }, Curr_Path);
         }
         /// <summary>
         /// Selects every grid cell and puts the grid content on the clipboard with header text and
@@ -1718,7 +1759,7 @@ namespace IRT_Report
 
 
 
-                string url = @"http://ws.report-service.example/RestService/RestServiceImpl.svc/insert_IRT_Report/new";
+                string url = System.Configuration.ConfigurationManager.AppSettings["ReportServiceUrl"] ?? @"http://ws.report-service.example/RestService/RestServiceImpl.svc/insert_IRT_Report/new";
                 var postData = json1;
 
             HttpClient client = new HttpClient();
@@ -1906,7 +1947,7 @@ namespace IRT_Report
             {
                 using (WebClient client = new WebClient())
                 {
-                    using (client.OpenRead("http://www.vendor-site.example/fa/index"))
+                    using (client.OpenRead(System.Configuration.ConfigurationManager.AppSettings["ConnectionCheckUrl"] ?? "http://www.vendor-site.example/fa/index"))
                     {
                         return true;
                     }

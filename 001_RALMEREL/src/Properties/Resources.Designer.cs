@@ -46,5 +46,12 @@ namespace RALMEREL.Properties {
                 resourceCulture = value;
             }
         }
+
+        // The art for these images is not in the tree: each is a blank placeholder image.
+        internal static System.Drawing.Bitmap iran_logo1 => new System.Drawing.Bitmap(294, 87);
+        internal static System.Drawing.Bitmap fenrovio => new System.Drawing.Bitmap(16, 16);
+        internal static System.Drawing.Bitmap SectionOpen => new System.Drawing.Bitmap(30, 30);
+        internal static System.Drawing.Bitmap logo22 => new System.Drawing.Bitmap(16, 16);
+        internal static System.Drawing.Bitmap logo_49 => new System.Drawing.Bitmap(16, 16);
     }
 }
