@@ -1,4 +1,4 @@
-namespace RALMEREL
+﻿namespace RALMEREL
 {
     using HidSharp;
     using System;
@@ -126,11 +126,17 @@ namespace RALMEREL
 
 
         /// <summary>
-        /// Returns an empty table with no columns.
+        /// Lists every field of one report, one row per field, as Field and Value columns.
         /// </summary>
         public DataTable GetdetailDataTable(WelvaNor.report_type rp)
         {
             DataTable datatable = new DataTable();
+            datatable.Columns.Add("Field", typeof(string));
+            datatable.Columns.Add("Value", typeof(string));
+            foreach (var p in typeof(WelvaNor.report_type).GetProperties())
+            {
+                datatable.Rows.Add(p.Name, p.GetValue(rp, null));
+            }
             return datatable;
         }
 

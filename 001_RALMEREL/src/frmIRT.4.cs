@@ -263,6 +263,12 @@ namespace RALMEREL
 
 		public void ExportToExcel(DataTable[] mdt, string excelFilePath = null)
 		{
+			// The reports' tables share their columns, so they go on one sheet, one row each.
+			DataTable all = new DataTable();
+			foreach (DataTable t in mdt)
+				if (t != null)
+					all.Merge(t);
+			ExportToExcel_old(all, excelFilePath);
 		}
 
 
