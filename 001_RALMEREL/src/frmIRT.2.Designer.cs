@@ -275,6 +275,9 @@
             this.btnDeleteAllReports = new System.Windows.Forms.Button();
             this.button5 = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
+            this.btnConnectToH11 = new System.Windows.Forms.Button();
+            this.btnBufferSize = new System.Windows.Forms.Button();
+            this.btnTurnOff = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvReadFileProperty)).BeginInit();
             this.TabPage3.SuspendLayout();
             this.groupBox19.SuspendLayout();
@@ -2233,6 +2236,8 @@
             this.tabPage5.Controls.Add(this.Dgvdetail);
             this.tabPage5.Controls.Add(this.DgvMaster);
             this.tabPage5.Controls.Add(this.groupBox21);
+            this.tabPage5.Controls.Add(this.button1);
+            this.tabPage5.Controls.Add(this.button5);
             this.tabPage5.Controls.Add(this.groupBox3);
             this.tabPage5.Controls.Add(this.GroupBox15);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
@@ -3307,24 +3312,59 @@
             // 
             // button5
             // 
-            this.button5.Location = new System.Drawing.Point(8, 53);
+            this.button5.Location = new System.Drawing.Point(960, 90);
             this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(69, 26);
+            this.button5.Size = new System.Drawing.Size(110, 23);
             this.button5.TabIndex = 14;
-            this.button5.Text = "Refresh";
+            this.button5.Text = "Excel (selected)";
             this.button5.UseVisualStyleBackColor = true;
             this.button5.Click += new System.EventHandler(this.button5_Click_2);
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(378, 58);
+            this.button1.Location = new System.Drawing.Point(960, 60);
             this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
+            this.button1.Size = new System.Drawing.Size(110, 23);
             this.button1.TabIndex = 43;
-            this.button1.Text = "testbtn";
+            this.button1.Text = "Excel (all)";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click_2);
-            this.button1.Visible = false;
+            // 
+            // btnConnectToH11
+            // 
+            this.btnConnectToH11.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnConnectToH11.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btnConnectToH11.Location = new System.Drawing.Point(392, 40);
+            this.btnConnectToH11.Name = "btnConnectToH11";
+            this.btnConnectToH11.Size = new System.Drawing.Size(121, 26);
+            this.btnConnectToH11.TabIndex = 34;
+            this.btnConnectToH11.Text = "Connect";
+            this.btnConnectToH11.UseVisualStyleBackColor = true;
+            this.btnConnectToH11.Click += new System.EventHandler(this.btnConnectToH11_Click);
+            // 
+            // btnBufferSize
+            // 
+            this.btnBufferSize.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnBufferSize.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btnBufferSize.Location = new System.Drawing.Point(866, 40);
+            this.btnBufferSize.Name = "btnBufferSize";
+            this.btnBufferSize.Size = new System.Drawing.Size(98, 26);
+            this.btnBufferSize.TabIndex = 23;
+            this.btnBufferSize.Text = "ReadBufferSize";
+            this.btnBufferSize.UseVisualStyleBackColor = true;
+            this.btnBufferSize.Click += new System.EventHandler(this.btnBufferSize_Click);
+            // 
+            // btnTurnOff
+            // 
+            this.btnTurnOff.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnTurnOff.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btnTurnOff.Location = new System.Drawing.Point(22, 40);
+            this.btnTurnOff.Name = "btnTurnOff";
+            this.btnTurnOff.Size = new System.Drawing.Size(121, 26);
+            this.btnTurnOff.TabIndex = 28;
+            this.btnTurnOff.Text = "Turn Off";
+            this.btnTurnOff.UseVisualStyleBackColor = true;
+            this.btnTurnOff.Click += new System.EventHandler(this.btnTurnOff_Click);
             // 
             // frmIRT
             // 
@@ -3332,6 +3372,9 @@
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1108, 749);
             this.Controls.Add(this.TabControl1);
+            this.Controls.Add(this.btnConnectToH11);
+            this.Controls.Add(this.btnBufferSize);
+            this.Controls.Add(this.btnTurnOff);
             this.Controls.Add(this.lblwait);
             this.Name = "frmIRT";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -3391,5 +3434,9 @@
             this.groupBox9.PerformLayout();
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.Button btnConnectToH11;
+        private System.Windows.Forms.Button btnBufferSize;
+        private System.Windows.Forms.Button btnTurnOff;
     }
 }
