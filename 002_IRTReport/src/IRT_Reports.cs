@@ -1784,7 +1784,7 @@ namespace IRT_Report
                 // the counts in New_Records and duplicated_Records and showing the Error text.
                 dynamic dynObj = JObject.Parse(responseString);
 
-                if (dynObj.ResultAct)
+                if ((bool)dynObj.ResultAct)
                 {
                     string new_rec = dynObj.New_Records;
                     string dup_rec = dynObj.duplicated_Records;
