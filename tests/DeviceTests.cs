@@ -108,6 +108,24 @@ public class DeviceTests
     }
 
     [Fact]
+    public void TheVoltageIsReadAndQuickDeleteEmptiesTheFileList()
+    {
+        int nof = 0, nopf = 0;
+        DataTable files = new DataTable();
+        irt.ReadFilePeoperty(device, ref nof, ref nopf, ref files, ref err);
+        DataRow status = files.Rows.Cast<DataRow>().Single(r => ((string)r["Name"]).Trim() == "status.txt");
+        string voltage = "";
+        irt.Read_Voltage(device, "status.txt", Convert.ToInt32(status["Size"]), ref voltage, ref err);
+        Assert.Equal(0, err);
+        Assert.Equal("12.46", voltage.Trim());
+        irt.WriteHardProperty(device, 0, 0, ref err);
+        Assert.Equal(0, err);
+        files = new DataTable();
+        irt.ReadFilePeoperty(device, ref nof, ref nopf, ref files, ref err);
+        Assert.Equal(0, files.Rows.Count);
+    }
+
+    [Fact]
     public void TheClockSetIsReadBack()
     {
         irt.Set_DateTime(device, ref err, 2026, 3, 4, 5, 6, 7);

@@ -227,7 +227,6 @@ namespace RALMEREL
             this.groupBox14.TabIndex = 66;
             this.groupBox14.TabStop = false;
             this.groupBox14.Text = "Read Voltage";
-            this.groupBox14.Visible = false;
             // 
             // label31
             // 

@@ -34,7 +34,8 @@ namespace HidSharp
         readonly byte[] flash = Enumerable.Repeat((byte)0xFF, FlashSize).ToArray();
         readonly byte[][] programs = new byte[4][];
         readonly string model = "IRT10";
-        int maxFiles = 32, maxClusters = 0x3000, contrast = 40;
+        const int maxFiles = 32, maxClusters = 0x3000;
+        int contrast = 40;
         byte activeProgram = 1;
         string uniqueId = "";
         TimeSpan clockOffset;
@@ -262,8 +263,10 @@ namespace HidSharp
                     if (Create(Name(d, 0), Number(d, 19, 3)) == null) { Fail(command, ErrFull); break; }
                     Reply(command);
                     break;
-                case 60101: Reply(command, (byte)maxFiles, (byte)(maxClusters % 256), (byte)(maxClusters / 256), 255, 255, 255, 255); break;
-                case 60102: maxFiles = d[0]; maxClusters = d[1] + d[2] * 256; Reply(command); break;
+                case 60101: Reply(command, FileTable().Take(3).Concat(new byte[] { 255, 255, 255, 255 }).ToArray()); break;
+                // The hard property is the file table's header (number of files, used clusters):
+                // writing it keeps only the first NOF files, so 0 empties the table.
+                case 60102: files.RemoveRange(Math.Min(d[0], files.Count), files.Count - Math.Min(d[0], files.Count)); Reply(command); break;
                 case 60103: Reply(command, FileTable()); break;
                 case 60104:
                     file = Find(Name(d, 0));
