@@ -1,4 +1,4 @@
-﻿namespace RALMEREL
+namespace RALMEREL
 {
     using HidSharp;
     using System;

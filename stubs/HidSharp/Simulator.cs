@@ -266,7 +266,10 @@ namespace HidSharp
                 case 60101: Reply(command, FileTable().Take(3).Concat(new byte[] { 255, 255, 255, 255 }).ToArray()); break;
                 // The hard property is the file table's header (number of files, used clusters):
                 // writing it keeps only the first NOF files, so 0 empties the table.
-                case 60102: files.RemoveRange(Math.Min(d[0], files.Count), files.Count - Math.Min(d[0], files.Count)); Reply(command); break;
+                case 60102:
+                    if (d[0] < files.Count) files.RemoveRange(d[0], files.Count - d[0]);
+                    Reply(command);
+                    break;
                 case 60103: Reply(command, FileTable()); break;
                 case 60104:
                     file = Find(Name(d, 0));
