@@ -135,6 +135,9 @@ public class DeviceTests
         Assert.Equal(0, err);
         Assert.StartsWith("05:06", time);
         Assert.Contains("03", date);
+        byte validity = 1;
+        irt.Check_RTC_Validity(device, ref validity);
+        Assert.Equal(0, validity);
     }
 
     [Fact]

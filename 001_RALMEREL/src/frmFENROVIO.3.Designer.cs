@@ -866,9 +866,9 @@ namespace RALMEREL
             this.groupBox6,
             this.groupBox9,
             this.GroupBox17});
-            this.pnlDeviceTools.Location = new System.Drawing.Point(335, 0);
+            this.pnlDeviceTools.Location = new System.Drawing.Point(620, 0);
             this.pnlDeviceTools.Name = "pnlDeviceTools";
-            this.pnlDeviceTools.Size = new System.Drawing.Size(1000, 740);
+            this.pnlDeviceTools.Size = new System.Drawing.Size(960, 740);
             // 
             // timer1
             // 

@@ -14,7 +14,7 @@ namespace HidSharp
     {
         internal const string ProductName = "ZENREMEX IRT10 HID";
         const byte Header = 0x11, Terminator = 0x22, Ok = 0, Failed = 1;
-        const int ReportSize = 64, Cluster = 256, Sector = 4096, FlashSize = 0x400000;
+        const int ReportSize = 64, Cluster = 256, Page = 264, Sector = 4096, FlashSize = 0x400000;
         const int FirstFileCluster = 0x1000, BulkChunk = 20480, ReportLength = 132;
         const byte ErrNotFound = 10, ErrMaxFiles = 11, ErrRepeated = 13, ErrFileIsOpen = 16, ErrEof = 18, ErrFull = 19, ErrParameter = 100, ErrChecksum = 102, ErrWrite = 5;
 
@@ -241,7 +241,7 @@ namespace HidSharp
                     break;
                 case 0x2792: Reply(command, ReadClock(d[0])); break;
                 case 0x2793: WriteClock(d); Reply(command); break;
-                case 0xEAD6: Send(Frame(command, 1, new[] { (byte)(clockValid ? 1 : 0) })); break;
+                case 0xEAD6: if (clockValid) Reply(command); else Send(Frame(command, 1, new byte[] { 1 })); break;
                 case 0xEAD5: Reply(command, 0xEF, 0x40, 0x16); break;
                 case 0x2AFA: Reply(command, (byte)contrast); break;
                 case 0x2AFB: contrast = d[0]; Reply(command); break;
@@ -330,13 +330,13 @@ namespace HidSharp
                     break;
                 case 10120:
                     int page = Number(d, 0, 2), offset = Number(d, 2, 2), bytes = Number(d, 4, 2);
-                    if (page * Cluster + offset + bytes > FlashSize || offset + bytes > Cluster) { Fail(command, ErrParameter); break; }
-                    Reply(command, flash.Skip(page * Cluster + offset).Take(bytes).ToArray());
+                    if (page * Page + offset + bytes > FlashSize || offset + bytes > Page) { Fail(command, ErrParameter); break; }
+                    Reply(command, flash.Skip(page * Page + offset).Take(bytes).ToArray());
                     break;
                 case 10121:
                     page = Number(d, 0, 2); offset = Number(d, 2, 2); bytes = Number(d, 4, 2);
-                    if (page * Cluster + offset + bytes > FlashSize || offset + bytes > Cluster) { Fail(command, ErrParameter); break; }
-                    Array.Copy(d, 6, flash, page * Cluster + offset, bytes);
+                    if (page * Page + offset + bytes > FlashSize || offset + bytes > Page) { Fail(command, ErrParameter); break; }
+                    Array.Copy(d, 6, flash, page * Page + offset, bytes);
                     Reply(command);
                     break;
                 case 10122:
