@@ -136,7 +136,8 @@ public class DeviceTests
         Assert.StartsWith("05:06", time);
         Assert.Contains("03", date);
         byte validity = 1;
-        irt.Check_RTC_Validity(device, ref validity);
+        irt.Check_RTC_Validity(device, ref validity, ref err);
+        Assert.Equal(0, err);
         Assert.Equal(0, validity);
     }
 
@@ -161,6 +162,9 @@ public class DeviceTests
     {
         int count = 0, code = 0;
         irt.Read_Report_count(null, ref count, ref code);
+        Assert.NotEqual(0, code);
+        byte validity = 0;
+        irt.Check_RTC_Validity(null, ref validity, ref code);
         Assert.NotEqual(0, code);
     }
 }

@@ -421,7 +421,13 @@ private bool Delete_All_Files(object sender, EventArgs e)
 					Msb_ErrConnection(errNum);
 						return false;
 				}
-				// Reached only if the two early returns above did not fire.
+				else if (errNum != (int)WelvaNor.Error_Response.ErrNone)
+				{
+					System.Windows.Forms.MessageBox.Show(  errNum + " " + System.Environment.NewLine+ "خطا در حذف فایل=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
+                                         MessageBoxOptions.RightAlign);
+					return false;
+				}
+				// Reached only if the early returns above did not fire.
 				IsSucceed = true ;
 
         }
@@ -722,9 +728,9 @@ private bool Delete_All_Files(object sender, EventArgs e)
 				return;
 		   }
 
-            // The upper bound may equal the count but not exceed it. For example, with 50 reports,
-            // To = 60 is rejected and To = 50 is accepted.
-            if (Report_count < Convert.ToInt32 (txtRepTo.Text))
+            // Both bounds must be numbers, and the upper one may equal the count but not exceed it.
+            // For example, with 50 reports, To = 60 is rejected and To = 50 is accepted.
+            if (!int.TryParse(txtRepFrom.Text, out _) || !int.TryParse(txtRepTo.Text, out _) || Report_count < Convert.ToInt32 (txtRepTo.Text))
             {
                 System.Windows.Forms.MessageBox.Show( "لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + Report_count, "خطا",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -825,11 +831,13 @@ private bool Delete_All_Files(object sender, EventArgs e)
                 // This runs off the UI thread, so the text box is changed through SetStatus and
                 // not set directly.
                 SetStatus(txtCharDeviceModel, "phase 2 > d b e v i c e  m o d e l");
+                // t1 must be done with the device before the model request goes out.
+                t1.Join();
                 armC.Read_Device_Model2(device, ref deviceModel, ref errNum);
-                
+                SetText(txtDeviceModel, deviceModel);
+                SetText(txtErrDeviceModel, errNum.ToString());
             });
-                        // Both threads start back to back. Neither is joined, so the UI thread
-                        // does not wait for them.
+                        // Both threads start back to back. The UI thread does not wait for them.
                         t1.Start() ;
                         t2.Start()  ;
         }

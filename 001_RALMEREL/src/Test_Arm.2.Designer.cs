@@ -145,6 +145,7 @@ namespace RALMEREL
                     catch (Exception ex)
                     {
                         MessageBox.Show("Cannot read file from disk. Original error: " + ex.Message);
+                        return;
                     }
                     finally
                     {
@@ -316,7 +317,8 @@ namespace RALMEREL
             var args = new Queue<string>(Environment.GetCommandLineArgs());
             args.Dequeue();
 
-            return string.Join(" ", args.ToArray());
+            // Each argument is quoted, so one with spaces stays one argument on the restart.
+            return string.Join(" ", args.Select(a => "\"" + a + "\"").ToArray());
         }
 
         private static void wait_allowingEvents(int durationMS)
@@ -465,7 +467,7 @@ namespace RALMEREL
         private void btnWritePage_Click(object sender, EventArgs e)
         {
             byte[] data = null;
-            if ((string.IsNullOrWhiteSpace(txtRdPageOffset.Text) || (string.IsNullOrWhiteSpace(txtRdPageNo.Text) || string.IsNullOrWhiteSpace(txtRdPageNumOfBytes.Text))))
+            if ((string.IsNullOrWhiteSpace(txtRdPageOffset.Text) || (string.IsNullOrWhiteSpace(txtRdPageNo.Text) || string.IsNullOrWhiteSpace(txtRdPageNumOfBytes.Text))) || !int.TryParse(txtRdPageOffset.Text, out _) || !int.TryParse(txtRdPageNo.Text, out _) || !int.TryParse(txtRdPageNumOfBytes.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -505,6 +507,7 @@ namespace RALMEREL
                 catch (Exception ex)
                 {
                     MessageBox.Show("Cannot read file from disk. Original error: " + ex.Message);
+                    return;
                 }
                 finally
                 {

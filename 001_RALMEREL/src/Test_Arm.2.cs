@@ -70,6 +70,7 @@ namespace RALMEREL
                 catch (Exception ex)
                 {
                     MessageBox.Show("Cannot read file from disk. Original error: " + ex.Message);
+                    return;
                 }
                 //---------------------------
                 finally
@@ -270,9 +271,8 @@ namespace RALMEREL
             }
             if (status == WelvaNor.Error_Response.ErrNone)
             {
-                // ASCII decoding turns every byte above 127 into '?', so binary content does not
-                // survive the trip to disk unchanged.
-                s= System.Text.Encoding.ASCII.GetString(buff);//convert byte array to strings
+                // Latin-1 maps each byte to one char and back, so the saved copy keeps every byte.
+                s= System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(buff);//convert byte array to strings
                 
                 //-------------------------------
                 
@@ -317,7 +317,7 @@ namespace RALMEREL
             FileStream outfile = File.Create(strFilePath);
             outfile.Close();
             //---
-            var sw = new StreamWriter(strFilePath);
+            var sw = new StreamWriter(strFilePath, false, Encoding.GetEncoding("ISO-8859-1"));
             sw.Write(s);
             sw.Close();
             return true;
@@ -375,7 +375,7 @@ namespace RALMEREL
             }
             if (status == WelvaNor.Error_Response.ErrNone)
             {
-                s = System.Text.Encoding.ASCII.GetString(buff);//convert byte array to strings
+                s = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(buff);//convert byte array to strings
                 //-------------------------------
                 double elapsed_time = stopwatch.Elapsed.TotalSeconds;
                 String sec = String.Format("{0:0.##}", elapsed_time);
@@ -413,7 +413,7 @@ namespace RALMEREL
             FileStream outfile = File.Create(strFilePath);
             outfile.Close();
             //---
-            var sw = new StreamWriter(strFilePath);
+            var sw = new StreamWriter(strFilePath, false, Encoding.GetEncoding("ISO-8859-1"));
             sw.Write(s);
             sw.Close();
             return true;
@@ -422,13 +422,13 @@ namespace RALMEREL
         /// <summary>
         /// Reads a byte range of the selected device file and saves it under RFiles, with the
         /// offset and count written into the local file name. Both boxes must be filled, and
-        /// Convert throws if either is not a number.
+        /// both must be numbers.
         /// </summary>
         private void btnReadFromOffset_Click(object sender, EventArgs e)
         {
             string s = "";
             //--------------------------
-            if (String.IsNullOrWhiteSpace(txtFromOffs.Text) | String.IsNullOrWhiteSpace(txtNumOfss.Text))
+            if (String.IsNullOrWhiteSpace(txtFromOffs.Text) | String.IsNullOrWhiteSpace(txtNumOfss.Text) || !int.TryParse(txtFromOffs.Text, out _) || !int.TryParse(txtNumOfss.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ",
                     "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -488,7 +488,7 @@ namespace RALMEREL
                 if (status == WelvaNor.Error_Response.ErrNone)
                 {
                     for (int i = 0; i <= buff.Length - 1; i++)
-                        s = s + Strings.Chr(buff[i]);
+                        s = s + (char)buff[i];
                 }
                 else if (status == WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN)
                 {
@@ -521,7 +521,7 @@ namespace RALMEREL
                 FileStream outfile = File.Create(FilePath);
                 outfile.Close();
                 //---------------
-                var sw = new StreamWriter(FilePath);
+                var sw = new StreamWriter(FilePath, false, Encoding.GetEncoding("ISO-8859-1"));
                 sw.Write(s);
                 sw.Close();
                 MessageBox.Show("Read Data Successfully\r\n" +
@@ -661,10 +661,9 @@ namespace RALMEREL
                 return;
             }
             char[] charSep = { '1', '2', '3' };
-            // IndexOfAny only needs one of '1', '2' or '3' somewhere in the text, so a value like
-            // "13" or "x2" passes. Convert.ToByte can then still throw for text that is not a
-            // number or is above 255.
-            if (txtSetUP_Num.Text.IndexOfAny(charSep) == -1)
+            // The text must be a single '1', '2' or '3' (surrounding spaces aside), so "13" or
+            // "x2" is refused before Convert.ToByte.
+            if (txtSetUP_Num.Text.Trim().Length != 1 || txtSetUP_Num.Text.IndexOfAny(charSep) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !",
                     "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

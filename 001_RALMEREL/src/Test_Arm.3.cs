@@ -31,13 +31,12 @@ namespace RALMEREL
             // blocking device call, because the call holds the UI thread.
             SetStatus(txtErrReadHardProperty, ""); SetStatus(txtReserved, ""); Thread.Sleep(50);
             int ErrApi = 0;
-            if (string.IsNullOrWhiteSpace(txtNOF.Text) || string.IsNullOrWhiteSpace(txtNOUC.Text))
+            if (string.IsNullOrWhiteSpace(txtNOF.Text) || string.IsNullOrWhiteSpace(txtNOUC.Text) || !int.TryParse(txtNOF.Text, out _) || !int.TryParse(txtNOUC.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            // Convert.ToInt32 throws FormatException on non-numeric text. The check above only
-            // rejects empty or blank input, so "12a" still reaches here and is not caught.
+            // The check above refuses blank and non-numeric text, such as "12a", before it gets here.
             int NOF = Convert.ToInt32(txtNOF.Text);
             int NOUC = Convert.ToInt32(txtNOUC.Text);
             WelvaNor dc = new WelvaNor() ;
@@ -63,7 +62,7 @@ namespace RALMEREL
         /// </summary>
         private void btnReadPage_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(txtRdPageOffset.Text) || string.IsNullOrWhiteSpace(txtRdPageNo.Text) || string.IsNullOrWhiteSpace(txtRdPageNumOfBytes.Text))
+            if (string.IsNullOrWhiteSpace(txtRdPageOffset.Text) || string.IsNullOrWhiteSpace(txtRdPageNo.Text) || string.IsNullOrWhiteSpace(txtRdPageNumOfBytes.Text) || !int.TryParse(txtRdPageOffset.Text, out _) || !int.TryParse(txtRdPageNo.Text, out _) || !int.TryParse(txtRdPageNumOfBytes.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -105,12 +104,12 @@ namespace RALMEREL
                 }
                 else if (ErrApi == WelvaNor.Error_Response.ErrNone)
                 {
-                    // Each byte becomes one char through Strings.Chr, so the file text maps byte
-                    // by byte. Byte 65 becomes 'A'. RDPage is used only after ErrNone, on the
+                    // Each byte becomes one char, so the file text maps byte by byte. Byte 65
+                    // becomes 'A'. RDPage is used only after ErrNone, on the
                     // assumption that the read filled it on success.
                     for (int I = 0; I <= RDPage.Length - 1; I++)
                     {
-                        strData += Strings.Chr(RDPage[I]);
+                        strData += (char)RDPage[I];
                     }
                 }
                 else if (ErrApi == WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN)
@@ -140,10 +139,10 @@ namespace RALMEREL
                     return;
                 }
                 // File.Create followed by Close leaves an empty file. The StreamWriter then writes
-                // the text in UTF-8, so bytes above 127 take more than one byte on disk.
+                // the text in Latin-1, one byte per char, as the device sent it.
                 var newFile = File.Create(fileFullPath);
                 newFile.Close();
-                var outFile = new StreamWriter(fileFullPath);
+                var outFile = new StreamWriter(fileFullPath, false, Encoding.GetEncoding("ISO-8859-1"));
                 outFile.Write(strData);
                 outFile.Close();
                 MessageBox.Show("Read Data Successfully\r\n" + "فایلی با نام\r\n" + FileName + "\r\nدر مسیر\r\n" + FilePath + "\r\nایجاد شد");
@@ -286,7 +285,9 @@ namespace RALMEREL
             txtDay.Text = Day;
             txtDate.Text = Date; txtTime.Text = Time;
             SetStatus(lblRTCStat, "");
-            dc.Check_RTC_Validity(device, ref Validity);
+            dc.Check_RTC_Validity(device, ref Validity, ref ErrApi);
+            txtReadDateTimeErr.Text = ErrApi.ToString();
+            if (ErrApi != WelvaNor.Error_Response.ErrNone) return;
             if (Validity == 0)
             {
                 lblRTCStat.Text = "RTC Is Valid"; lblRTCStat.ForeColor = Color.Green;
@@ -504,10 +505,10 @@ namespace RALMEREL
                 MessageBox.Show("شماره برنامه تعیین نشده است !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            // This only needs one of '1', '2' or '3' somewhere in the text, so "13" or "x2"
-            // passes. Convert.ToByte below throws on non-numeric text and on values over 255.
+            // The text must be a single '1', '2' or '3', so "13" or "x2" is refused before
+            // Convert.ToByte below.
             char[] values = new char[] { '1', '2', '3' };
-            if (txt_UpNom.Text.IndexOfAny(values) == -1)
+            if (txt_UpNom.Text.Trim().Length != 1 || txt_UpNom.Text.IndexOfAny(values) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -544,6 +545,7 @@ namespace RALMEREL
                 catch (Exception ex)
                 {
                     MessageBox.Show("Cannot read file from disk. Original error: " + ex.Message);
+                    return;
                 }
                 finally
                 {

@@ -108,11 +108,11 @@ namespace RALMEREL
         //*************************************************
         public void prog_change()
         {
-            // progres is local and starts at 0 on every call, so the bar is always set to 1 of
-            // ReadTimeOut, the default of a fresh WelvaNor.
+            // Each call moves the bar one step on from where it stands, up to ReadTimeOut, the
+            // default of a fresh WelvaNor.
             WelvaNor cmd = new WelvaNor();
             int max = cmd.ReadTimeOut;
-            int progres = 0;
+            int progres = progressBar1.Value;
             if (progressBar1.InvokeRequired)
             {
                 // When called from another thread, the method re-runs itself on the UI thread
@@ -123,7 +123,7 @@ namespace RALMEREL
             {
                 progressBar1.Maximum = max;
                 progres++;
-                progressBar1.Value = progres;
+                progressBar1.Value = Math.Min(progres, max);
                 progressBar1.Invalidate();
                 progressBar1.Update();
                 progressBar1.Refresh();

@@ -592,8 +592,12 @@ namespace RALMEREL
 
             Thread.Sleep(50);
 
-            // Both bounds are parsed from text boxes, so an empty or non-numeric entry throws
-            // FormatException before the read is sent.
+            if (!int.TryParse(txtRepFrom.Text, out _) || !int.TryParse(txtRepTo.Text, out _))
+            {
+                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
+            }
+            // Both bounds are parsed from text boxes, checked above as numbers.
             IRTC.Read_Report_number(device, ref errNum, Convert.ToInt32(txtRepFrom.Text),
                 Convert.ToInt32(txtRepTo.Text),
                 ref rep);
@@ -816,6 +820,8 @@ namespace RALMEREL
         /// </summary>
         private void DgvMaster_SelectionChanged(object sender, EventArgs e)
         {
+            // A current row that rep does not back has no report to detail.
+            if (DgvMaster.CurrentRow == null || rep == null || DgvMaster.CurrentRow.Index > rep.Length - 1) return;
             WelvaNor IRTC = new WelvaNor();
             DataTable dtdepot= new DataTable();
             dtdepot = IRTC.GetdetailDataTable(rep[DgvMaster.CurrentRow.Index]);
@@ -861,6 +867,11 @@ namespace RALMEREL
             SetStatus(txtErrReport, "");
             SetStatus(txtReportAscii, "");
             Thread.Sleep(50);
+            if (!int.TryParse(txtRepFrom.Text, out _) || !int.TryParse(txtRepTo.Text, out _))
+            {
+                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
+            }
             IRTC.Delete_Report_number(device, ref datetimeCount, ref errNum, Convert.ToInt32(txtRepFrom.Text),
                 Convert.ToInt32(txtRepTo.Text));
 

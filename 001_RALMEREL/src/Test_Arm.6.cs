@@ -4,7 +4,8 @@
  * reports how long it took. When the read finishes, the reader sets a shared local flag that makes
  * the progress thread jump to 100 and stop. The bytes are then written as comma-separated decimal
  * text to a fixed file in an RFiles folder next to the executable, and Explorer is opened on that
- * file. Last, the error code is shown, and two specific codes get their own messages.
+ * file; a failed read skips the message and the file. Last, the error code is shown, and two
+ * specific codes get their own messages.
  */
 using System;
 using System.Linq;
@@ -79,67 +80,71 @@ namespace RALMEREL
                 // "3.46" and 2.0 s becomes "2".
                 var dur = string.Format("{0:0.##}", sw.Elapsed.TotalSeconds);
 
-                Invoke((Action)delegate
+                // The success message and the file step run only when the read succeeded.
+                if (errNum == WelvaNor.Error_Response.ErrNone)
                 {
+                    Invoke((Action)delegate
+                    {
 
-                    MessageBox.Show("دریافت با موفقیت انجام شد" + Environment.NewLine + "مدت زمان : " + dur + " ثانیه ",
-                    "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
-                    MessageBoxOptions.RightAlign);
+                        MessageBox.Show("دریافت با موفقیت انجام شد" + Environment.NewLine + "مدت زمان : " + dur + " ثانیه ",
+                        "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
+                        MessageBoxOptions.RightAlign);
 
-                });
+                    });
 
-                string AppRFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\RFiles";
-                string strSelectedField = "test758.txt";
-                // Each byte becomes its decimal value, so the bytes {1, 255} are written as "1 ,
-                // 255".
-                string fileP = string.Join(" , ", output.Select(b => b.ToString()));
+                    string AppRFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\RFiles";
+                    string strSelectedField = "test758.txt";
+                    // Each byte becomes its decimal value, so the bytes {1, 255} are written as "1 ,
+                    // 255".
+                    string fileP = string.Join(" , ", output.Select(b => b.ToString()));
 
-                // A missing file is created without asking, but an existing file is replaced only
-                // when the user answers Yes.
-                if (!File.Exists(AppRFile + "\\" + strSelectedField.Trim()))
-                {
-                    string path1 = AppRFile + "\\" + strSelectedField.Trim();
-                    // File.Create leaves an empty file with an open handle, and that handle must
-                    // be closed before the StreamWriter opens the same path.
-                    var fs = File.Create(path1);
-                    fs.Close();
-
-
-                    StreamWriter sw2 = new StreamWriter(path1);
-                    sw2.Write(fileP);
-                    sw2.Close();
-
-                    Invoke((Action)(() => {
-                        MessageBox.Show("Read Data Successfully\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
-                    }));
-
-                    var filePath = path1;
-                    // Explorer's /select switch opens the containing folder with the file
-                    // highlighted, and the quotes keep a path with spaces in one piece.
-                    string argument = "/select, \"" + filePath + "\"";
-                    Process.Start("explorer.exe", argument);
-                }
-                else if (MessageBox.Show("فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
-                {
-                    string path1 = AppRFile + "\\" + strSelectedField.Trim();
-                    var fs = File.Create(path1);
-                    fs.Close();
-
-                    StreamWriter sw2 = new StreamWriter(path1);
-                    sw2.Write(fileP);
-                    sw2.Close();
-                    MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
-
-                    var filePath = path1;
-                    string argument = "/select, \"" + filePath + "\"";
-                    Process.Start("explorer.exe", argument);
+                    // A missing file is created without asking, but an existing file is replaced only
+                    // when the user answers Yes.
+                    if (!File.Exists(AppRFile + "\\" + strSelectedField.Trim()))
+                    {
+                        string path1 = AppRFile + "\\" + strSelectedField.Trim();
+                        // File.Create leaves an empty file with an open handle, and that handle must
+                        // be closed before the StreamWriter opens the same path.
+                        var fs = File.Create(path1);
+                        fs.Close();
 
 
+                        StreamWriter sw2 = new StreamWriter(path1);
+                        sw2.Write(fileP);
+                        sw2.Close();
+
+                        Invoke((Action)(() => {
+                            MessageBox.Show("Read Data Successfully\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
+                        }));
+
+                        var filePath = path1;
+                        // Explorer's /select switch opens the containing folder with the file
+                        // highlighted, and the quotes keep a path with spaces in one piece.
+                        string argument = "/select, \"" + filePath + "\"";
+                        Process.Start("explorer.exe", argument);
+                    }
+                    else if (MessageBox.Show("فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                    {
+                        string path1 = AppRFile + "\\" + strSelectedField.Trim();
+                        var fs = File.Create(path1);
+                        fs.Close();
+
+                        StreamWriter sw2 = new StreamWriter(path1);
+                        sw2.Write(fileP);
+                        sw2.Close();
+                        MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
+
+                        var filePath = path1;
+                        string argument = "/select, \"" + filePath + "\"";
+                        Process.Start("explorer.exe", argument);
+
+
+                    }
                 }
 
                 Thread.Sleep(100);
-                // This runs after the file step, so the error code is shown only once saving and
-                // its dialogs are done.
+                // On success this runs after the file step, so the error code is shown only once
+                // saving and its dialogs are done.
                 SetText(txtErrDeviceModel, errNum.ToString());
                 // A stream write failure is reported as a connection error, and the thread ends
                 // here.

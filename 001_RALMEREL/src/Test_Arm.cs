@@ -61,8 +61,8 @@ namespace RALMEREL
 
         }
         /// <summary>
-        /// Returns the raw bytes of one input report read from the currently selected device. A
-        /// caller such as ToTextFile can then save them.
+        /// Returns the raw bytes of one input report read from the first attached device with the
+        /// vendor and product IDs below. A caller such as ToTextFile can then save them.
         /// </summary>
         public byte[] ReadModelNumber()
         {
@@ -75,15 +75,19 @@ namespace RALMEREL
                 HidDeviceLoader loader = new HidDeviceLoader();
                 // First throws InvalidOperationException when no attached device has this vendor
                 // and product ID, so the method fails here before any stream is opened.
-                loader.GetDevices(vid, pid).First();
+                HidDevice found = loader.GetDevices(vid, pid).First();
                 HidStream stream;
-                // The stream is opened on the device field, so the unit chosen through
-                // btnDeviceModel_Click is the one read.
-                this.device.TryOpen(out stream);
-                stream.ReadTimeout = readTimeout;
-                // Read blocks for one input report, waiting at most the 10 s read timeout set
-                // above.
-                return stream.Read();
+                // The stream is opened on the device found above; null is returned when it cannot
+                // be opened.
+                if (!found.TryOpen(out stream))
+                    return null;
+                using (stream)
+                {
+                    stream.ReadTimeout = readTimeout;
+                    // Read blocks for one input report, waiting at most the 10 s read timeout set
+                    // above.
+                    return stream.Read();
+                }
             
         }
 
@@ -368,7 +372,7 @@ namespace RALMEREL
             WelvaNor irt_Commands = new WelvaNor();
             // Both name and maximum size must be non-blank before anything is sent. Blank input
             // shows an error and returns.
-            if (string.IsNullOrWhiteSpace(this.txtFileName.Text) || string.IsNullOrWhiteSpace(this.txtFileMaxSize.Text))
+            if (string.IsNullOrWhiteSpace(this.txtFileName.Text) || string.IsNullOrWhiteSpace(this.txtFileMaxSize.Text) || !int.TryParse(this.txtFileMaxSize.Text, out _) || !int.TryParse(this.txtReadTimeOut_ms.Text, out _) || !int.TryParse(this.txtWriteTimeout_ms.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -381,9 +385,8 @@ namespace RALMEREL
                 return;
             }
 
-            // Timeouts come from the form in milliseconds. Convert.ToInt32 throws FormatException
-            // on non-numeric text and OverflowException on values outside the int range, and
-            // nothing here catches either.
+            // Timeouts come from the form in milliseconds; the check above refused text that is
+            // not a number in the int range.
             irt_Commands.ReadTimeOut = Convert.ToInt32(this.txtReadTimeOut_ms.Text);
             irt_Commands.WriteTimeOut = Convert.ToInt32(this.txtWriteTimeout_ms.Text);
             // The name is trimmed before sending. The size is parsed untrimmed, which

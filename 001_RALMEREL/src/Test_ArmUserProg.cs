@@ -20,11 +20,10 @@ namespace RALMEREL
                 MessageBox.Show("شماره برنامه تعیین نشده است !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            // The check passes when the text contains at least one of '1', '2' or '3' anywhere.
-            // For example, "31" and "12a" both pass. Text that passes but is not a number from 0
-            // to 255 reaches Convert.ToByte below, which throws.
+            // The check passes only when the text is a single '1', '2' or '3' (surrounding
+            // spaces aside). For example, "31" and "12a" are both refused.
             char[] l = new char[] { '1', '2', '3' };
-            if (txtNOAPPRead.Text.IndexOfAny(l) == -1)
+            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(l) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -123,14 +122,13 @@ namespace RALMEREL
             Thread.Sleep(100);
             int ErrCode = 0;
             char[] l = new char[] { '1', '2', '3' };
-            // The same character test as the read-specification handler is used here. It only
-            // requires a '1', '2' or '3' somewhere in the text.
-            if (txt_UpNom.Text.IndexOfAny(l) == -1)
+            // The same test as the read-specification handler is used here: a single '1', '2'
+            // or '3'.
+            if (txt_UpNom.Text.Trim().Length != 1 || txt_UpNom.Text.IndexOfAny(l) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            // This conversion throws for text that is not a number from 0 to 255, such as "13x".
             byte UpNo = Convert.ToByte(txt_UpNom.Text);
 
             var objHid = new WelvaNor();
@@ -166,7 +164,7 @@ namespace RALMEREL
                 return;
             }
             char[] l = new char[] { '1', '2', '3' };
-            if (txtNOAPPRead.Text.IndexOfAny(l) == -1)
+            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(l) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -178,12 +176,15 @@ namespace RALMEREL
             // one-digit month such as "3" would shift every later character.
             string UpDate = txtReadDateY.Text + txtReadDateM.Text + txtReadDateD.Text;
             string UpTime = txtReadTimeH.Text + txtReadTimeM.Text + txtReadTimeS.Text;
-            // Size and start address must parse as whole numbers. Empty or non-numeric text throws
-            // here, before the device is contacted.
+            if (!long.TryParse(txtReadSize.Text, out _) || !int.TryParse(txtStartAdd.Text, out _) || txtStatus.Text.Length != 1)
+            {
+                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
+            }
+            // Size and start address parse as whole numbers and the status is one character, as
+            // checked above, before the device is contacted.
             long UpSize = Convert.ToInt64(txtReadSize.Text);
             int UPStart = Convert.ToInt32(txtStartAdd.Text);
-            // Convert.ToChar on a string needs exactly one character. An empty or longer status
-            // box throws here, before anything is sent.
             char UPState = Convert.ToChar(txtStatus.Text);
             // The XOR value is always sent as zero. The value shown in txtXOR is not read back.
             byte UPXor = 0;

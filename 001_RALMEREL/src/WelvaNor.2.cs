@@ -101,7 +101,7 @@ namespace RALMEREL
                                  sMM = sMM.PadLeft(2, '0');
                                  sSS = sSS.PadLeft(2, '0');
 
-                                 sYY = sYear + sYY;
+                                 sYY = sYear + sYY.PadLeft(2, '0');
                                  sMonth = sMonth.PadLeft(2, '0');
                                  sDate = sDate.PadLeft(2, '0');
 
@@ -202,7 +202,7 @@ namespace RALMEREL
                                  sDate = RcvdData[2].ToString();
                                  sDayOfWeek = RcvdData[3].ToString();
 
-                                 sYY = sYear + sYY;
+                                 sYY = sYear + sYY.PadLeft(2, '0');
                                  sMonth = sMonth.PadLeft(2, '0');
                                  sDate = sDate.PadLeft(2, '0');
                                  //ajdust day of week
@@ -271,11 +271,11 @@ namespace RALMEREL
 
          //********************************************************  
 
-         public void Check_RTC_Validity(HidDevice device, ref byte RTCValidity)
+         public void Check_RTC_Validity(HidDevice device, ref byte RTCValidity, ref int ErrNom)
          {
 
 
-             int ErrNom = Error_Response.ErrNone;
+             ErrNom = Error_Response.ErrNone;
              Check_Device_Connection(device, ref ErrNom);
              if (ErrNom != Error_Response.ErrNone)
              {
@@ -1102,7 +1102,8 @@ namespace RALMEREL
 
 
                  int packet_size = 256;
-                 long maxpacket = data_length / maxPacketSize;
+                 // At least one packet, so a file smaller than maxPacketSize does not divide by zero.
+                 long maxpacket = Math.Max(1, data_length / maxPacketSize);
 
                  int Command = 0x2781;
                  int framelen = this.constant_command_frame_len + 0x03 + 1;

@@ -884,7 +884,7 @@ namespace RALMEREL
             double temp;
             long bytesRead = 0, file_size = FileContent.Length;
             // Number of progress steps is based on maxPacketSize, rounded up. If file_size is 0
-            // this is 0, and the division below throws DivideByZeroException.
+            // this is 0, so the step below divides by at least 1.
             long max_num_transferred = file_size / maxPacketSize;
             if ((file_size % maxPacketSize) != 0) max_num_transferred++;
             long num_of_packet = file_size / packet_Size;//
@@ -909,7 +909,7 @@ namespace RALMEREL
 
             // step times the count can fall short of file_size. For example 1100 bytes in steps of
             // 512 gives 3 steps of 366, a total of 1098, which becomes the bar maximum.
-            int step = Convert.ToInt32(file_size / max_num_transferred);
+            int step = Convert.ToInt32(file_size / Math.Max(1, max_num_transferred));
             int valprog = step * Convert.ToInt32(max_num_transferred);
 
             progbar.Maximum = valprog;
@@ -1224,8 +1224,9 @@ namespace RALMEREL
             Command_frame[frame_data_offset + 4] = security5;
             // true is sent as 1 and false as 0.
             Command_frame[frame_data_offset + 5] = Convert.ToByte(EraseSector);
+            // A shorter ID is padded with zero bytes.
             for (int k = 0; k < 10; k++)
-                Command_frame[frame_data_offset + 6 + k] = Convert.ToByte(NewId[k]);
+                Command_frame[frame_data_offset + 6 + k] = k < NewId.Length ? Convert.ToByte(NewId[k]) : (byte)0;
 
             // check sum
             byte checksum1 = calculate_checksum(Command_frame);

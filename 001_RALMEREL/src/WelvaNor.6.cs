@@ -308,13 +308,11 @@ using System.Globalization;
 
         }
 
-        [StructLayout(LayoutKind.Explicit)]
+        [StructLayout(LayoutKind.Sequential)]
         public class USB_report_type
         {
-            [FieldOffset(0)]
             public complete_report_type[] strct = new complete_report_type[1000];
 
-            [FieldOffset(0)]
             public byte[] array = new byte[100000];
 
         }

@@ -73,7 +73,7 @@ namespace RALMEREL
                                 // Report i begins at byte i * 132 of the payload. The third report
                                 // (i = 2) starts at byte 264.
                                 byte[] array = new byte[132];
-                                array = receive_Data.Skip(i * 132).Take(i * 132 + 132).ToArray();
+                                array = receive_Data.Skip(i * 132).Take(132).ToArray();
                                 rep[i] = this.getreport_type(array, i);
                             }
                             return;
@@ -752,7 +752,7 @@ namespace RALMEREL
                         ErrNom = received;
                         return;
                     }
-                    ErrNom = WelvaNor.Error_Response.Err_Stream_Write;
+                    ErrNom = received;
                 }
                 else
                 {

@@ -66,13 +66,15 @@ namespace RALMEREL
                 // 2.0 gives "2".
                 string dur = string.Format("{0:0.##}", seconds);
                 // Invoke blocks this worker until the dialog is closed, so the file is written
-                // only after the user dismisses the message.
-                this.Invoke(new Action(() =>
-                    MessageBox.Show(
-                        "دریافت با موفقیت انجام شد" + Environment.NewLine + "مدت زمان : " + dur + " ثانیه ", "توجه",
-                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
-                        MessageBoxOptions.RightAlign)));
+                // only after the user dismisses the message. A failed read skips both.
+                if (errNum == WelvaNor.Error_Response.ErrNone)
+                    this.Invoke(new Action(() =>
+                        MessageBox.Show(
+                            "دریافت با موفقیت انجام شد" + Environment.NewLine + "مدت زمان : " + dur + " ثانیه ", "توجه",
+                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
+                            MessageBoxOptions.RightAlign)));
 
+                if (errNum == WelvaNor.Error_Response.ErrNone)
                 {
                     // close the file after creation, to avoid errors when writing to
                     // the file
@@ -136,8 +138,7 @@ namespace RALMEREL
                     }
                 }
 
-                // Error codes are checked only after the file step. The file therefore holds
-                // whatever output contains, even when the read reported an error.
+                // Error codes are checked after the file step, which runs only on success.
                 Thread.Sleep(100);
                 SetText(txtErrDeviceModel, errNum.ToString());
                 // A stream write error is reported through Msb_ErrConnection and ends this worker.

@@ -117,9 +117,8 @@ namespace RALMEREL
         {
             byte[] data = null;
 
-            // Only blank input is rejected here. Non-numeric text still reaches Convert.ToInt32
-            // below, which throws a FormatException.
-            if (string.IsNullOrWhiteSpace(txtRdPageOffset.Text) || string.IsNullOrWhiteSpace(txtRdPageNo.Text) || string.IsNullOrWhiteSpace(txtRdPageNumOfBytes.Text))
+            // Blank and non-numeric input is rejected here, before Convert.ToInt32 below.
+            if (string.IsNullOrWhiteSpace(txtRdPageOffset.Text) || string.IsNullOrWhiteSpace(txtRdPageNo.Text) || string.IsNullOrWhiteSpace(txtRdPageNumOfBytes.Text) || !int.TryParse(txtRdPageOffset.Text, out _) || !int.TryParse(txtRdPageNo.Text, out _) || !int.TryParse(txtRdPageNumOfBytes.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا",
                    MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -172,6 +171,7 @@ namespace RALMEREL
                 catch (Exception ex)
                 {
                     MessageBox.Show("Cannot read file from disk. Original error: " + ex.Message);
+                    return;
                 }
                 finally
                 {
@@ -424,7 +424,7 @@ namespace RALMEREL
             WelvaNor fenrovioGeneral = new WelvaNor();
 
             int myReadTimeOut = fenrovioGeneral.ReadTimeOut;
-            int value = 0;
+            int value = progressBar1.Value;
 
             if (progressBar1.InvokeRequired)
             {
@@ -437,7 +437,7 @@ namespace RALMEREL
                 progressBar1.Maximum = myReadTimeOut;
 
                 value++;
-                progressBar1.Value = value;
+                progressBar1.Value = Math.Min(value, myReadTimeOut);
                 progressBar1.Invalidate();
                 progressBar1.Update();
                 progressBar1.Refresh();

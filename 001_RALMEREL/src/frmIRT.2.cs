@@ -61,9 +61,9 @@ namespace RALMEREL
 
             if (fl_Err == WelvaNor.Error_Response.ErrNone)
             {
-                // Encoding.ASCII turns every byte above 127 into '?', so non-ASCII content in the
-                // device file does not survive into the saved copy.
-                ret_data = Encoding.ASCII.GetString(ReadByteData);
+                // Latin-1 maps each byte to one char, so the device file survives into the saved
+                // copy unchanged.
+                ret_data = Encoding.GetEncoding("ISO-8859-1").GetString(ReadByteData);
                 TimeSpan ts = stopWatch.Elapsed;
                 double elapsedTime = ts.TotalSeconds;
                 string s = String.Format("{0:0.##}", elapsedTime);
@@ -99,9 +99,8 @@ namespace RALMEREL
             // follows would also truncate it on its own.
             FileStream fs1 = File.Create(strFilePath);
             fs1.Close();
-            // StreamWriter without an encoding writes UTF-8 with no byte order mark, so any
-            // character above 127 in the text becomes more than one byte on disk.
-            StreamWriter sw = new StreamWriter(strFilePath); //write the content into the file
+            // Written in Latin-1, each char goes back to the one byte it came from.
+            StreamWriter sw = new StreamWriter(strFilePath, false, Encoding.GetEncoding("ISO-8859-1")); //write the content into the file
             sw.Write(ret_data);
             sw.Close();
             return true;
@@ -166,10 +165,10 @@ namespace RALMEREL
 
             if (fl_Err == WelvaNor.Error_Response.ErrNone)
             {
-                // Same ASCII decoding as Read_data: bytes above 127 become '?'. The elapsed time
+                // Same Latin-1 decoding as Read_data. The elapsed time
                 // is formatted here but never shown, since this variant reports no success
                 // message.
-                ret_data = Encoding.ASCII.GetString(ReadByteData);
+                ret_data = Encoding.GetEncoding("ISO-8859-1").GetString(ReadByteData);
                 TimeSpan ts = stopWatch.Elapsed;
                 double elapsedTime = ts.TotalSeconds;
                 string s = String.Format("{0:0.##}", elapsedTime);
@@ -202,7 +201,7 @@ namespace RALMEREL
 
             FileStream fs1 = File.Create(strFilePath);
             fs1.Close();
-            StreamWriter sw = new StreamWriter(strFilePath); //write the content into the file
+            StreamWriter sw = new StreamWriter(strFilePath, false, Encoding.GetEncoding("ISO-8859-1")); //write the content into the file
             sw.Write(ret_data);
             sw.Close();
             return true;
@@ -214,7 +213,7 @@ namespace RALMEREL
         private void btnReadFromOffset_Click(object sender, System.EventArgs e)
         {
             string ret_data = "";
-            if (string.IsNullOrWhiteSpace(txtFromOffs.Text) || string.IsNullOrWhiteSpace(txtNumOfss.Text))
+            if (string.IsNullOrWhiteSpace(txtFromOffs.Text) || string.IsNullOrWhiteSpace(txtNumOfss.Text) || !int.TryParse(txtFromOffs.Text, out _) || !int.TryParse(txtNumOfss.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -256,8 +255,7 @@ namespace RALMEREL
 
                 if (chkUpdateLbl.Checked)
                 {
-                    // Convert.ToInt32 throws FormatException on text that is not numeric; only
-                    // blank input is caught by the check above.
+                    // Blank and non-numeric text was refused by the check above.
                     o.ReadFile(device, textname, x, Convert.ToInt32(txtFromOffs.Text), Convert.ToInt32(txtNumOfss.Text), ref ReadByteData, ref fl_Err, ref lblFrom, ref lblTotal, ref progressBar1);
                 }
                 else
@@ -275,12 +273,11 @@ namespace RALMEREL
 
                 if (fl_Err == WelvaNor.Error_Response.ErrNone)
                 {
-                    // Strings.Chr maps each byte through the system ANSI code page, so bytes above
-                    // 127 keep their code-page character, unlike Encoding.ASCII in Read_data. The
+                    // Each byte becomes the char of the same code, as in Read_data. The
                     // string grows one char at a time, so cost rises with the square of the length
                     // for large ranges.
                     for (int i = 0; i <= ReadByteData.Length - 1; i++)
-                        ret_data = ret_data + Strings.Chr(((int)ReadByteData[i]));
+                        ret_data = ret_data + (char)ReadByteData[i];
 
                 }
                 else if (fl_Err == WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN)
@@ -311,7 +308,7 @@ namespace RALMEREL
 
                 FileStream fs1 = File.Create(pathString);
                 fs1.Close();
-                StreamWriter sw = new StreamWriter(pathString); //write the content into the file
+                StreamWriter sw = new StreamWriter(pathString, false, Encoding.GetEncoding("ISO-8859-1")); //write the content into the file
                 sw.Write(ret_data);
                 sw.Close();
                 MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + textname.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + workPath + "\r\n" + "ایجاد شد");
@@ -423,10 +420,9 @@ namespace RALMEREL
                 return;
             }
             char[] numbers = new char[] { '1', '2', '3' };
-            // IndexOfAny only requires that one of '1', '2' or '3' appears somewhere in the text,
-            // so "13" passes; Convert.ToByte below then throws on values over 255 or non-numeric
-            // text.
-            if (txtSetUP_Num.Text.IndexOfAny(numbers) == -1)
+            // The text must be a single '1', '2' or '3', so "13" is refused before Convert.ToByte
+            // below.
+            if (txtSetUP_Num.Text.Trim().Length != 1 || txtSetUP_Num.Text.IndexOfAny(numbers) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -494,7 +490,7 @@ namespace RALMEREL
             SetStatus(txtReserved, "");
             Thread.Sleep(50);
             int flErr = 0;
-            if (string.IsNullOrWhiteSpace(txtNOF.Text) || string.IsNullOrWhiteSpace(txtNOUC.Text))
+            if (string.IsNullOrWhiteSpace(txtNOF.Text) || string.IsNullOrWhiteSpace(txtNOUC.Text) || !int.TryParse(txtNOF.Text, out _) || !int.TryParse(txtNOUC.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -522,7 +518,7 @@ namespace RALMEREL
         /// </summary>
         private void btnReadPage_Click(object sender, System.EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(txtRdPageOffset.Text) || string.IsNullOrWhiteSpace(txtRdPageNo.Text) || string.IsNullOrWhiteSpace(txtRdPageNumOfBytes.Text))
+            if (string.IsNullOrWhiteSpace(txtRdPageOffset.Text) || string.IsNullOrWhiteSpace(txtRdPageNo.Text) || string.IsNullOrWhiteSpace(txtRdPageNumOfBytes.Text) || !int.TryParse(txtRdPageOffset.Text, out _) || !int.TryParse(txtRdPageNo.Text, out _) || !int.TryParse(txtRdPageNumOfBytes.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -563,11 +559,10 @@ namespace RALMEREL
 
                 if (fl_Err == WelvaNor.Error_Response.ErrNone)
                 {
-                    // Same per-byte Strings.Chr conversion as the offset read: bytes above 127 go
-                    // through the ANSI code page, and building by concatenation grows with the
-                    // square of the byte count.
+                    // Same per-byte conversion as the offset read; building by concatenation
+                    // grows with the square of the byte count.
                     for (int i = 0; i <= ReadByteData.Length - 1; i++)
-                        ret_data = ret_data + Strings.Chr(((int)ReadByteData[i]));
+                        ret_data = ret_data + (char)ReadByteData[i];
 
                 }
                 else if (fl_Err == WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN)
@@ -598,7 +593,7 @@ namespace RALMEREL
 
                 FileStream fs1 = File.Create(pathString);
                 fs1.Close();
-                StreamWriter sw = new StreamWriter(pathString); //write the content into the file
+                StreamWriter sw = new StreamWriter(pathString, false, Encoding.GetEncoding("ISO-8859-1")); //write the content into the file
                 sw.Write(ret_data);
                 sw.Close();
                 MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + textname + "\r\n" + "در مسیر" + "\r\n" + workPath + "\r\n" + "ایجاد شد");

@@ -108,10 +108,9 @@ namespace RALMEREL
             }
 
             char[] chNoOfApp = { '1', '2', '3' };
-            // This only requires that the text contain one of '1', '2' or '3' somewhere, so "13"
-            // or "a2" pass this check; Convert.ToByte below still throws on non-numeric text or on
-            // values above 255.
-            if (txt_UpNom.Text.IndexOfAny(chNoOfApp) == -1)
+            // The text must be a single '1', '2' or '3', so "13" or "a2" is refused before
+            // Convert.ToByte below.
+            if (txt_UpNom.Text.Trim().Length != 1 || txt_UpNom.Text.IndexOfAny(chNoOfApp) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -141,6 +140,7 @@ namespace RALMEREL
                 catch (Exception ex)
                 {
                     MessageBox.Show("Cannot read file from disk. Original error: " + ex.Message);
+                    return;
                 }
                 finally
                 {
@@ -205,8 +205,10 @@ namespace RALMEREL
 
             int errorNo = 0;
             int numberOfFirmware = 0;
+            // The start address of the program selected in the grid is sent; with none selected,
+            // 0 is sent.
+            int.TryParse(txtStartAdd.Text, out numberOfFirmware);
             WelvaNor objWelvaNor = new WelvaNor();
-            // Program number 0 is always sent here, whatever program is selected in the grid.
             objWelvaNor.ExecuteUserProgram(device, numberOfFirmware, ref errorNo);
 
 
@@ -379,6 +381,7 @@ namespace RALMEREL
                     catch (Exception ex)
                     {
                         MessageBox.Show("Cannot read file from disk. Original error: " + ex.Message);
+                        return;
                     }
                     finally
                     {

@@ -38,8 +38,9 @@ namespace RALMEREL
 		
 		private void DgvMaster_SelectionChanged(Object sender, EventArgs e)
 		{
-            // CurrentRow is null while the grid is empty, so there is no report to detail.
-            if (DgvMaster.CurrentRow == null)
+            // CurrentRow is null while the grid is empty, and a row that rep does not back (rep is
+            // null after a read that found no reports) has no report to detail.
+            if (DgvMaster.CurrentRow == null || rep == null || DgvMaster.CurrentRow.Index > rep.Length - 1)
             {
                 return; 
             }
@@ -89,8 +90,12 @@ namespace RALMEREL
 			// beside the new error code.
 			Thread.Sleep(50);
 
-			// The range bounds come straight from the two text boxes, and Convert.ToInt32 throws
-			// FormatException on non-numeric text before the command is sent.
+			if (!int.TryParse(txtRepFrom.Text, out _) || !int.TryParse(txtRepTo.Text, out _))
+			{
+			    MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+			    return;
+			}
+			// The range bounds come straight from the two text boxes, checked above as numbers.
 			m_Obj.Delete_Report_number(device, ref response_OutputData, ref Error_Code, Convert.ToInt32(txtRepFrom.Text), Convert.ToInt32(txtRepTo.Text));
 			Thread.Sleep(100);
 			txtErrReport.Text = Error_Code.ToString();
@@ -333,8 +338,7 @@ namespace RALMEREL
 
 
 
-						// Excel is closed only after a successful save. On a failure, the
-						// exception is thrown before Quit is reached.
+						// Excel is closed after the save, and on a failed save in the catch below.
 						excelApp.Quit();
 
 						MessageBox.Show("Excel file saved!");
@@ -343,6 +347,7 @@ namespace RALMEREL
 					{
 						// This message is wrapped again by the outer catch, so the caller sees
 						// both prefixes.
+						excelApp.Quit();
 						throw new Exception("ExportToExcel: Excel file could not be saved! Check filepath.\n"
 											+ ex.Message);
 					}

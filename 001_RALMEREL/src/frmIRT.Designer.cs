@@ -304,11 +304,12 @@ namespace RALMEREL
 
             // Get a list of all devices with a matching vendor ID and product ID.
             HidSharp.HidDeviceLoader loader = new HidSharp.HidDeviceLoader();
-            loader.GetDevices(49745, 8705).First();
+            HidSharp.HidDevice found = loader.GetDevices(49745, 8705).First();
 
             // Default stream options.
             HidSharp.HidStream stream;
-            device.TryOpen(out stream);
+            if (!found.TryOpen(out stream))
+                return null;
 
             //Set timeout to 10 seconds.
             stream.ReadTimeout = 10000;
@@ -323,6 +324,10 @@ namespace RALMEREL
             catch (Exception e)
             {
                 throw;
+            }
+            finally
+            {
+                stream.Close();
             }
 
             return Device_Response;
@@ -456,7 +461,7 @@ namespace RALMEREL
         {
             Int32 ercode = 0;
             WelvaNor comm = new WelvaNor();
-            if (string.IsNullOrWhiteSpace(txtFileName.Text) || string.IsNullOrWhiteSpace(txtFileMaxSize.Text))
+            if (string.IsNullOrWhiteSpace(txtFileName.Text) || string.IsNullOrWhiteSpace(txtFileMaxSize.Text) || !int.TryParse(txtFileMaxSize.Text, out _))
             {
                 MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return;
@@ -540,7 +545,7 @@ namespace RALMEREL
                 return;
             }
             char[] Charsarray = { '1', '2', '3' };
-            if (txtNOAPPRead.Text.IndexOfAny(Charsarray) == -1)
+            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(Charsarray) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return;
@@ -629,7 +634,7 @@ namespace RALMEREL
             System.Threading.Thread.Sleep(100);
             Int32 ercode = 0;
             char[] Charsarray = { '1', '2', '3' };
-            if (txt_UpNom.Text.IndexOfAny(Charsarray) == -1)
+            if (txt_UpNom.Text.Trim().Length != 1 || txt_UpNom.Text.IndexOfAny(Charsarray) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return;

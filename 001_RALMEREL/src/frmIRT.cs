@@ -24,7 +24,7 @@ namespace RALMEREL
                 return;
 
             }
-            if (txtNOAPPRead.Text.IndexOfAny(new char[] { '1', '2', '3' }) == (-1))
+            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(new char[] { '1', '2', '3' }) == (-1))
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا",
                                                   MessageBoxButtons.OK,
@@ -39,6 +39,11 @@ namespace RALMEREL
             string userProgramName = txtReadName.Text;
             string userProgramDate = txtReadDateY.Text+txtReadDateM.Text+txtReadDateD.Text;
             string userProgramTime = txtReadTimeH.Text + txtReadTimeM.Text + txtReadTimeS.Text;
+            if (!long.TryParse(txtReadSize.Text, out _) || !int.TryParse(txtStartAdd.Text, out _) || txtStatus.Text.Length != 1)
+            {
+                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
+            }
             long userProgramSize=Convert.ToInt64(txtReadSize.Text);
             int userProgramStartAdd = Convert.ToInt32(txtStartAdd.Text);
             char userProgramStatus = Convert.ToChar(txtStatus.Text);
@@ -544,6 +549,7 @@ namespace RALMEREL
                 catch (Exception ex)
                 {
                     MessageBox.Show("Cannot read file from disk. Original error: " + ex.Message);
+                    return;
                 }
                 finally
                 {
