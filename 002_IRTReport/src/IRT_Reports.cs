@@ -274,10 +274,9 @@ namespace IRT_Report
             System.Threading.Thread.Sleep(100);
             string selectedDevice = "";
             WelvaNor IRT = new WelvaNor();
-            // Selects the device while the poll is paused, then restarts the poll before the count
-            // is read.
+            // Selects the device and reads the count while the poll is paused, then restarts the
+            // poll.
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
-            Timer3.Enabled = true;
             System.Threading.Thread.Sleep(100);
             int error1 = 0;
             Int32 reportCount1 = 0;
@@ -285,6 +284,7 @@ namespace IRT_Report
             SetStatus(txtReportCount, "");
             System.Threading.Thread.Sleep(50);
             IRT.Read_Report_count(device, ref reportCount1, ref error1);
+            Timer3.Enabled = true;
             System.Threading.Thread.Sleep(100);
             // The count is written even when the read failed; in that case it shows whatever value
             // the call left in reportCount1.
@@ -323,7 +323,8 @@ namespace IRT_Report
             System.Threading.Thread.Sleep(50);
 
             if (String.IsNullOrEmpty(txtRepFromDel.Text.Trim()) ||
-                String.IsNullOrEmpty(txtRepToDel.Text.Trim()))
+                String.IsNullOrEmpty(txtRepToDel.Text.Trim()) ||
+                !int.TryParse(txtRepFromDel.Text, out _) || !int.TryParse(txtRepToDel.Text, out _))
             {
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
@@ -421,7 +422,8 @@ namespace IRT_Report
             }
 
             if (String.IsNullOrEmpty(txtRepFromDel.Text.Trim()) ||
-                String.IsNullOrEmpty(txtRepToDel.Text.Trim()))
+                String.IsNullOrEmpty(txtRepToDel.Text.Trim()) ||
+                !int.TryParse(txtRepFromDel.Text, out _) || !int.TryParse(txtRepToDel.Text, out _))
             {
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
@@ -580,7 +582,8 @@ namespace IRT_Report
             }
 
             if (String.IsNullOrEmpty(txtRepTo.Text.Trim()) ||
-                String.IsNullOrEmpty(txtRepFrom.Text.Trim()))
+                String.IsNullOrEmpty(txtRepFrom.Text.Trim()) ||
+                !int.TryParse(txtRepTo.Text, out _) || !int.TryParse(txtRepFrom.Text, out _))
             {
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
               
@@ -710,7 +713,8 @@ namespace IRT_Report
             }
 
             if (String.IsNullOrEmpty(txtRepTo.Text.Trim()) ||
-                String.IsNullOrEmpty(txtRepFrom.Text.Trim()))
+                String.IsNullOrEmpty(txtRepFrom.Text.Trim()) ||
+                !int.TryParse(txtRepTo.Text, out _) || !int.TryParse(txtRepFrom.Text, out _))
             {
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
@@ -841,6 +845,7 @@ namespace IRT_Report
                     if (error1 == WelvaNor.Error_Response.ERROR_DeviceSelected)
                     {
                         MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + error1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        Timer3.Enabled = true;
                     }
                     else
                     {
@@ -1395,6 +1400,7 @@ namespace IRT_Report
                 if (error1 == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {
                     MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + error1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    Timer3.Enabled = true;
                 }
                 else
                 {
