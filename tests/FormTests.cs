@@ -120,14 +120,15 @@ public class FormTests
     }
 
     [Fact]
-    public void ARowOfTheOldListIsIgnoredOnceAReadFindsNoReports()
+    public void TheReportReadRefusesABlankRangeAndIgnoresOldRowsOnceNoReportsAreLeft()
     {
         using (var form = new frmIRT())
         {
             form.Show();
             var grid = Field<DataGridView>(form, "DgvMaster");
-            Field<TextBox>(form, "txtRepFrom").Text = "1";
             Field<TextBox>(form, "txtRepTo").Text = "3";
+            Assert.Contains(Run(form, () => Call(form, "button4_Click")), t => t.StartsWith("لطفا وروردی های خود را کنترل نمایید"));
+            Field<TextBox>(form, "txtRepFrom").Text = "1";
             Run(form, () => Call(form, "button4_Click"));
             Run(form, () => Call(form, "btnDeleteAllReports_Click"));
             Assert.Contains(Run(form, () => Call(form, "button4_Click")), t => t.StartsWith("رکوردی یافت نشد"));
