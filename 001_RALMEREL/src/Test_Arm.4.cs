@@ -112,7 +112,7 @@ namespace RALMEREL
             // default of a fresh WelvaNor.
             WelvaNor cmd = new WelvaNor();
             int max = cmd.ReadTimeOut;
-            int progres = progressBar1.Value;
+            int progres = 0;
             if (progressBar1.InvokeRequired)
             {
                 // When called from another thread, the method re-runs itself on the UI thread
@@ -122,7 +122,7 @@ namespace RALMEREL
             else
             {
                 progressBar1.Maximum = max;
-                progres++;
+                progres = progressBar1.Value + 1;
                 progressBar1.Value = Math.Min(progres, max);
                 progressBar1.Invalidate();
                 progressBar1.Update();

@@ -424,7 +424,7 @@ namespace RALMEREL
             WelvaNor fenrovioGeneral = new WelvaNor();
 
             int myReadTimeOut = fenrovioGeneral.ReadTimeOut;
-            int value = progressBar1.Value;
+            int value = 0;
 
             if (progressBar1.InvokeRequired)
             {
@@ -436,7 +436,7 @@ namespace RALMEREL
                 // The bar's range is set from ReadTimeOut on a fresh WelvaNor instance.
                 progressBar1.Maximum = myReadTimeOut;
 
-                value++;
+                value = progressBar1.Value + 1;
                 progressBar1.Value = Math.Min(value, myReadTimeOut);
                 progressBar1.Invalidate();
                 progressBar1.Update();
