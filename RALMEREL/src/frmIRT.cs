@@ -1,693 +1,664 @@
 using System;
-using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using HidSharp;
-using System.IO;
-using System.Reflection;
+
 namespace RALMEREL
 {
-    public partial class frmIRT : Form
+    public partial class frmIRT : System.Windows.Forms.Form
     {
-        #region Write User Program Specification
+        private System.ComponentModel.IContainer components = null;
+
+        internal System.Windows.Forms.TextBox txtReadErrFileProperty;
+        internal System.Windows.Forms.Label Label108;
+        internal System.Windows.Forms.DataGridView dgvReadFileProperty;
+        internal System.Windows.Forms.Button btnReadFileProperty;
+        internal System.Windows.Forms.TabPage TabPage3;
+        internal System.Windows.Forms.GroupBox GroupBox28;
+        internal System.Windows.Forms.Label Label107;
+        internal System.Windows.Forms.TextBox txtNOAPPRead;
+        internal System.Windows.Forms.Label Label106;
+        internal System.Windows.Forms.TextBox txtStatus;
+        internal System.Windows.Forms.Label Label105;
+        internal System.Windows.Forms.TextBox txtXOR;
+        internal System.Windows.Forms.Label Label104;
+        internal System.Windows.Forms.TextBox txtStartAdd;
+        internal System.Windows.Forms.Label Label103;
+        internal System.Windows.Forms.Label Label101;
+        internal System.Windows.Forms.Label Label100;
+        internal System.Windows.Forms.TextBox txtReadSize;
+        internal System.Windows.Forms.Label Label99;
+        internal System.Windows.Forms.TextBox txtReadName;
+        internal System.Windows.Forms.Label Label102;
+        internal System.Windows.Forms.TextBox txtErrReadUserProgramSpecification;
+        internal System.Windows.Forms.Button btnReadUserProgramSpecification;
+        internal System.Windows.Forms.Button btnCreateFile;
+        internal System.Windows.Forms.Button btnDelFile;
+        internal System.Windows.Forms.Label Label24;
+        internal System.Windows.Forms.Label Label25;
+        internal System.Windows.Forms.GroupBox GroupBox17;
+        internal System.Windows.Forms.Button btnWriteBulk;
+
+        internal System.Windows.Forms.Label lblMsg;
+        internal System.Windows.Forms.Button btnVerifyData;
+        internal System.Windows.Forms.Button btnReadDate;
+        internal System.Windows.Forms.Button btnRenameFile;
+        internal System.Windows.Forms.ToolTip ToolTip1;
+        internal System.Windows.Forms.Label Label26;
+        internal System.Windows.Forms.GroupBox GroupBox7;
+        internal System.Windows.Forms.Label Label23;
+        internal System.Windows.Forms.TextBox txtErrReadHardProperty;
+        internal System.Windows.Forms.TextBox txtReserved;
+        internal System.Windows.Forms.TextBox txtNOUC;
+        internal System.Windows.Forms.TextBox txtNOF;
+        internal System.Windows.Forms.Button btnReadHardProperty;
+
+        internal System.Windows.Forms.Label Label77;
+        internal System.Windows.Forms.TextBox txtSetDateTimeErr;
+        internal System.Windows.Forms.Label Label66;
+        internal System.Windows.Forms.Button btnSetDateTimeOfRTC;
+        internal System.Windows.Forms.Label Label16;
+        internal System.Windows.Forms.Label Label67;
+        internal System.Windows.Forms.Label Label68;
+        internal System.Windows.Forms.Label Label73;
+        internal System.Windows.Forms.Label Label74;
+        internal System.Windows.Forms.Button btnFormat;
+        internal System.Windows.Forms.Label Label70;
+        internal System.Windows.Forms.Label Label71;
+        internal System.Windows.Forms.TextBox txtY;
+        internal System.Windows.Forms.TextBox txtMo;
+        internal System.Windows.Forms.Label Label72;
+        internal System.Windows.Forms.TextBox txtD;
+
+        internal System.Windows.Forms.Button btnReadSettings;
+        internal System.Windows.Forms.Button btnWriteSettings;
+        internal System.Windows.Forms.Label Label14;
+        internal System.Windows.Forms.NumericUpDown nudContrast;
+        internal System.Windows.Forms.GroupBox gbLCDBacklight;
+        internal System.Windows.Forms.TabPage TabPage1;
+        internal System.Windows.Forms.GroupBox GroupBox20;
+
+        internal System.Windows.Forms.Label Label75;
+        internal System.Windows.Forms.Label Label76;
+        internal System.Windows.Forms.TextBox txtH;
+        internal System.Windows.Forms.TextBox txtM;
+        internal System.Windows.Forms.TextBox txtS;
+
+        internal System.Windows.Forms.TabControl TabControl1;
+        internal System.Windows.Forms.TabPage TabPage2;
+
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.TextBox txtFileMaxSize;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.TextBox txtFileName;
+        private System.Windows.Forms.Label label27;
+        internal System.Windows.Forms.Button btnWriteUserProgramSpecification;
+        private System.Windows.Forms.CheckBox chkDeletePhysically;
+        internal System.Windows.Forms.Button btnEmptyFile;
+        internal System.Windows.Forms.Button btnReadFromOffset;
+        internal System.Windows.Forms.TextBox txtFromOffs;
+        internal System.Windows.Forms.TextBox txtNumOfss;
+        private System.Windows.Forms.Label label35;
+        internal System.Windows.Forms.Button btnOpenFile;
+        internal System.Windows.Forms.Button btnCloseAllFiles;
+        internal System.Windows.Forms.Button btn1stMicroEmptySector;
+        internal System.Windows.Forms.Label label36;
+        internal System.Windows.Forms.TextBox txtSetUP_Num;
+        internal System.Windows.Forms.Label label38;
+        internal System.Windows.Forms.Label label37;
+        internal System.Windows.Forms.TextBox txtErrSetUP;
+        internal System.Windows.Forms.Button btnSetUserProgramStatus;
+
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.TextBox txtRdPageNumOfBytes;
+        private System.Windows.Forms.TextBox txtRdPageOffset;
+        private System.Windows.Forms.TextBox txtRdPageNo;
+        private System.Windows.Forms.Button btnReadPage;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.Label label2;
+        internal System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Label label55;
+        private System.Windows.Forms.Label lblTotal;
+        private System.Windows.Forms.Label lblFrom;
+        private System.Windows.Forms.ProgressBar progressBar1;
+        private System.ComponentModel.BackgroundWorker backgroundWorker1;
+        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.CheckBox chkUpdateLbl;
+
+        internal System.Windows.Forms.GroupBox groupBox12;
+        private System.Windows.Forms.DataGridView dgvProgramms;
+        internal System.Windows.Forms.Button btnReadAllUserProgramSpecification;
+        internal System.Windows.Forms.GroupBox groupBox8;
+        private System.Windows.Forms.GroupBox groupBox11;
+        private System.Windows.Forms.GroupBox groupBox5;
+        private System.Windows.Forms.GroupBox groupBox13;
+        internal System.Windows.Forms.Label label30;
+        internal System.Windows.Forms.Label label33;
+        internal System.Windows.Forms.Label label34;
+        internal System.Windows.Forms.Label label56;
+        internal System.Windows.Forms.Label label57;
+        internal System.Windows.Forms.Label label60;
+        internal System.Windows.Forms.TextBox txtReadTimeH;
+        internal System.Windows.Forms.TextBox txtReadTimeM;
+        internal System.Windows.Forms.TextBox txtReadTimeS;
+        internal System.Windows.Forms.Label label20;
+        internal System.Windows.Forms.Label label6;
+        internal System.Windows.Forms.Label label7;
+        internal System.Windows.Forms.Label label12;
+        internal System.Windows.Forms.TextBox txtReadDateY;
+        internal System.Windows.Forms.TextBox txtReadDateM;
+        internal System.Windows.Forms.TextBox txtReadDateD;
+        private System.Windows.Forms.GroupBox groupBox14;
+        internal System.Windows.Forms.Label label31;
+        internal System.Windows.Forms.TextBox tvtErrVoltage;
+        internal System.Windows.Forms.Button btnReadVoltage;
+        private System.Windows.Forms.Label label32;
+        internal System.Windows.Forms.TextBox txtVoltage;
+        private System.Windows.Forms.Button btnWritePage;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.ComboBox cmbEraseType;
+        private System.Windows.Forms.TextBox txtPageOrSectorOrBlockNo;
+        private System.Windows.Forms.Button btnEraseDflash;
+        internal System.Windows.Forms.Label label42;
+        internal System.Windows.Forms.Label label41;
+        private System.Windows.Forms.ComboBox cmbSetUP_Status;
+        internal System.Windows.Forms.Button btnquickDel;
+        internal System.Windows.Forms.Button btnDeleteAllFiles;
+        internal System.Windows.Forms.Button btnFormat_Dflash;
+        private System.Windows.Forms.Label lblwait;
+        internal System.Windows.Forms.Label label28;
+        internal System.Windows.Forms.Label label58;
+        internal System.Windows.Forms.TextBox txtErrUserProgram;
+        internal System.Windows.Forms.Label label22;
+        private System.Windows.Forms.ComboBox cmbFixedAddress;
+        internal System.Windows.Forms.Button btnSendFrimWare;
+        private System.Windows.Forms.Label label59;
+        internal System.Windows.Forms.Button btnReadUserProgramInformation;
+        internal System.Windows.Forms.TextBox txt_UpNom;
+        internal System.Windows.Forms.Button btnWriteUserProgramInformation;
+        private System.Windows.Forms.Label lbltotal2;
+        private System.Windows.Forms.ProgressBar progressBar2;
+        internal System.Windows.Forms.Button btnExecuteUserProgram;
+        private System.Windows.Forms.Label lblfrom2;
 
 
-        private void btnWriteUserProgramSpecification_Click(object sender, EventArgs e)
+        private System.Windows.Forms.TabPage tabPage4;
+        internal System.Windows.Forms.GroupBox groupBox6;
+        internal System.Windows.Forms.Label Label111;
+        internal System.Windows.Forms.Label label10;
+        internal System.Windows.Forms.TextBox txtVoltTime;
+        internal System.Windows.Forms.Label label11;
+        internal System.Windows.Forms.TextBox txtVoltDate;
+        internal System.Windows.Forms.Label label85;
+        internal System.Windows.Forms.TextBox txtVoltage_P;
+        internal System.Windows.Forms.Label label86;
+        internal System.Windows.Forms.TextBox txtStatusVoltage;
+        internal System.Windows.Forms.Label Label109;
+        internal System.Windows.Forms.Button btnReadBatteryVoltage;
+        internal System.Windows.Forms.TextBox txtReadBatteryVoltageErr;
+        internal System.Windows.Forms.GroupBox groupBox9;
+        internal System.Windows.Forms.Label label87;
+        internal System.Windows.Forms.Label label88;
+        internal System.Windows.Forms.TextBox txtTimeLowPower;
+        internal System.Windows.Forms.Label label91;
+        internal System.Windows.Forms.TextBox txtDateLowPower;
+        internal System.Windows.Forms.Label label92;
+        internal System.Windows.Forms.Label label93;
+        internal System.Windows.Forms.Label label94;
+        internal System.Windows.Forms.TextBox txtTimeAPF;
+        internal System.Windows.Forms.Label label95;
+        internal System.Windows.Forms.TextBox txtDateAPF;
+        internal System.Windows.Forms.Label label96;
+        internal System.Windows.Forms.TextBox txtTimeUser;
+        internal System.Windows.Forms.Label label97;
+        internal System.Windows.Forms.TextBox txtDateUser;
+        internal System.Windows.Forms.Label label98;
+        internal System.Windows.Forms.Label label112;
+        internal System.Windows.Forms.TextBox txtTypeOfPowerOff;
+        internal System.Windows.Forms.Label label113;
+        internal System.Windows.Forms.TextBox txtPowerOffStatusErr;
+        internal System.Windows.Forms.Button btnPowerOffStatus;
+        internal System.Windows.Forms.Button btnAutoCheck;
+        internal System.Windows.Forms.GroupBox groupBox18;
+        internal System.Windows.Forms.Label label116;
+        internal System.Windows.Forms.Label label120;
+        internal System.Windows.Forms.TextBox txtErrTime;
+        internal System.Windows.Forms.Label label122;
+        internal System.Windows.Forms.TextBox txtErrDate;
+        internal System.Windows.Forms.Label label124;
+        internal System.Windows.Forms.TextBox txtErrChar;
+        internal System.Windows.Forms.Label label79;
+        internal System.Windows.Forms.TextBox txtRTCErr;
+        internal System.Windows.Forms.Label label78;
+        internal System.Windows.Forms.TextBox txtFileErr;
+        internal System.Windows.Forms.Label label125;
+        internal System.Windows.Forms.TextBox txtBlueErr;
+        internal System.Windows.Forms.Button button3;
+        internal System.Windows.Forms.Label label114;
+        internal System.Windows.Forms.TextBox txtErrorsErr;
+        private System.Windows.Forms.Label label84;
+        internal System.Windows.Forms.Label label115;
+        private System.Windows.Forms.GroupBox groupBox19;
+        internal System.Windows.Forms.Label label118;
+        internal System.Windows.Forms.TextBox txtErrfrmW;
+        internal System.Windows.Forms.Label label126;
+        internal System.Windows.Forms.TextBox txtLowPowerError;
+        internal System.Windows.Forms.Label Label15;
+        internal System.Windows.Forms.Label label17;
+        internal System.Windows.Forms.TextBox txtErrContrast;
+        private System.Windows.Forms.Button button4;
+        internal System.Windows.Forms.Button button6;
+
+        private System.Windows.Forms.TabPage tabPage5;
+        internal System.Windows.Forms.GroupBox groupBox3;
+        internal System.Windows.Forms.Button Zenremex;
+        internal System.Windows.Forms.TextBox txtReportCount;
+        internal System.Windows.Forms.Label label9;
+        internal System.Windows.Forms.TextBox txtErrReportCount;
+        internal System.Windows.Forms.Label label61;
+        internal System.Windows.Forms.GroupBox GroupBox15;
+        internal System.Windows.Forms.TextBox txtCharDeviceModel;
+        internal System.Windows.Forms.TextBox txtDeviceModel;
+        internal System.Windows.Forms.Label Label89;
+        internal System.Windows.Forms.Label Label90;
+        internal System.Windows.Forms.TextBox txtErrDeviceModel;
+        internal System.Windows.Forms.Button btnDeviceModel;
+        internal System.Windows.Forms.Label Label117;
+        internal System.Windows.Forms.GroupBox groupBox21;
+        internal System.Windows.Forms.Label label130;
+        internal System.Windows.Forms.TextBox txtRepTo;
+        internal System.Windows.Forms.Label label129;
+        internal System.Windows.Forms.TextBox txtRepFrom;
+        internal System.Windows.Forms.TextBox txtReportAscii;
+        internal System.Windows.Forms.TextBox txtReport;
+        internal System.Windows.Forms.Label label80;
+        internal System.Windows.Forms.Label label127;
+        internal System.Windows.Forms.TextBox txtErrReport;
+        internal System.Windows.Forms.Label label128;
+        private System.Windows.Forms.DataGridView DgvMaster;
+        private System.Windows.Forms.DataGridView Dgvdetail;
+        private System.Windows.Forms.Button btnDeleteReport;
+        private System.Windows.Forms.Button btnDeleteAllReports;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+
+        string USB_HID_Name = "ZENREMEX IRT10 HID";
+        WelvaNor.report_type[] rep;
+        private bool isProcessRunning;
+        private int device_type;
+        private int P_id;
+        private int V_id;
+        private HidSharp.HidDevice device;
+
+        public frmIRT()
         {
-            if (string.IsNullOrWhiteSpace(txtNOAPPRead.Text))
-            {
-                MessageBox.Show("شماره برنامه تعیین نشده است !", "خطا",
-                                                  MessageBoxButtons.OK,
-                                                MessageBoxIcon.Error,
-                                                  MessageBoxDefaultButton.Button1,
-                                                  MessageBoxOptions.RightAlign);
-                return;
-
-            }
-            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(new char[] { '1', '2', '3' }) == (-1))
-            {
-                MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا",
-                                                  MessageBoxButtons.OK,
-                                                MessageBoxIcon.Error,
-                                                  MessageBoxDefaultButton.Button1,
-                                                  MessageBoxOptions.RightAlign);
-                return;
-
-            }
-
-            int proc_err = 0;
-            string userProgramName = txtReadName.Text;
-            string userProgramDate = txtReadDateY.Text+txtReadDateM.Text+txtReadDateD.Text;
-            string userProgramTime = txtReadTimeH.Text + txtReadTimeM.Text + txtReadTimeS.Text;
-            if (!long.TryParse(txtReadSize.Text, out _) || !int.TryParse(txtStartAdd.Text, out _) || txtStatus.Text.Length != 1)
-            {
-                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                return;
-            }
-            long userProgramSize=Convert.ToInt64(txtReadSize.Text);
-            int userProgramStartAdd = Convert.ToInt32(txtStartAdd.Text);
-            char userProgramStatus = Convert.ToChar(txtStatus.Text);
-            byte userProgramOutH = 0;
-            WelvaNor write_usernam_proc = new WelvaNor();
-
-
-            write_usernam_proc.WriteUserProgramsSpecification(device,
-                                                               Convert.ToByte(txtNOAPPRead.Text),
-                                                               userProgramName,
-                                                               userProgramSize,
-                                                               userProgramDate,
-                                                               userProgramTime,
-                                                               userProgramStartAdd,
-                                                               userProgramStatus,
-                                                               userProgramOutH,
-                                                               ref proc_err);
-            txtErrReadUserProgramSpecification.Text = proc_err.ToString();
-            if (proc_err == WelvaNor.Error_Response.ERROR_DeviceSelected)
-            {
-                MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + proc_err.ToString(), "خطا",
-                                                  MessageBoxButtons.OK,
-                                                MessageBoxIcon.Error,
-                                                  MessageBoxDefaultButton.Button1,
-                                                  MessageBoxOptions.RightAlign);
-                return;
-            }
-            //========================INVALID HANDLE============================
-            if (proc_err == WelvaNor.Error_Response.Err_Stream_Write)
-            {
-                Msb_ErrConnection(proc_err);
-                return;
-            }
-            //==================================================================
-            if (proc_err == WelvaNor.Error_Response.ErrNone)
-            {
-                System.Threading.Thread.Sleep(70);
-                btnReadAllUserProgramSpecification_Click(sender, e);
-                return;
-            }
+            InitializeComponent();
+            backgroundWorker1.WorkerReportsProgress = true;
         }
 
-
-
-
-        #endregion
-
-        #region Read Hard Property
-        private void btnReadHardProperty_Click(object sender, EventArgs e)
+        public byte[] ReadModelNumber()
         {
-            SetStatus(this.txtErrReadHardProperty, "");
-            SetStatus(this.txtNOF, "");
-            SetStatus(this.txtNOUC, "");
-            SetStatus(this.txtReserved, "");
-            System.Threading.Thread.Sleep(50);
-            int proc_err = 0;
 
-            int NOF = 0;
-            int NOUC = 0;
-            string Reserved = "";
-            WelvaNor read_hard_property = new WelvaNor();
-            read_hard_property.ReadHardProperty(device, ref NOF, ref NOUC, ref Reserved, ref proc_err);
-            txtErrReadHardProperty.Text = proc_err.ToString();
+            // Get a list of all devices with a matching vendor ID and product ID.
+            HidSharp.HidDeviceLoader loader = new HidSharp.HidDeviceLoader();
+            HidSharp.HidDevice found = loader.GetDevices(49745, 8705).First();
 
-            if (proc_err == WelvaNor.Error_Response.ERROR_DeviceSelected)
-            {
-                MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + proc_err.ToString(), "خطا",
-                                                  MessageBoxButtons.OK,
-                                                MessageBoxIcon.Error,
-                                                  MessageBoxDefaultButton.Button1,
-                                                  MessageBoxOptions.RightAlign);
-                return;
-            }
-            //========================INVALID HANDLE============================
-            if (proc_err == WelvaNor.Error_Response.Err_Stream_Write)
-            {
-                Msb_ErrConnection(proc_err);
-                return;
-            }
-            //==================================================================
+            // Default stream options.
+            HidSharp.HidStream stream;
+            if (!found.TryOpen(out stream))
+                return null;
 
-          
-            txtNOF.Text = NOF.ToString();
-            txtNOUC.Text = NOUC.ToString();
-            txtReserved.Text = Reserved;
-        }
+            //Set timeout to 10 seconds.
+            stream.ReadTimeout = 10000;
 
+            byte[] Device_Response = null;
 
-        #endregion
-        #region Read File Property
-
-
-        //------------------------------------------------
-        private void btnReadFileProperty_Click(object sender, EventArgs e)
-        {
-            DataTable dt = new DataTable();
-            int proc_err = 0;
-            int NOF = 0; int NOUC = 0;
-            WelvaNor Read_Property = new WelvaNor();
             try
             {
-                Read_Property.ReadFilePeoperty(device, ref NOF, ref NOUC, ref dt, ref proc_err);
-                txtReadErrFileProperty.Text = proc_err.ToString();
-                if (proc_err == WelvaNor.Error_Response.ERROR_DeviceSelected)
-                {
-                    MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + proc_err.ToString(), "خطا",
-                                                      MessageBoxButtons.OK,
-                                                    MessageBoxIcon.Error,
-                                                      MessageBoxDefaultButton.Button1,
-                                                      MessageBoxOptions.RightAlign);
-                    return;
-                }
-                //========================INVALID HANDLE============================
-                if (proc_err == WelvaNor.Error_Response.Err_Stream_Write)
-                {
-                    Msb_ErrConnection(proc_err);
-                    return;
-                }
-                //==================================================================
+                Device_Response = stream.Read();
 
-                if (proc_err == WelvaNor.Error_File.ERROR_MAX_NOF)
-                {
-                    MessageBox.Show("ERROR_MAX_NOF" + Environment.NewLine + " کد خطا :" + proc_err.ToString(), "خطا",
-                                                 MessageBoxButtons.OK,
-                                                MessageBoxIcon.Error,
-                                                 MessageBoxDefaultButton.Button1,
-                                                 MessageBoxOptions.RightAlign);
-                    return;
-                }
-                if (proc_err != WelvaNor.Error_Response.ErrNone)
-                {
-                    MessageBox.Show("خطا در  پایانه" + Environment.NewLine + " کد خطا :" + proc_err.ToString(), "خطا",
-                                                 MessageBoxButtons.OK,
-                                                MessageBoxIcon.Error,
-                                                 MessageBoxDefaultButton.Button1,
-                                                 MessageBoxOptions.RightAlign);
-                    return;
-                }
-                txtNOF.Text = NOF.ToString();
-                txtNOUC.Text = NOUC.ToString();
-                dgvReadFileProperty.DataSource = dt;
-                this.dgvReadFileProperty.Columns["Name"].Width = 160;
-                this.dgvReadFileProperty.Columns["Time"].Width = 75;
-                this.dgvReadFileProperty.Columns["Date"].Width = 95;
-                this.dgvReadFileProperty.Columns["1st Cl"].Width = 78;
-                this.dgvReadFileProperty.Columns["No"].Width = 35;
-                this.dgvReadFileProperty.Columns["Ver"].Width = 40;
             }
-            catch (Exception ex)
+            catch (Exception e)
             {
-                dgvReadFileProperty.DataSource = null;
-               
-                MessageBox.Show(ex.Message,
-                                                  "خطا",
-                                                 MessageBoxButtons.OK,
-                                               MessageBoxIcon.Error,
-                                                 MessageBoxDefaultButton.Button1,
-                                                 MessageBoxOptions.RightAlign);
-
+                throw;
             }
+            finally
+            {
+                stream.Close();
+            }
+
+            return Device_Response;
         }
-        #endregion Read File Property
 
-        #region Rename file
-        //------------------------------------------------
-        private void btnRenameFile_Click(object sender, EventArgs e)
+        public void ToTextFile(byte[] input)
         {
-            int proc_err = 0;
-
-            if (this.dgvReadFileProperty.SelectedRows.Count <= 0)
-            {
-                MessageBox.Show("فایلی انتخاب نشده است!", "خطا",
-                                                MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                                MessageBoxDefaultButton.Button1,
-                                                MessageBoxOptions.RightAlign);
-                return;
-            }
-            string Old_FileName = this.dgvReadFileProperty.CurrentRow.Cells["Name"].Value.ToString();
-
-
-            string New_FileName = Microsoft.VisualBasic.Interaction.InputBox("نام جدید فایل را وارد نمایید", "", "", -1, -1).Trim();
-            if (string.IsNullOrEmpty(New_FileName))
-            {
-                return;
-            }
-            WelvaNor Rename_file = new WelvaNor();
-            Rename_file.Rename_File(device, Old_FileName, New_FileName, ref proc_err);
-
-            //========================ERROR_DeviceSelected============================
-            if (proc_err == WelvaNor.Error_Response.ERROR_DeviceSelected)
-            {
-                MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + proc_err.ToString(), "خطا",
-                                                  MessageBoxButtons.OK,
-                                                MessageBoxIcon.Error,
-                                                  MessageBoxDefaultButton.Button1,
-                                                  MessageBoxOptions.RightAlign);
-                return;
-            }
-            //========================INVALID HANDLE============================
-            if (proc_err == WelvaNor.Error_Response.Err_Stream_Write)
-            {
-                Msb_ErrConnection(proc_err);
-                return;
-            }
-            //==================================================================
-            if (proc_err == WelvaNor.Error_Response.ErrNone)
-            {
-                MessageBox.Show("تغییر نام با موفقیت انجام شد", "توجه",
-                                                 MessageBoxButtons.OK,
-                                                MessageBoxIcon.Information,
-                                                 MessageBoxDefaultButton.Button1,
-                                                 MessageBoxOptions.RightAlign);
-                btnReadFileProperty_Click(sender, e);
-                return;
-            }
-            if (proc_err == WelvaNor.Error_File.ERROR_REPETITIVE_FILE_NAME)
-            {
-                MessageBox.Show("موجود می باشد  " + New_FileName.Trim() + "  فایل" + Environment.NewLine + proc_err.ToString() + "=کد خطا", "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-                return;
-            }
-            if (proc_err == WelvaNor.Error_File.ERROR_FILE_NOT_FOUND)
-            {
-                MessageBox.Show("یافت نشد  " + Old_FileName.Trim() + " فایل " + Environment.NewLine + proc_err.ToString() + "=کد خطا ", "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-                return;
-            }
-
-            if (proc_err == WelvaNor.Error_File.InvalidFileName_Len)
-            {
-                MessageBox.Show(" حداکثر تعداد کاراکتر مجاز برای نام فایل برابر با 19 کاراکتر می باشد" + Environment.NewLine + proc_err.ToString(), "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-                return;
-
-            }
-            MessageBox.Show(proc_err.ToString() + " " +Environment.NewLine+ "خطا در تغییر نام=کد خطا ", "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-
-        }
-        #endregion Rename file
-
-        #region Delete file
-        //------------------------------------------------
-        private void btnDelFile_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                int proc_err = 0;
-
-                if (this.dgvReadFileProperty.SelectedRows.Count <= 0)
+            string data = "";
+                foreach (var item in input)
                 {
-                    MessageBox.Show("فایلی انتخاب نشده است!", "خطا",
-                                                    MessageBoxButtons.OK,
-                                                  MessageBoxIcon.Error,
-                                                    MessageBoxDefaultButton.Button1,
-                                                    MessageBoxOptions.RightAlign);
-                    return;
+                    data = data + item.ToString() + System.Environment.NewLine;
                 }
-                string file_name = this.dgvReadFileProperty.CurrentRow.Cells["Name"].Value.ToString();
-                int maxfilesize = Convert.ToInt32(this.dgvReadFileProperty.CurrentRow.Cells["MaxFileSize"].Value);
-                if (MessageBox.Show("آیا قصد حذف فایل مورد نظر را دارید؟" + Environment.NewLine + file_name.Trim() + " :نام فایل",
-                                                 "توجه", MessageBoxButtons.YesNo,
-                                                 MessageBoxIcon.Question,
-                                                 MessageBoxDefaultButton.Button1,
-                                                 MessageBoxOptions.RightAlign) != System.Windows.Forms.DialogResult.Yes)
-                {
-                    return;
-                }
-                bool check_delete_physically = chkDeletePhysically.Checked;
-                lblwait.Visible = true;
-                lblwait.Invalidate();
-                lblwait.Refresh();
-                WelvaNor Delete_file = new WelvaNor();
-                Delete_file.Delete_File(device, file_name, check_delete_physically, maxfilesize, ref proc_err);
 
-                //========================ERROR_DeviceSelected============================
-                if (proc_err == WelvaNor.Error_Response.ERROR_DeviceSelected)
+            string directoryPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\RFiles";
+
+            if (!Directory.Exists(directoryPath))
+            {
+                Directory.CreateDirectory(directoryPath);
+            }
+            
+            string filePath = directoryPath + @"\myData.txt";
+
+            // Delete the file if it exists.
+            if (File.Exists(filePath))
+            {
+                if (MessageBox.Show("فایل موجود است باز نویسی شود","توجه",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1,MessageBoxOptions.RightAlign)==DialogResult.Yes)
                 {
-                    MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + proc_err.ToString(), "خطا",
-                                                      MessageBoxButtons.OK,
-                                                    MessageBoxIcon.Error,
-                                                      MessageBoxDefaultButton.Button1,
-                                                      MessageBoxOptions.RightAlign);
-                    lblwait.Visible = false;
-                    return;
-                }
-                //========================INVALID HANDLE============================
-                if (proc_err == WelvaNor.Error_Response.Err_Stream_Write)
-                {
-                    Msb_ErrConnection(proc_err);
-                    btnReadFileProperty_Click(sender, e);
-                    lblwait.Visible = false;
-                    return;
-                }
-                //==================================================================
-                if (proc_err == WelvaNor.Error_Response.ErrNone)
-                {
-                    MessageBox.Show("حذف فایل با موفقیت انجام شد", "توجه",
-                                                     MessageBoxButtons.OK,
-                                                    MessageBoxIcon.Information,
-                                                     MessageBoxDefaultButton.Button1,
-                                                     MessageBoxOptions.RightAlign);
-                    lblwait.Visible = false;
-                    btnReadFileProperty_Click(sender, e);
-                }
-                else if (proc_err == WelvaNor.Error_File.ERROR_FILE_IS_OPEN)
-                {
-                    MessageBox.Show("باز می باشد  " + file_name.Trim() + "  فایل" + Environment.NewLine + proc_err.ToString() + "=کد خطا", "خطا",
-                                                   MessageBoxButtons.OK,
-                                                  MessageBoxIcon.Error,
-                                                   MessageBoxDefaultButton.Button1,
-                                                   MessageBoxOptions.RightAlign);
-                    btnReadFileProperty_Click(sender, e);
-                    lblwait.Visible = false;
-                }
-                else if (proc_err == WelvaNor.Error_File.ERROR_FILE_NOT_FOUND)
-                {
-                    MessageBox.Show("یافت نشد  " + file_name.Trim() + " فایل " + Environment.NewLine + proc_err.ToString() + "=کد خطا ", "خطا",
-                                                   MessageBoxButtons.OK,
-                                                  MessageBoxIcon.Error,
-                                                   MessageBoxDefaultButton.Button1,
-                                                   MessageBoxOptions.RightAlign);
-                    lblwait.Visible = false;
-                }
-                else if (proc_err == WelvaNor.Error_File.ERROR_READ_DFLASH)
-                {
-                    MessageBox.Show("data خطا در خواندن از فلش " + Environment.NewLine + proc_err.ToString(), "خطا",
-                                                   MessageBoxButtons.OK,
-                                                  MessageBoxIcon.Error,
-                                                   MessageBoxDefaultButton.Button1,
-                                                   MessageBoxOptions.RightAlign);
-                    btnReadFileProperty_Click(sender, e);
-                    lblwait.Visible = false;
+                    File.Delete(filePath);
                 }
                 else
                 {
-                    MessageBox.Show(proc_err.ToString() + " " + Environment.NewLine + "خطا در حذف فایل=کد خطا ", "خطا",
-                                                   MessageBoxButtons.OK,
-                                                  MessageBoxIcon.Error,
-                                                   MessageBoxDefaultButton.Button1,
-                                                   MessageBoxOptions.RightAlign);
-                }
-                btnReadFileProperty_Click(sender, e);
-                    lblwait.Visible = false;
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message,
-                                                  "خطا",
-                                                 MessageBoxButtons.OK,
-                                               MessageBoxIcon.Error,
-                                                 MessageBoxDefaultButton.Button1,
-                                                 MessageBoxOptions.RightAlign);
-                btnReadFileProperty_Click(sender, e);
-                lblwait.Visible = false;
-            }
-        }
-        #endregion Delete file
-        #region Empty file
-        //------------------------------------------------
-        private void btnEmptyFile_Click(object sender, EventArgs e)
-        {
-            int proc_err = 0;
-
-            if (this.dgvReadFileProperty.SelectedRows.Count <= 0)
-            {
-                MessageBox.Show("فایلی انتخاب نشده است!", "خطا",
-                                                MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                                MessageBoxDefaultButton.Button1,
-                                                MessageBoxOptions.RightAlign);
-                return;
-            }
-            string file_name = this.dgvReadFileProperty.CurrentRow.Cells["Name"].Value.ToString();
-            if (MessageBox.Show("آیا قصد خالی کردن محتویات فایل مورد نظر را دارید؟" + Environment.NewLine + file_name.Trim() + " :نام فایل",
-                                             "توجه", MessageBoxButtons.YesNo,
-                                             MessageBoxIcon.Question,
-                                             MessageBoxDefaultButton.Button1,
-                                             MessageBoxOptions.RightAlign) != System.Windows.Forms.DialogResult.Yes)
-            {
-                return;
-            }
-            WelvaNor Empty_file = new WelvaNor();
-            Empty_file.Empty_File(device, file_name, ref proc_err);
-
-            //========================ERROR_DeviceSelected============================
-            if (proc_err == WelvaNor.Error_Response.ERROR_DeviceSelected)
-            {
-                MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + proc_err.ToString(), "خطا",
-                                                  MessageBoxButtons.OK,
-                                                MessageBoxIcon.Error,
-                                                  MessageBoxDefaultButton.Button1,
-                                                  MessageBoxOptions.RightAlign);
-                return;
-            }
-            //========================INVALID HANDLE============================
-            if (proc_err == WelvaNor.Error_Response.Err_Stream_Write)
-            {
-                Msb_ErrConnection(proc_err);
-                return;
-            }
-            //==================================================================
-            if (proc_err == WelvaNor.Error_Response.ErrNone)
-            {
-                MessageBox.Show("خالی کردن فایل با موفقیت انجام شد", "توجه",
-                                                 MessageBoxButtons.OK,
-                                                MessageBoxIcon.Information,
-                                                 MessageBoxDefaultButton.Button1,
-                                                 MessageBoxOptions.RightAlign);
-                btnReadFileProperty_Click(sender, e);
-                return;
-            }
-            if (proc_err == WelvaNor.Error_File.ERROR_FILE_IS_OPEN)
-            {
-                MessageBox.Show("باز می باشد  " + file_name.Trim() + "  فایل" + Environment.NewLine + proc_err.ToString() + "=کد خطا", "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-                return;
-            }
-            if (proc_err == WelvaNor.Error_File.ERROR_FILE_NOT_FOUND)
-            {
-                MessageBox.Show("یافت نشد  " + file_name.Trim() + " فایل " + Environment.NewLine + proc_err.ToString() + "=کد خطا ", "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-                return;
-            }
-            if (proc_err == WelvaNor.Error_File.ERROR_READ_DFLASH)
-            {
-                MessageBox.Show("data خطا در خواندن از فلش " + Environment.NewLine + proc_err.ToString(), "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-                return;
-            }
-            MessageBox.Show(proc_err.ToString() + " " + Environment.NewLine + "خطا در خالی کردن فایل=کد خطا ", "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-
-        }
-        #endregion Empty file
-        #region Write and read file data
-
-        private void btnWriteBulk_Click(object sender, EventArgs e)
-        {
-            byte[] mydata = null;
-            int proc_err = 0;
-            if (this.dgvReadFileProperty.SelectedRows.Count <= 0)
-            {
-                MessageBox.Show("فایلی انتخاب نشده است!", "خطا",
-                                                MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                                MessageBoxDefaultButton.Button1,
-                                                MessageBoxOptions.RightAlign);
-                return;
-            }
-            string file_name = this.dgvReadFileProperty.CurrentRow.Cells["Name"].Value.ToString();
-            if (MessageBox.Show("آیا قصد نوشتن  محتویات جدید برای فایل مورد نظر را دارید؟" + Environment.NewLine + file_name.Trim() + " :نام فایل",
-                                             "توجه", MessageBoxButtons.YesNo,
-                                             MessageBoxIcon.Question,
-                                             MessageBoxDefaultButton.Button1,
-                                             MessageBoxOptions.RightAlign) != System.Windows.Forms.DialogResult.Yes)
-            {
-                return;
-            }
-            WelvaNor Write_File = new WelvaNor();
-            Stream myStream = null;
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            string strfilename = "";
-            openFileDialog1.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-            openFileDialog1.FilterIndex = 2;
-            openFileDialog1.RestoreDirectory = true;
-            if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-            {
-                try
-                {
-                    if ((myStream = openFileDialog1.OpenFile()) != null)
-                    {
-                        strfilename = openFileDialog1.FileName.ToString();
-                        mydata = File.ReadAllBytes(strfilename);
-                        string[] split_filename = strfilename.Split('\\');
-                    }
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show("Cannot read file from disk. Original error: " + ex.Message);
                     return;
                 }
-                finally
-                {
-                    // Check this again, since we need to make sure we didn't throw an exception on open.
-                    if (myStream != null)
-                    {
-                        myStream.Close();
-                    }
-                }
+
             }
-            else
-            {
-                return;
-            }
-            SetStatus(lblFrom, "");
-            SetStatus(lblTotal, "");
+
+            //Create the file.
+            FileStream fs = File.Create(filePath);
+            fs.Close();
+
+            // Open the stream and write to it.
+            StreamWriter sw = new StreamWriter(filePath);
+            sw.Write(data);
+            sw.Close();
+            // Show the file in Explorer.
+            string args = "/select, \"" + filePath + "\"";
+            System.Diagnostics.Process.Start("explorer.exe", args);
+
+        }
+        private void btnDeviceModel_Click(object sender, EventArgs e)
+        {
+            string serialname = "";
+            WelvaNor comm = new WelvaNor();
+            comm.select_Device(USB_HID_Name, ref device, ref serialname, ref P_id, ref V_id);
+            Int32 ercode = 0;
+            string data = "";
+
+            SetStatus(txtDeviceModel, "");
+            SetStatus(txtErrDeviceModel, "");
+            SetStatus(txtCharDeviceModel, "");
             System.Threading.Thread.Sleep(50);
-            System.Diagnostics.Stopwatch stopwatch = System.Diagnostics.Stopwatch.StartNew();
-            Write_File.WriteFileBulk(device, file_name, mydata, ref proc_err, ref lblFrom, ref lblTotal, ref progressBar1);
-            stopwatch.Stop();
-            //========================ERROR_DeviceSelected============================
-            if (proc_err == WelvaNor.Error_Response.ERROR_DeviceSelected)
-            {
-                MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + proc_err.ToString(), "خطا",
-                                                  MessageBoxButtons.OK,
-                                                MessageBoxIcon.Error,
-                                                  MessageBoxDefaultButton.Button1,
-                                                  MessageBoxOptions.RightAlign);
-                return;
-            }
-            //========================INVALID HANDLE============================
-            if (proc_err == WelvaNor.Error_Response.Err_Stream_Write)
-            {
-                Msb_ErrConnection(proc_err);
-                return;
-            }
-            //==================================================================
-            if (proc_err == WelvaNor.Error_Response.ErrNone)
-            {
+            comm.Read_Device_Model2(device, ref data, ref ercode);
+            System.Threading.Thread.Sleep(100);
 
-                double Totalseconds;
-                string str_totalseconds;
-                TimeSpan ts = stopwatch.Elapsed;
-
-                Totalseconds = ts.TotalSeconds;
-                // Format and display the TimeSpan value. 
-                str_totalseconds = string.Format("{0:0.##}", Totalseconds);
-                System.Threading.Thread.Sleep(50);
-                btnReadFileProperty_Click(sender, e);
-                MessageBox.Show("نوشتن  فایل با موفقیت انجام شد" + Environment.NewLine + "مدت زمان : " + str_totalseconds + " ثانیه ", "توجه",
-                                                 MessageBoxButtons.OK,
-                                                MessageBoxIcon.Information,
-                                                 MessageBoxDefaultButton.Button1,
-                                                 MessageBoxOptions.RightAlign);
-                return;
-            }
-            if (proc_err == WelvaNor.Error_File.ERROR_FILE_IS_OPEN)
+            txtErrDeviceModel.Text = ercode.ToString();
+            if (ercode == WelvaNor.Error_Response.Err_Stream_Write)
             {
-                MessageBox.Show("باز می باشد  " + file_name.Trim() + "  فایل" + Environment.NewLine + proc_err.ToString() + "=کد خطا", "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
+                Msb_ErrConnection(ercode);
                 return;
             }
-            if (proc_err == WelvaNor.Error_File.ERROR_FILE_NOT_FOUND)
+            if (ercode == WelvaNor.Error_Response.ErrNone)
             {
-                MessageBox.Show("یافت نشد  " + file_name.Trim() + " فایل " + Environment.NewLine + proc_err.ToString() + "=کد خطا ", "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-                return;
+                txtDeviceModel.Text = data;
+                string sta = data;
+                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(sta);
+                foreach (var item in bytes)
+                {
+                    txtCharDeviceModel.AppendText(item.ToString() + ',');
+                }
+                if(!string.IsNullOrWhiteSpace(sta))
+                {
+                txtCharDeviceModel.Text = txtCharDeviceModel.Text.Remove(txtCharDeviceModel.Text.Length - 1, 1);
+                }
             }
-            if (proc_err == WelvaNor.Error_File.ERROR_READ_DFLASH)
+            if (ercode == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
-                MessageBox.Show("data خطا در خواندن از فلش " + Environment.NewLine + proc_err.ToString(), "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
+                MessageBox.Show("دستگاهی انتخاب نشده است"
+                        + System.Environment.NewLine
+                        + " کد خطا :" + ercode.ToString(), "خطا", MessageBoxButtons.OK,
+                                                    System.Windows.Forms.MessageBoxIcon.Error,
+                                                    System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                                                    System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return;
             }
-            MessageBox.Show(proc_err.ToString() + " " + Environment.NewLine + "خطا در نوشتن  فایل=کد خطا ", "خطا",
-                                               MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                               MessageBoxDefaultButton.Button1,
-                                               MessageBoxOptions.RightAlign);
-
         }
-        private void btnReadDate_Click(object sender, EventArgs e)
-        {
 
-            if (this.dgvReadFileProperty.SelectedRows.Count <= 0)
+        private void frmIRT_Load(object sender, EventArgs e)
+        {
+            TabControl1.TabPages.Remove(TabPage2);
+            TabControl1.TabPages.Remove(TabPage3);
+            TabControl1.TabPages.Remove(tabPage4);
+            Version ThisVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+            this.Text = String.Format("IRT Commands Version {0}", ThisVersion);
+            button2_Click(sender, e);
+        }
+        private void button5_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnTurnOff_Click(object sender, EventArgs e)
+        {
+            Int32 ercode = 0;
+            WelvaNor comm = new WelvaNor();
+            comm.Turn_Off(device, ref ercode);
+            if (ercode == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
-                MessageBox.Show("فایلی انتخاب نشده است!", "خطا",
-                                                MessageBoxButtons.OK,
-                                              MessageBoxIcon.Error,
-                                                MessageBoxDefaultButton.Button1,
-                                                MessageBoxOptions.RightAlign);
+                MessageBox.Show("دستگاهی انتخاب نشده است"
+                        + System.Environment.NewLine
+                        + " کد خطا :" + ercode.ToString(), "خطا", MessageBoxButtons.OK,
+                                                    System.Windows.Forms.MessageBoxIcon.Error,
+                                                    System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                                                    System.Windows.Forms.MessageBoxOptions.RightAlign);
+            }
+        }
+
+        private void button5_Click_1(object sender, EventArgs e)
+        {
+        }
+
+        private void btnCreateFile_Click(object sender, EventArgs e)
+        {
+            Int32 ercode = 0;
+            WelvaNor comm = new WelvaNor();
+            if (string.IsNullOrWhiteSpace(txtFileName.Text) || string.IsNullOrWhiteSpace(txtFileMaxSize.Text) || !int.TryParse(txtFileMaxSize.Text, out _))
+            {
+                MessageBox.Show("لطفا پارامترهای ورودی را وارد نمایید!  ", "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return;
             }
-            string file_name = this.dgvReadFileProperty.CurrentRow.Cells["Name"].Value.ToString();
-            string currentpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)+ "\\RFiles";
-            if (!Directory.Exists(currentpath))
-            {
-                System.IO.Directory.CreateDirectory(currentpath);
-            }
-            string fullpath = currentpath + "\\" + file_name.Trim();
-            if (!System.IO.File.Exists(fullpath))
-            {
-                if (Read_data(file_name, fullpath) == false)
+            if (MessageBox.Show("آیا قصد ایجاد فایل جدید را دارید؟"+ System.Environment.NewLine
+                            + txtFileName.Text.Trim()+ "  :نام فایل" + System.Environment.NewLine
+                            + txtFileMaxSize.Text.Trim() + "  :حداکثر سایز", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.Yes)
                 {
                     return;
-                }
-                 MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + file_name.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "ایجاد شد");
-                 string args = fullpath;
-                 string argument = "/select, \"" + args + "\"";
-                 System.Diagnostics.Process.Start("explorer.exe", argument);
+                }     
+
+            comm.Create_File(device, txtFileName.Text.Trim(), Convert.ToInt32(txtFileMaxSize.Text), ref ercode);
+
+            if (ercode == WelvaNor.Error_Response.ERROR_DeviceSelected)
+            {
+                MessageBox.Show("دستگاهی انتخاب نشده است"
+                        + System.Environment.NewLine
+                        + " کد خطا :" + ercode.ToString(), "خطا", MessageBoxButtons.OK,
+                                                    System.Windows.Forms.MessageBoxIcon.Error,
+                                                    System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                                                    System.Windows.Forms.MessageBoxOptions.RightAlign);
+                return;
+            }
+            if (ercode == WelvaNor.Error_Response.Err_Stream_Write)
+            {
+                Msb_ErrConnection(ercode);
+                return;
+            }
+            if (ercode == WelvaNor.Error_Response.ErrNone)
+            {
+                MessageBox.Show("فایل با موفقیت ایجاد شد", "توجه", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                btnReadFileProperty_Click(sender, e);
+                return;
             }
             else
             {
-                if (MessageBox.Show("فایلی با نام" + "\r\n" + file_name.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
-                {
-                    if (Read_data(file_name, fullpath) == false)
-                    {
-                        return;
-                    }
-                    MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + file_name.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "ایجاد شد");
-                    string args = fullpath;
-                    string argument = "/select, \"" + args + "\"";
-                    System.Diagnostics.Process.Start("explorer.exe", argument);
-                }
+                MessageBox.Show(ercode.ToString() + " " + System.Environment.NewLine + "خطا در ایجاد فایل=کد خطا "
+                       , "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+            }
+        }
+        private void btnBufferSize_Click(object sender, EventArgs e)
+        {
+            System.Threading.Thread.Sleep(100);
+            Int32 r = 0;
+            Int32 retSize = 0;
+            WelvaNor comm = new WelvaNor();
+            comm.ReadUsb_BufferSize(device, ref retSize, ref r);
+            if (r == WelvaNor.Error_Response.ErrNone)
+            {
+                WelvaNor.BufferSize = retSize;
+                return;
+            }
+            if (r == WelvaNor.Error_Response.ERROR_DeviceSelected)
+            {
+                MessageBox.Show("دستگاهی انتخاب نشده است"
+                        + System.Environment.NewLine
+                        + " کد خطا :" + r.ToString(), "خطا", MessageBoxButtons.OK,
+                                                    System.Windows.Forms.MessageBoxIcon.Error,
+                                                    System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                                                    System.Windows.Forms.MessageBoxOptions.RightAlign);
+                return;
+            }
+            if (r == WelvaNor.Error_Response.Err_Stream_Write)
+            {
+                Msb_ErrConnection(r);
+                return;
+            }
+            else
+            {
+                MessageBox.Show(r.ToString() + " " + System.Environment.NewLine + "خطا درخواندن سایز بافر=کد خطا "
+                       , "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
             }
         }
 
+        private void btnReadUserProgramSpecification_Click(object sender, EventArgs e)
+        {
 
-        #endregion
+            if (string.IsNullOrWhiteSpace(txtNOAPPRead.Text))
+            {
+                MessageBox.Show("شماره برنامه تعیین نشده است !", "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                return;
+            }
+            char[] Charsarray = { '1', '2', '3' };
+            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(Charsarray) == -1)
+            {
+                MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                return;
+            }
 
+            SetStatus(txtErrReadUserProgramSpecification, "");
+            System.Threading.Thread.Sleep(100);
+            Int32 ercode = 0;
+            string fileName = "";
+
+            string createDate = "";
+            string createTime = "";
+            Int64 maxSize = 0;
+            Int32 firstSectorNum = 0;
+            char Status = ' ';
+            int Register = 0;
+            WelvaNor comm = new WelvaNor();
+            comm.ReadUserProgramsSpecification(device, Convert.ToByte(txtNOAPPRead.Text), ref fileName,
+                    ref maxSize, ref createDate, ref createTime, ref firstSectorNum,
+                    ref Status, ref Register, ref ercode);
+
+            if (ercode == WelvaNor.Error_Response.ERROR_DeviceSelected)
+            {
+                MessageBox.Show("دستگاهی انتخاب نشده است"
+                        + System.Environment.NewLine
+                        + " کد خطا :" + ercode.ToString(), "خطا", MessageBoxButtons.OK,
+                                                    System.Windows.Forms.MessageBoxIcon.Error,
+                                                    System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                                                    System.Windows.Forms.MessageBoxOptions.RightAlign);
+                return;
+            }
+            if (ercode == WelvaNor.Error_Response.Err_Stream_Write)
+            {
+                Msb_ErrConnection(ercode);
+                return;
+            }
+            if (ercode == WelvaNor.Error_Response.ErrNone)
+            {
+                txtReadName.Text = fileName.Trim();
+                txtReadSize.Text = maxSize.ToString();
+                txtReadDateY.Text = createDate.Substring(0, 4);
+                txtReadDateM.Text = createDate.Substring(4, 2);
+                txtReadDateD.Text = createDate.Substring(6, 2);
+                txtReadTimeH.Text = createTime.Substring(0, 2);
+                txtReadTimeM.Text = createTime.Substring(2, 2);
+                txtReadTimeS.Text = createTime.Substring(4, 2);
+                txtStartAdd.Text = firstSectorNum.ToString();
+                txtStatus.Text = Convert.ToString(Status);
+                txtXOR.Text = Register.ToString();
+     
+            }
+            txtErrReadUserProgramSpecification.Text = ercode.ToString();
+        }
+        private void btnReadUserProgramInformation_Click(object sender, EventArgs e)
+        {
+            Int32 ercode = 0;
+            byte val = 0;
+            SetStatus(txt_UpNom, "");
+            SetStatus(txtErrUserProgram, "");
+            System.Threading.Thread.Sleep(100);
+            WelvaNor comm = new WelvaNor();
+            comm.ReadUserProgramsInformation(device, ref val, ref ercode);
+            txtErrUserProgram.Text = ercode.ToString();
+            if (ercode == WelvaNor.Error_Response.ERROR_DeviceSelected)
+            {
+                MessageBox.Show("دستگاهی انتخاب نشده است"
+                        + System.Environment.NewLine
+                        + " کد خطا :" + ercode.ToString(), "خطا", MessageBoxButtons.OK,
+                                                    System.Windows.Forms.MessageBoxIcon.Error,
+                                                    System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                                                    System.Windows.Forms.MessageBoxOptions.RightAlign);
+                return;
+            }
+            if (ercode == WelvaNor.Error_Response.Err_Stream_Write)
+            {
+                Msb_ErrConnection(ercode);
+                return;
+            }
+
+            txt_UpNom.Text = val.ToString();
+
+        }
+        private void btnWriteUserProgramInformation_Click(object sender, EventArgs e)
+        {
+            SetStatus(txtErrUserProgram, "");
+            System.Threading.Thread.Sleep(100);
+            Int32 ercode = 0;
+            char[] Charsarray = { '1', '2', '3' };
+            if (txt_UpNom.Text.Trim().Length != 1 || txt_UpNom.Text.IndexOfAny(Charsarray) == -1)
+            {
+                MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                return;
+            }
+            byte num = Convert.ToByte(txt_UpNom.Text);
+            WelvaNor comm = new WelvaNor();
+            comm.WriteUserProgramsInformation(device, num, ref ercode);
+            if (ercode == WelvaNor.Error_Response.ERROR_DeviceSelected)
+            {
+                MessageBox.Show("دستگاهی انتخاب نشده است"
+                        + System.Environment.NewLine
+                        + " کد خطا :" + ercode.ToString(), "خطا", MessageBoxButtons.OK,
+                                                    System.Windows.Forms.MessageBoxIcon.Error,
+                                                    System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                                                    System.Windows.Forms.MessageBoxOptions.RightAlign);
+                return;
+            }
+            if (ercode == WelvaNor.Error_Response.Err_Stream_Write)
+            {
+                Msb_ErrConnection(ercode);
+                return;
+            }
+            txt_UpNom.Text = num.ToString();
+            txtErrUserProgram.Text = ercode.ToString();
+        }
     }
 }
