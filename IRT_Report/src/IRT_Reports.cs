@@ -85,18 +85,18 @@ namespace IRT_Report
         public IRT_Reports()
         {
             InitializeComponent();
-            // The Timer3 field initializer runs before this constructor body, so the timer already
+            // The pollTimer field initializer runs before this constructor body, so the timer already
             // exists here. It stays disabled until Form1_Load, so no device traffic starts before
             // the form loads.
-            Timer3.Elapsed += new ElapsedEventHandler(OnTimedEvent);
-            Timer3.Interval = 1000;
+            pollTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
+            pollTimer.Interval = 1000;
         }
 
         /// <summary>
         /// Poll timer. System.Timers.Timer raises Elapsed on a thread-pool thread, which is why the
         /// labels it touches are updated through SetLabel and its Invoke.
         /// </summary>
-        private System.Timers.Timer Timer3 = new System.Timers.Timer();
+        private System.Timers.Timer pollTimer = new System.Timers.Timer();
 
         private void OnTimedEvent(Object source, ElapsedEventArgs e)
         {
@@ -110,7 +110,7 @@ namespace IRT_Report
         {
             // Returns early for a tick that was already queued when a handler disabled the timer,
             // so a late tick cannot start a select_Device in the middle of a command.
-            if (!Timer3.Enabled) return;
+            if (!pollTimer.Enabled) return;
 
             string selectedDevice = "";
             WelvaNor IRT = new WelvaNor();
@@ -206,7 +206,7 @@ namespace IRT_Report
            
             // Enable the poll, then run one check right away so the labels are correct before the
             // first one-second tick.
-            Timer3.Enabled = true;
+            pollTimer.Enabled = true;
             RefreshConnectionState();
         }
 
@@ -261,7 +261,7 @@ namespace IRT_Report
             {}
         }
 
-        private void Timer3_Tick(object sender, EventArgs e)
+        private void pollTimer_Tick(object sender, EventArgs e)
         {
             
         }
@@ -270,7 +270,7 @@ namespace IRT_Report
         /// </summary>
         private void Zenremex_Click(object sender, EventArgs e)
         {
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
             System.Threading.Thread.Sleep(100);
             string selectedDevice = "";
             WelvaNor IRT = new WelvaNor();
@@ -284,7 +284,7 @@ namespace IRT_Report
             SetStatus(txtReportCount, "");
             System.Threading.Thread.Sleep(50);
             IRT.Read_Report_count(device, ref reportCount1, ref error1);
-            Timer3.Enabled = true;
+            pollTimer.Enabled = true;
             System.Threading.Thread.Sleep(100);
             // The count is written even when the read failed; in that case it shows whatever value
             // the call left in reportCount1.
@@ -314,7 +314,7 @@ namespace IRT_Report
         private void btnDeleteReport_Click_old(object sender, EventArgs e)
         {
 
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
             string selectedDevice = "";
             WelvaNor IRT = new WelvaNor();
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
@@ -328,7 +328,7 @@ namespace IRT_Report
             {
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -343,12 +343,12 @@ namespace IRT_Report
                 {
                     Msb_ErrConnection(error1);
 
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     return;
                 }
                 else if (error1 == WelvaNor.Error_Response.ErrNone)
                 {
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     // After a successful delete the full list is reloaded, so the grid rows match
                     // the device's numbering again.
                     button2_Click( sender,  e);
@@ -356,12 +356,12 @@ namespace IRT_Report
                 }
                 else if (error1 == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + error1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
                 else
                 {
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     Msb_ErrConnection(error1);
 
                 }
@@ -379,7 +379,7 @@ namespace IRT_Report
         private void btnDeleteReport_Click(object sender, EventArgs e)
         {
             
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
             string selectedDevice = "";
             WelvaNor IRT = new WelvaNor();
             // Timeouts are set before select_Device so every exchange made through this instance
@@ -402,14 +402,14 @@ namespace IRT_Report
             {
                 Msb_ErrConnection(error1);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
             if (error1 != WelvaNor.Error_Response.ErrNone)
             {
                 MessageBox.Show("خطا در خواندن تعداد گزارشهای دستگاه" + Environment.NewLine + " کد خطا :" + error1.ToString() + Environment.NewLine + " اتصال دستگاه به کامپیوتر توسط کابل را بررسی نمایید" + Environment.NewLine + "دستگاه را یکبار بزنید ومجددا تلاش نمایید on,off دکمه" + Environment.NewLine + "در صورت تکرار خطا کابل را جدا نموده و دوباره متصل کنید" + Environment.NewLine + "در صورت بروز مجدد خطا دستگاه را خاموش و روشن کرده و برنامه را مجددا اجرا نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
             System.Threading.Thread.Sleep(100);
@@ -417,7 +417,7 @@ namespace IRT_Report
             if (reportCount1 == 0)
             {
                 MessageBox.Show("رکوردی یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -427,7 +427,7 @@ namespace IRT_Report
             {
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -437,7 +437,7 @@ namespace IRT_Report
             {
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + reportCount1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -447,7 +447,7 @@ namespace IRT_Report
             {
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -482,7 +482,7 @@ namespace IRT_Report
             {
                 // The user declined: resume polling. Nothing was sent to the device besides the
                 // count request.
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
             }
 
 
@@ -498,7 +498,7 @@ namespace IRT_Report
             DialogResult dialogResult = MessageBox.Show("آیا می خواهید تمامی گزارش ها حذف شوند؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             if (dialogResult == DialogResult.Yes)
             {
-                Timer3.Enabled = false;
+                pollTimer.Enabled = false;
                 string selectedDevice = "";
                 WelvaNor IRT = new WelvaNor();
                 IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
@@ -511,7 +511,7 @@ namespace IRT_Report
                 System.Threading.Thread.Sleep(100);
                 if (error1 == WelvaNor.Error_Response.Err_Stream_Write)
                 {
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     Msb_ErrConnection(error1);
                     return;
                 }
@@ -521,17 +521,17 @@ namespace IRT_Report
                     // no reports afterwards.
                     DgvMaster.DataSource = null;
                     DgvMaster.Refresh();
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     return;
                 }
                 else if (error1 == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + error1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
                 else
                 {
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     Msb_ErrConnection(error1);
                 }
 
@@ -546,7 +546,7 @@ namespace IRT_Report
         private void button4_Click_980525(object sender, EventArgs e)
         {
             
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
             string selectedDevice = "";
             WelvaNor IRT = new WelvaNor();
             IRT.WriteTimeOut = 50000;
@@ -563,21 +563,21 @@ namespace IRT_Report
             {
                 Msb_ErrConnection(error1);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
             if(error1 != WelvaNor.Error_Response.ErrNone)
             {
                 MessageBox.Show("خطا در خواندن تعداد گزارشهای دستگاه" + Environment.NewLine + " کد خطا :" + error1.ToString() + Environment.NewLine + " اتصال دستگاه به کامپیوتر توسط کابل را بررسی نمایید" + Environment.NewLine + "دستگاه را یکبار بزنید ومجددا تلاش نمایید on,off دکمه" + Environment.NewLine + "در صورت تکرار خطا کابل را جدا نموده و دوباره متصل کنید" + Environment.NewLine + "در صورت بروز مجدد خطا دستگاه را خاموش و روشن کرده و برنامه را مجددا اجرا نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
             System.Threading.Thread.Sleep(100);
             if (reportcount1 == 0)
             {
                 MessageBox.Show("رکوردی یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -588,7 +588,7 @@ namespace IRT_Report
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
               
                 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -597,7 +597,7 @@ namespace IRT_Report
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + reportcount1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -606,7 +606,7 @@ namespace IRT_Report
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                
                 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -646,7 +646,7 @@ namespace IRT_Report
                             DataGridViewAutoSizeColumnMode.Fill;
                     }
 
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                 }
 
             }
@@ -660,7 +660,7 @@ namespace IRT_Report
                 else
                 {
                     Msb_ErrConnection(error1);
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                 }
                 
             }
@@ -675,7 +675,7 @@ namespace IRT_Report
         private void button4_Click(object sender, EventArgs e)
         {
 
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
             string selectedDevice = "";
             WelvaNor IRT = new WelvaNor();
             IRT.WriteTimeOut = 50000;
@@ -694,21 +694,21 @@ namespace IRT_Report
             {
                 Msb_ErrConnection(error1);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
             if (error1 != WelvaNor.Error_Response.ErrNone)
             {
                 MessageBox.Show("خطا در خواندن تعداد گزارشهای دستگاه" + Environment.NewLine + " کد خطا :" + error1.ToString() + Environment.NewLine + " اتصال دستگاه به کامپیوتر توسط کابل را بررسی نمایید" + Environment.NewLine + "دستگاه را یکبار بزنید ومجددا تلاش نمایید on,off دکمه" + Environment.NewLine + "در صورت تکرار خطا کابل را جدا نموده و دوباره متصل کنید" + Environment.NewLine + "در صورت بروز مجدد خطا دستگاه را خاموش و روشن کرده و برنامه را مجددا اجرا نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
             System.Threading.Thread.Sleep(100);
             if (reportcount1 == 0)
             {
                 MessageBox.Show("رکوردی یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -719,7 +719,7 @@ namespace IRT_Report
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -728,7 +728,7 @@ namespace IRT_Report
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + reportcount1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -737,7 +737,7 @@ namespace IRT_Report
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
@@ -746,21 +746,21 @@ namespace IRT_Report
 
             // One array per batch, in the order the batches were read.
             List<WelvaNor.report_type[]> Lreps = new List<WelvaNor.report_type[]>();
-            // Splits the range into batches of 200. For 1 to 450 the total is 450, seasons is 2
-            // and reminder is 50, so NoOfReads is 3 and the reads cover 1–200, 201–400 and
-            // 401–450. For 1 to 400 the reminder is 0 and exactly 2 reads are made.
-            Int32 totalnoCount = (Int32)(end - start + 1);
-            Int32 episodesPerSeason = 200;
-            Int32 reminder = totalnoCount % episodesPerSeason;
-            Int32 seasons = totalnoCount / episodesPerSeason;
-            int NoOfReads = (reminder == 0) ? seasons : seasons + 1;
+            // Splits the range into batches of 200. For 1 to 450 the total is 450, fullReads is 2
+            // and remainder is 50, so NoOfReads is 3 and the reads cover 1–200, 201–400 and
+            // 401–450. For 1 to 400 the remainder is 0 and exactly 2 reads are made.
+            int totalnoCount = end - start + 1;
+            int reportsPerRead = 200;
+            int remainder = totalnoCount % reportsPerRead;
+            int fullReads = totalnoCount / reportsPerRead;
+            int NoOfReads = (remainder == 0) ? fullReads : fullReads + 1;
 
             for (int i = 0; i < NoOfReads; i++)
             {
-                int start_read = start + (i * episodesPerSeason);
+                int start_read = start + (i * reportsPerRead);
                 // The last batch always ends at end, so a short remainder is read without going
                 // past the requested range.
-                int end_read = (NoOfReads == i + 1) ? end : start_read + episodesPerSeason - 1;
+                int end_read = (NoOfReads == i + 1) ? end : start_read + reportsPerRead - 1;
                 WelvaNor.report_type[] rep2 = null;
                 IRT.Read_Report_number(device, ref error1, start_read , end_read , ref rep2);
                 if (error1 == WelvaNor.Error_Response.ErrNone || error1 == WelvaNor.Error_Response.ErrXORRespond_Format)
@@ -781,7 +781,7 @@ namespace IRT_Report
                     else
                     {
                         Msb_ErrConnection(error1);
-                        Timer3.Enabled = true;
+                        pollTimer.Enabled = true;
                         return;
                     }
                 }
@@ -836,7 +836,7 @@ namespace IRT_Report
                                 DataGridViewAutoSizeColumnMode.Fill;
                         }
 
-                        Timer3.Enabled = true;
+                        pollTimer.Enabled = true;
                     }
 
                 }
@@ -845,12 +845,12 @@ namespace IRT_Report
                     if (error1 == WelvaNor.Error_Response.ERROR_DeviceSelected)
                     {
                         MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + error1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                        Timer3.Enabled = true;
+                        pollTimer.Enabled = true;
                     }
                     else
                     {
                     Msb_ErrConnection(error1);
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     }
                 }
             
@@ -1250,7 +1250,7 @@ namespace IRT_Report
         /// </summary>
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
         }
 
         /// <summary>
@@ -1260,7 +1260,7 @@ namespace IRT_Report
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
             string selectedDevice = "";
             WelvaNor IRT = new WelvaNor();
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
@@ -1277,14 +1277,14 @@ namespace IRT_Report
             {
                 Msb_ErrConnection(error1);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
             if (error1 != WelvaNor.Error_Response.ErrNone)
             {
                 MessageBox.Show("خطا در خواندن تعداد گزارشهای دستگاه" + Environment.NewLine + " کد خطا :" + error1.ToString() + Environment.NewLine + " اتصال دستگاه به کامپیوتر توسط کابل را بررسی نمایید" + Environment.NewLine + "دستگاه را یکبار بزنید ومجددا تلاش نمایید on,off دکمه" + Environment.NewLine + "در صورت تکرار خطا کابل را جدا نموده و دوباره متصل کنید" + Environment.NewLine + "در صورت بروز مجدد خطا دستگاه را خاموش و روشن کرده و برنامه را مجددا اجرا نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
             System.Threading.Thread.Sleep(100);
@@ -1302,7 +1302,7 @@ namespace IRT_Report
                 DgvMaster.DataSource = null;
                 DgvMaster.Refresh();
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
             
@@ -1312,18 +1312,18 @@ namespace IRT_Report
             int end = Convert.ToInt32(txtRepTo.Text);
             
             List<WelvaNor.report_type[]> Lreps = new List<WelvaNor.report_type[]>();
-            Int32 totalnoCount = (Int32)(end - start + 1);
-            Int32 episodesPerSeason = 200;
-            Int32 reminder = totalnoCount % episodesPerSeason;
-            Int32 seasons = totalnoCount / episodesPerSeason;
-            // For example, 200 reports give a reminder of 0 and seasons of 1, so a single read of
+            int totalnoCount = end - start + 1;
+            int reportsPerRead = 200;
+            int remainder = totalnoCount % reportsPerRead;
+            int fullReads = totalnoCount / reportsPerRead;
+            // For example, 200 reports give a remainder of 0 and fullReads of 1, so a single read of
             // 1 to 200 is made.
-            int NoOfReads = (reminder == 0) ? seasons : seasons+1;
+            int NoOfReads = (remainder == 0) ? fullReads : fullReads+1;
 
             for (int i = 0; i < NoOfReads; i++)
             {
-                int start_read = start + (i*episodesPerSeason);
-                int end_read = (NoOfReads == i+1) ? end : start_read + episodesPerSeason - 1;
+                int start_read = start + (i*reportsPerRead);
+                int end_read = (NoOfReads == i+1) ? end : start_read + reportsPerRead - 1;
                 WelvaNor.report_type[] rep2 = null;
                 IRT.Read_Report_number(device, ref error1, start_read, end_read, ref rep2);
                 if (error1 == WelvaNor.Error_Response.ErrNone || error1 == WelvaNor.Error_Response.ErrXORRespond_Format)
@@ -1340,7 +1340,7 @@ namespace IRT_Report
                     else
                     {
                         Msb_ErrConnection(error1);
-                        Timer3.Enabled = true;
+                        pollTimer.Enabled = true;
                         return;
                     }
                 }
@@ -1391,7 +1391,7 @@ namespace IRT_Report
                             DataGridViewAutoSizeColumnMode.Fill;
                     }
 
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                 }
 
             }
@@ -1400,12 +1400,12 @@ namespace IRT_Report
                 if (error1 == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {
                     MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + error1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                 }
                 else
                 {
                     Msb_ErrConnection(error1);
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                 }
 
             }
@@ -1419,7 +1419,7 @@ namespace IRT_Report
         {
 
             WelvaNor IRT = new WelvaNor();
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
             string selectedDevice = "";
 
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
@@ -1446,13 +1446,13 @@ namespace IRT_Report
                 // Same row-to-number arithmetic as WorkerDoWork_DeleteSelection, where it is
                 // traced with numbers.
                 int index = item.Index + j + g_from_index - 1;
-                IRT.Delete_Report_number(device, ref DeviceModel, ref error1, (Int32)Convert.ToByte(index), (Int32)Convert.ToByte(index));
+                IRT.Delete_Report_number(device, ref DeviceModel, ref error1, Convert.ToByte(index), Convert.ToByte(index));
                 j--;
                 System.Threading.Thread.Sleep(50);
                 if (error1 != WelvaNor.Error_Response.ErrNone)
                 {
                     Msb_ErrConnection(error1);
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     return;
                 }
 
@@ -1595,7 +1595,7 @@ namespace IRT_Report
         private void WorkerDoWork_DeleteFromTo(object sender, EventArgs e)
         {
 
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
             string selectedDevice = "";
             WelvaNor IRT = new WelvaNor();
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
@@ -1619,11 +1619,11 @@ namespace IRT_Report
                 flagDisconnect = true;
                 Msb_ErrConnection_InsideThread(error1);
 
-                Timer3.Enabled = true;
+                pollTimer.Enabled = true;
                 return;
             }
 
-            Timer3.Enabled = true;
+            pollTimer.Enabled = true;
         }
         /// <summary>
         /// Runs on the UI thread after a range or selection delete. It reloads the full list first,
@@ -1663,7 +1663,7 @@ namespace IRT_Report
         {
 
             WelvaNor IRT = new WelvaNor();
-            Timer3.Enabled = false;
+            pollTimer.Enabled = false;
             string selectedDevice = "";
 
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
@@ -1695,7 +1695,7 @@ namespace IRT_Report
                 {
                     flagDisconnect = true;
                     Msb_ErrConnection_InsideThread(error1);
-                    Timer3.Enabled = true;
+                    pollTimer.Enabled = true;
                     return;
                 }
             }
