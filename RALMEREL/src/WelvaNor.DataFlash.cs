@@ -833,7 +833,7 @@ namespace RALMEREL
             // BufferSize rounded down to a multiple of cluster_data_len; for example 4096 with 520
             // gives 7*520 = 3640.
             if (file_size <= maxPacketSize) current_packet_size = file_size; //total number of send file 
-            else current_packet_size = (int)(((int)BufferSize / cluster_data_len) * cluster_data_len);//ie.we replace the buffer size with 520 group byte data...
+            else current_packet_size = (BufferSize / cluster_data_len) * cluster_data_len;//ie.we replace the buffer size with 520 group byte data...
 
             // The buffer is allocated once and reused, so on the last, shorter chunk the tail
             // still holds bytes from the previous chunk and the whole buffer is written.
@@ -920,7 +920,7 @@ namespace RALMEREL
             progbar.Update();
 
             if (file_size <= maxPacketSize) current_packet_size = file_size; //total number of send file 
-            else current_packet_size = (int)(((int)BufferSize / cluster_data_len) * cluster_data_len);//ie.we replace the buffer size with 520 group byte data...
+            else current_packet_size = (BufferSize / cluster_data_len) * cluster_data_len;//ie.we replace the buffer size with 520 group byte data...
 
             byte[] buffer = new byte[current_packet_size];// sending packet...
 

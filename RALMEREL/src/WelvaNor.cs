@@ -39,10 +39,10 @@ namespace RALMEREL
                 // Each number goes out high byte first. For example, 300 is sent as 0x01, 0x2C.
                 // Convert.ToByte throws OverflowException for numbers above 65535 or below zero,
                 // so both ends must fit in 16 bits.
-                buffer1[this.frame_data_offset] = Convert.ToByte((int)(fromNumber / 0x100));
-                buffer1[this.frame_data_offset + 1] = Convert.ToByte((int)(fromNumber % 0x100));
-                buffer1[this.frame_data_offset + 2] = Convert.ToByte((int)(toNumber / 0x100));
-                buffer1[this.frame_data_offset + 3] = Convert.ToByte((int)(toNumber % 0x100));
+                buffer1[this.frame_data_offset] = Convert.ToByte(fromNumber / 0x100);
+                buffer1[this.frame_data_offset + 1] = Convert.ToByte(fromNumber % 0x100);
+                buffer1[this.frame_data_offset + 2] = Convert.ToByte(toNumber / 0x100);
+                buffer1[this.frame_data_offset + 3] = Convert.ToByte(toNumber % 0x100);
 
                 // The checksum is computed over the buffer, so all data bytes must be in place
                 // before this line. The terminator goes in the byte right after the checksum.
@@ -433,10 +433,10 @@ namespace RALMEREL
                 int FuncCode = 0x2776;
                 int frame_len = this.constant_command_frame_len + 4;
                 byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_data_offset] = Convert.ToByte((int)(fromNumber / 0x100));
-                buffer1[this.frame_data_offset + 1] = Convert.ToByte((int)(fromNumber % 0x100));
-                buffer1[this.frame_data_offset + 2] = Convert.ToByte((int)(toNumber / 0x100));
-                buffer1[this.frame_data_offset + 3] = Convert.ToByte((int)(toNumber % 0x100));
+                buffer1[this.frame_data_offset] = Convert.ToByte(fromNumber / 0x100);
+                buffer1[this.frame_data_offset + 1] = Convert.ToByte(fromNumber % 0x100);
+                buffer1[this.frame_data_offset + 2] = Convert.ToByte(toNumber / 0x100);
+                buffer1[this.frame_data_offset + 3] = Convert.ToByte(toNumber % 0x100);
 
                 buffer1[this.frame_data_offset + 4] = this.calculate_checksum(buffer1);
                 buffer1[(this.frame_data_offset + 4) + 1] = this.Terminator_H11;
@@ -548,10 +548,10 @@ namespace RALMEREL
                 int FuncCode = 0x2778;
                 int frame_len = this.constant_command_frame_len + 4;
                 byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_data_offset] = Convert.ToByte((int)(fromNumber / 0x100));
-                buffer1[this.frame_data_offset + 1] = Convert.ToByte((int)(fromNumber % 0x100));
-                buffer1[this.frame_data_offset + 2] = Convert.ToByte((int)(toNumber / 0x100));
-                buffer1[this.frame_data_offset + 3] = Convert.ToByte((int)(toNumber % 0x100));
+                buffer1[this.frame_data_offset] = Convert.ToByte(fromNumber / 0x100);
+                buffer1[this.frame_data_offset + 1] = Convert.ToByte(fromNumber % 0x100);
+                buffer1[this.frame_data_offset + 2] = Convert.ToByte(toNumber / 0x100);
+                buffer1[this.frame_data_offset + 3] = Convert.ToByte(toNumber % 0x100);
 
                 buffer1[this.frame_data_offset + 4] = this.calculate_checksum(buffer1);
                 buffer1[(this.frame_data_offset + 4) + 1] = this.Terminator_H11;

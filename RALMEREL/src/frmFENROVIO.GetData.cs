@@ -142,13 +142,13 @@ namespace RALMEREL
                 Thread.Sleep(100);
                 SetText(txtErrDeviceModel, errNum.ToString());
                 // A stream write error is reported through Msb_ErrConnection and ends this worker.
-                if (errNum == (int) WelvaNor.Error_Response.Err_Stream_Write)
+                if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
                 {
                     Msb_ErrConnection(errNum);
                     return;
                 }
 
-                if (errNum == (int) WelvaNor.Error_Response.ERROR_DeviceSelected)
+                if (errNum == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {
                     MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + errNum,
                         "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error,

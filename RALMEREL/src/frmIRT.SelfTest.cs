@@ -102,17 +102,17 @@ private int Get_Dflash_Size()
         // ReadDFlashSize fills both flashSize and errNum by ref. flashSize is used only when
         // errNum equals ErrNone.
         armC.ReadDFlashSize(device, ref flashSize, ref errNum);
-        if (errNum == (int)WelvaNor.Error_Response.ErrNone)// اگر خوندن سایز بافر موفق بود
+        if (errNum == WelvaNor.Error_Response.ErrNone)// اگر خوندن سایز بافر موفق بود
             return flashSize;
         // Each failure branch shows its own message and returns 0, so callers cannot tell a failed
         // read from a device that reports size 0.
-        if (errNum == (int)WelvaNor.Error_Response.ERROR_DeviceSelected)
+        if (errNum == WelvaNor.Error_Response.ERROR_DeviceSelected)
         {
             System.Windows.Forms.MessageBox.Show( "دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             return 0;
         }
-        else if (errNum == (int)WelvaNor.Error_Response.Err_Stream_Write)
+        else if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
         {
             // Stream-write failures go to the shared Msb_ErrConnection message instead of a local
             // one.
@@ -227,18 +227,18 @@ private bool create_File(  string fileName, int size,bool write_To_File,object s
         armC.Create_File(device, fileName.Trim(),  size,  ref errNum);
         // ERROR_DeviceSelected and Err_Stream_Write get specific messages. Every code other than
         // ErrNone ends at the generic create-error message below.
-        if (errNum == (int)WelvaNor.Error_Response.ERROR_DeviceSelected)
+        if (errNum == WelvaNor.Error_Response.ERROR_DeviceSelected)
         {
             System.Windows.Forms.MessageBox.Show(  "دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                              MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             return false;
         }
-        else if (errNum == (int)WelvaNor.Error_Response.Err_Stream_Write)
+        else if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
         {
             Msb_ErrConnection(errNum);
             return false;
         }
-        else if (errNum == (int)WelvaNor.Error_Response.ErrNone)// بدون خطا فایل جدید ایجاد شد
+        else if (errNum == WelvaNor.Error_Response.ErrNone)// بدون خطا فایل جدید ایجاد شد
         {
             System.Threading.Thread.Sleep(50);
             // Refreshes the file property grid so the new, still-empty file shows up before any
@@ -328,7 +328,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
                  armC.Delete_File(device, fName, physicalDelete, maxFileSize, ref errNum);
                  // Stops on the first error. Device-not-selected returns without refreshing the
                  // grid; every other error path refreshes it.
-                 if (errNum == (int)WelvaNor.Error_Response.ERROR_DeviceSelected)
+                 if (errNum == WelvaNor.Error_Response.ERROR_DeviceSelected)
                  {
                      System.Windows.Forms.MessageBox.Show(  "دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                       MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -336,7 +336,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
                      return false;
                      
                  }
-                 else if (errNum == (int)WelvaNor.Error_Response.Err_Stream_Write)
+                 else if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
                  {
                      // Connection errors are reported the shared way, and then the grid is re-read
                      // so it shows only the files that remain.
@@ -346,11 +346,11 @@ private bool Delete_All_Files(object sender, EventArgs e)
 				  
 				   return false;
                  }
-                 else if (errNum != (int)WelvaNor.Error_Response.ErrNone)
+                 else if (errNum != WelvaNor.Error_Response.ErrNone)
                  {
                      // Error_File codes are checked against the same errNum as Error_Response
                      // codes, so the two enums share one code space here.
-                     if (errNum == (int)WelvaNor.Error_File.ERROR_FILE_IS_OPEN)
+                     if (errNum == WelvaNor.Error_File.ERROR_FILE_IS_OPEN)
                      {
                          System.Windows.Forms.MessageBox.Show(  "باز می باشد  " + fName.Trim()+ "  فایل"+ System.Environment.NewLine + errNum+"=کد خطا", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RightAlign);
@@ -358,7 +358,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
 						btnReadFileProperty_Click(sender, e); //مشخصات فایل هایی که حذف نشده اند خوانده میشود
 						return false;
                      }
-                     else if (errNum == (int)WelvaNor.Error_File.ERROR_FILE_NOT_FOUND)
+                     else if (errNum == WelvaNor.Error_File.ERROR_FILE_NOT_FOUND)
                      {
 						System.Windows.Forms.MessageBox.Show(  "یافت نشد  " + fName.Trim() + " فایل " + System.Environment.NewLine +errNum+ "=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RightAlign);
@@ -366,7 +366,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
 						btnReadFileProperty_Click(sender, e); //مشخصات فایل هایی که حذف نشده اند خوانده میشود
 						return false;
                      }
-                    else if (errNum == (int)WelvaNor.Error_File.ERROR_READ_DFLASH)
+                    else if (errNum == WelvaNor.Error_File.ERROR_READ_DFLASH)
                     {
                         System.Windows.Forms.MessageBox.Show(  "data خطا در خواندن از فلش " + System.Environment.NewLine+errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                                               MessageBoxOptions.RightAlign);
@@ -401,7 +401,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
 				armC.WriteHardProperty(device,_index,maxSizee,ref errNum);
 				// The success message and one more grid refresh come only when this final step
 				// returns ErrNone.
-				if (errNum == (int)WelvaNor.Error_Response.ErrNone)
+				if (errNum == WelvaNor.Error_Response.ErrNone)
 				{
 					System.Windows.Forms.MessageBox.Show("حذف  فایل ها با موفقیت انجام شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
 													MessageBoxOptions.RightAlign);
@@ -410,18 +410,18 @@ private bool Delete_All_Files(object sender, EventArgs e)
 
 				// Device-not-selected and stream-write errors from the final step return false
 				// even though all files were deleted.
-				if (errNum == (int)WelvaNor.Error_Response.ERROR_DeviceSelected)
+				if (errNum == WelvaNor.Error_Response.ERROR_DeviceSelected)
 				{
 					System.Windows.Forms.MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
 							MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 						 return false;
 				}
-				else if (errNum == (int)WelvaNor.Error_Response.Err_Stream_Write)
+				else if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
 				{
 					Msb_ErrConnection(errNum);
 						return false;
 				}
-				else if (errNum != (int)WelvaNor.Error_Response.ErrNone)
+				else if (errNum != WelvaNor.Error_Response.ErrNone)
 				{
 					System.Windows.Forms.MessageBox.Show(  errNum + " " + System.Environment.NewLine+ "خطا در حذف فایل=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                          MessageBoxOptions.RightAlign);
@@ -519,41 +519,41 @@ private bool Delete_All_Files(object sender, EventArgs e)
 			
             // `errors` holds both the device's error field and the command result. It is compared
             // with both Error_Response and Error_File codes.
-            if (errors == (int)WelvaNor.Error_Response.ErrNone)
+            if (errors == WelvaNor.Error_Response.ErrNone)
             {
                     return;
             }
             else
             {
-                if (errors == (int)WelvaNor.Error_Response.ERROR_DeviceSelected)
+                if (errors == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {
                     System.Windows.Forms.MessageBox.Show(  "دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + errors, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                       MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
-                else if (errors == (int)WelvaNor.Error_Response.Err_Stream_Write)
+                else if (errors == WelvaNor.Error_Response.Err_Stream_Write)
                 {
                 Msb_ErrConnection(errors);
                     return;
                 }
-                else if (errors == (int)WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN)
+                else if (errors == WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN)
                 {
                     // These message boxes use the plain overload, without the right-aligned
                     // options used elsewhere.
                     System.Windows.Forms.MessageBox.Show(  "خطا در باز شدن فایل. دوباره سعی شود");
                     return;
                 }
-                else if (errors == (int)WelvaNor.Error_File.ERROR_READ_DFLASH)
+                else if (errors == WelvaNor.Error_File.ERROR_READ_DFLASH)
                 {
                     System.Windows.Forms.MessageBox.Show(  "خطا در خواندن کلاستر");
                     return;
                 }
-                else if (errors == (int)WelvaNor.Error_File.ERROR_EOF_OCCURED)
+                else if (errors == WelvaNor.Error_File.ERROR_EOF_OCCURED)
                 {
                     System.Windows.Forms.MessageBox.Show(  "EOF before retching to end of file");
                     return;
                 }
-                else if (errors == (int)WelvaNor.Error_Response.ERROR_PARAMETER)
+                else if (errors == WelvaNor.Error_Response.ERROR_PARAMETER)
                 {
                     System.Windows.Forms.MessageBox.Show(  "خطا در مقدار پارامترهای ورودی");
                     return;
@@ -587,18 +587,18 @@ private bool Delete_All_Files(object sender, EventArgs e)
              // The raw code is shown before any branch, so every outcome leaves its number in
              // txtErrContrast.
              txtErrContrast.Text = errNum.ToString();
-            if (errNum == (int)WelvaNor.Error_Response.Err_Stream_Write)
+            if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
             {
                 Msb_ErrConnection(errNum);
                 return;
             }
             // On ErrNone the value goes into the numeric control. On ERROR_DeviceSelected only a
             // message is shown; other codes show nothing beyond the code.
-            if (errNum == (int)WelvaNor.Error_Response.ErrNone)
+            if (errNum == WelvaNor.Error_Response.ErrNone)
             {
                 nudContrast.Text = contrast.ToString();
             }
-            else if (errNum == (int)WelvaNor.Error_Response.ERROR_DeviceSelected)
+            else if (errNum == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 System.Windows.Forms.MessageBox.Show(  "دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                   MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
         }
@@ -614,22 +614,22 @@ private bool Delete_All_Files(object sender, EventArgs e)
             // The result code is always displayed. Success has no message box, so a 0 in
             // txtErrContrast is the only confirmation.
             txtErrContrast.Text = errNum.ToString();
-            if (errNum == (int)WelvaNor.Error_Response.ErrNone)
+            if (errNum == WelvaNor.Error_Response.ErrNone)
             {
             }
             else
-                if (errNum == (int)WelvaNor.Error_Response.ERROR_DeviceSelected)
+                if (errNum == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {
                     System.Windows.Forms.MessageBox.Show("دستگاهی انتخاب نشده است!" + Environment.NewLine + " کد خطا :" + errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                       MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 }
-                else if (errNum == (int)WelvaNor.Error_Response.Err_Stream_Write)
+                else if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
                 {
                     Msb_ErrConnection(errNum);
 
                 }
-                else if (errNum == (int)WelvaNor.Error_Response.ERROR_PARAMETER)
+                else if (errNum == WelvaNor.Error_Response.ERROR_PARAMETER)
                 {
                     System.Windows.Forms.MessageBox.Show("خطا در بایت های امنیت" + Environment.NewLine + " کد خطا :" + errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                           MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -665,16 +665,16 @@ private bool Delete_All_Files(object sender, EventArgs e)
             System.Threading.Thread.Sleep(100);
             txtErrReportCount.Text = errNum.ToString() ;
 
-            if (errNum == (int)WelvaNor.Error_Response.Err_Stream_Write)
+            if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
             {
                 Msb_ErrConnection(errNum);
                 return;
             }
-            if (errNum == (int)WelvaNor.Error_Response.ErrNone)
+            if (errNum == WelvaNor.Error_Response.ErrNone)
             {
                 SetStatus( txtReportCount ,Report_count.ToString());
             }
-            else if (errNum == (int)WelvaNor.Error_Response.ERROR_DeviceSelected)
+            else if (errNum == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
                 System.Windows.Forms.MessageBox.Show(  "دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -703,12 +703,12 @@ private bool Delete_All_Files(object sender, EventArgs e)
             // The count is read first so the requested range can be checked against it. Any
             // nonzero code stops here, with stream-write errors reported separately.
             armC.Read_Report_count(device, ref Report_count, ref errNum);
-            if (errNum == (int)WelvaNor.Error_Response.Err_Stream_Write)
+            if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
             {
                 Msb_ErrConnection(errNum);
                 return;
             }
-            if (errNum != (int)WelvaNor.Error_Response.ErrNone)
+            if (errNum != WelvaNor.Error_Response.ErrNone)
             {
                 System.Windows.Forms.MessageBox.Show("خطا در خواندن تعداد گزارشهای دستگاه" + Environment.NewLine + " کد خطا :" +
                     errNum + Environment.NewLine + " اتصال دستگاه به کامپیوتر توسط کابل را بررسی نمایید" + Environment.NewLine +
@@ -753,12 +753,12 @@ private bool Delete_All_Files(object sender, EventArgs e)
             System.Threading.Thread.Sleep(100);
             txtErrReport.Text = errNum.ToString();
 
-            if (errNum == (int)WelvaNor.Error_Response.Err_Stream_Write)
+            if (errNum == WelvaNor.Error_Response.Err_Stream_Write)
             {
                 Msb_ErrConnection(errNum);
                 return;
             }
-            else if (errNum == (int)WelvaNor.Error_Response.ErrNone)
+            else if (errNum == WelvaNor.Error_Response.ErrNone)
             {
 
 
@@ -779,7 +779,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
                 }
                 txtReport.Text = txtMsg;
             }
-            else if (errNum == (int)WelvaNor.Error_Response.ERROR_DeviceSelected)
+            else if (errNum == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
                 System.Windows.Forms.MessageBox.Show(  "دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + errNum, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
