@@ -1104,13 +1104,13 @@ namespace IRT_Report
 
             // The default folder is an "excel files" directory next to the program, created on
             // first use.
-            string eFP = AppDomain.CurrentDomain.BaseDirectory + "\\excel files";
+            string excelFolder = AppDomain.CurrentDomain.BaseDirectory + "\\excel files";
 
 
-            if (!Directory.Exists(eFP))
-                Directory.CreateDirectory(eFP);
+            if (!Directory.Exists(excelFolder))
+                Directory.CreateDirectory(excelFolder);
 
-            saveFileDialog1.InitialDirectory = eFP;
+            saveFileDialog1.InitialDirectory = excelFolder;
             // RestoreDirectory puts the process's current directory back after the dialog closes.
             saveFileDialog1.RestoreDirectory = true;
 

@@ -324,15 +324,15 @@ namespace RALMEREL
         private static void wait_allowingEvents(int durationMS)
         {
             DateTime now = DateTime.Now;
-            TimeSpan styampDif;
+            TimeSpan elapsed;
 
             do
             {
                 Application.DoEvents();
 
-                styampDif = DateTime.Now.Subtract(now);
+                elapsed = DateTime.Now.Subtract(now);
             }
-            while (styampDif.TotalMilliseconds < durationMS);
+            while (elapsed.TotalMilliseconds < durationMS);
         }
 
         public string gregorianToShamsi(System.Windows.Forms.DateTimePicker input)

@@ -41,7 +41,7 @@ namespace RALMEREL
         /// <summary>
         /// Writes one line of the listing to the output.
         /// </summary>
-        private void rln(string line)
+        private void WriteListingLine(string line)
         {
             Console.WriteLine(line);
         }

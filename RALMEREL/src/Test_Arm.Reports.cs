@@ -726,7 +726,7 @@ namespace RALMEREL
                             }
                             if (j == 1)
                         {
-                            rln(line);
+                            WriteListingLine(line);
                         }
                         else
                         {
@@ -737,10 +737,10 @@ namespace RALMEREL
                             if (((line.ToLower().Contains(txtStart.Text.ToLower())) && (!string.IsNullOrWhiteSpace(txtStart.Text)))
                                 || ((line.ToLower().Contains(txtStop.Text.ToLower())) && (!string.IsNullOrWhiteSpace(txtStop.Text))))
                             {
-                                rln(line);
+                                WriteListingLine(line);
                                 break;
                             }
-                            rln(line);
+                            WriteListingLine(line);
                         }                        
                             j = j + 1;
                     }

@@ -283,20 +283,20 @@ namespace RALMEREL
                         {
                             NOF = Receive_Data[0];
                             NOPF = Receive_Data[1] + Receive_Data[2] * 256;
-                            int kunt = 0;
+                            int entryOffset = 0;
                             // NOF comes from the device and drives the loop without a bound check
                             // against the payload length, so a count larger than the data returned
                             // runs past the end of Receive_Data.
                             for (int i = 0; i < NOF; i++)
                             {
                                 dtResult.Rows.Add();
-                                dtResult.Rows[dtResult.Rows.Count - 1]["No"] = Receive_Data[3 + kunt];
+                                dtResult.Rows[dtResult.Rows.Count - 1]["No"] = Receive_Data[3 + entryOffset];
                                 string FileName_ = "";
                                 int j;
                                 // The name is read from the 19 bytes after the entry number, and
                                 // zero bytes are dropped rather than ending the name, so the
                                 // padding spaces added by Create_File stay in the returned name.
-                                for (j = 4 + kunt; j < 23 + kunt; j++)
+                                for (j = 4 + entryOffset; j < 23 + entryOffset; j++)
                                 {
                                     if (Receive_Data[j] != 0x00)
                                         FileName_ = FileName_ + (char)Receive_Data[j];
@@ -304,13 +304,13 @@ namespace RALMEREL
 
                                 dtResult.Rows[dtResult.Rows.Count - 1]["Name"] = FileName_;
 
-                                int FirstCluster = Receive_Data[32 + kunt] + Receive_Data[33 + kunt] * 256;
-                                int Version = Receive_Data[34 + kunt];
-                                int LastCluster = Receive_Data[35 + kunt] + Receive_Data[36 + kunt] * 256;
+                                int FirstCluster = Receive_Data[32 + entryOffset] + Receive_Data[33 + entryOffset] * 256;
+                                int Version = Receive_Data[34 + entryOffset];
+                                int LastCluster = Receive_Data[35 + entryOffset] + Receive_Data[36 + entryOffset] * 256;
                                 // Size is three little-endian bytes at 23..25 of the entry, so the
                                 // largest value is 16777215; e.g. bytes 0x10, 0x27, 0x00 give
                                 // 10000.
-                                long FileSize = Receive_Data[23 + kunt] + Receive_Data[24 + kunt] * 256 + Receive_Data[25 + kunt] * 256 * 256;
+                                long FileSize = Receive_Data[23 + entryOffset] + Receive_Data[24 + entryOffset] * 256 + Receive_Data[25 + entryOffset] * 256 * 256;
 
                                 //FileMax = (LastCluster-FirstCluster+1)*512/2
                                 long FileMaximumSize = (LastCluster - FirstCluster + 1) * 256;
@@ -319,12 +319,12 @@ namespace RALMEREL
                                 // The year byte is taken as two digits after "20", so a year byte
                                 // of 5 with month 3 and day 9 reads "2005/03/09". Byte values
                                 // above 99 give three digits.
-                                string Date = "20" + Receive_Data[26 + kunt].ToString("D2")
-                                    + "/" + Receive_Data[27 + kunt].ToString("D2")
-                                    + "/" + Receive_Data[28 + kunt].ToString("D2");
-                                string Time = Receive_Data[29 + kunt].ToString("D2")
-                                    + ":" + Receive_Data[30 + kunt].ToString("D2")
-                                    + ":" + Receive_Data[31 + kunt].ToString("D2");
+                                string Date = "20" + Receive_Data[26 + entryOffset].ToString("D2")
+                                    + "/" + Receive_Data[27 + entryOffset].ToString("D2")
+                                    + "/" + Receive_Data[28 + entryOffset].ToString("D2");
+                                string Time = Receive_Data[29 + entryOffset].ToString("D2")
+                                    + ":" + Receive_Data[30 + entryOffset].ToString("D2")
+                                    + ":" + Receive_Data[31 + entryOffset].ToString("D2");
                                 dtResult.Rows[dtResult.Rows.Count - 1]["Date"] = Date;
                                 dtResult.Rows[dtResult.Rows.Count - 1]["Time"] = Time;
                                 dtResult.Rows[dtResult.Rows.Count - 1]["1st Cl"] = FirstCluster;
@@ -334,7 +334,7 @@ namespace RALMEREL
                                 // payload: No (1), Name (19), Size (3), Date (3), Time (3), first
                                 // cluster (2), version (1), last cluster (2). A change to this
                                 // stride shifts every field of every entry after the first.
-                                kunt = kunt + 34;
+                                entryOffset = entryOffset + 34;
                             }
                         }
                         else
