@@ -21,7 +21,7 @@ public class ReportViewerTests
         form.Show();
         Field<TextBox>("txtRepFrom").Text = "1";
         Field<TextBox>("txtRepTo").Text = "12";
-        Click("button4");
+        Click("btnViewReports");
     }
 
     T Field<T>(string name) => (T)typeof(IRT_Reports).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -52,7 +52,7 @@ public class ReportViewerTests
     [Fact]
     public void UploadSendsTheReportsReadOnce()
     {
-        string first = string.Join("\n", Click("button9")), again = string.Join("\n", Click("button9"));
+        string first = string.Join("\n", Click("btnSendToWeb")), again = string.Join("\n", Click("btnSendToWeb"));
         Assert.Contains("جدید: 12", first);
         Assert.Contains("تکراری: 0", first);
         Assert.Contains("جدید: 0", again);
@@ -62,7 +62,7 @@ public class ReportViewerTests
     [Fact]
     public void ExcelOutputHoldsTheGridRows()
     {
-        Click("button1");
+        Click("btnExportExcel");
         var rep = Field<WelvaNor.report_type[]>("rep");
         using (var package = new ExcelPackage(new FileInfo(Field<SaveFileDialog>("saveFileDialog1").FileName)))
         {

@@ -36,30 +36,30 @@ namespace IRT_Report
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.Zenremex = new System.Windows.Forms.Button();
             this.txtReportCount = new System.Windows.Forms.TextBox();
-            this.button8 = new System.Windows.Forms.Button();
-            this.button5 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnTestJoinBatches = new System.Windows.Forms.Button();
+            this.btnExportSelected = new System.Windows.Forms.Button();
+            this.btnExportExcel = new System.Windows.Forms.Button();
             this.DgvMaster = new System.Windows.Forms.DataGridView();
             this.groupBox21 = new System.Windows.Forms.GroupBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnViewAllReports = new System.Windows.Forms.Button();
             this.label130 = new System.Windows.Forms.Label();
-            this.button4 = new System.Windows.Forms.Button();
+            this.btnViewReports = new System.Windows.Forms.Button();
             this.txtRepTo = new System.Windows.Forms.TextBox();
             this.label129 = new System.Windows.Forms.Label();
             this.txtRepFrom = new System.Windows.Forms.TextBox();
             this.btnDeleteAllReports = new System.Windows.Forms.Button();
             this.btnDeleteReport = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.button3 = new System.Windows.Forms.Button();
+            this.btnDeleteSelected = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.txtRepToDel = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.txtRepFromDel = new System.Windows.Forms.TextBox();
-            this.button7 = new System.Windows.Forms.Button();
+            this.btnTestExportWorker = new System.Windows.Forms.Button();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.button9 = new System.Windows.Forms.Button();
-            this.button6 = new System.Windows.Forms.Button();
+            this.btnSendToWeb = new System.Windows.Forms.Button();
+            this.btnTestExport = new System.Windows.Forms.Button();
             this.pBWait = new System.Windows.Forms.PictureBox();
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.lblDevModel = new System.Windows.Forms.Label();
@@ -127,42 +127,42 @@ namespace IRT_Report
             this.txtReportCount.Size = new System.Drawing.Size(94, 22);
             this.txtReportCount.TabIndex = 9000;
             // 
-            // button8
+            // btnTestJoinBatches
             // 
-            this.button8.Location = new System.Drawing.Point(818, 228);
-            this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(75, 23);
-            this.button8.TabIndex = 9;
-            this.button8.Text = "button8";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Visible = false;
-            this.button8.Click += new System.EventHandler(this.button8_Click);
+            this.btnTestJoinBatches.Location = new System.Drawing.Point(818, 228);
+            this.btnTestJoinBatches.Name = "btnTestJoinBatches";
+            this.btnTestJoinBatches.Size = new System.Drawing.Size(75, 23);
+            this.btnTestJoinBatches.TabIndex = 9;
+            this.btnTestJoinBatches.Text = "button8";
+            this.btnTestJoinBatches.UseVisualStyleBackColor = true;
+            this.btnTestJoinBatches.Visible = false;
+            this.btnTestJoinBatches.Click += new System.EventHandler(this.btnTestJoinBatches_Click);
             // 
-            // button5
+            // btnExportSelected
             // 
-            this.button5.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.button5.ForeColor = System.Drawing.Color.Black;
-            this.button5.Location = new System.Drawing.Point(543, 228);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(103, 23);
-            this.button5.TabIndex = 55;
-            this.button5.Text = "انتخاب شده ها";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Visible = false;
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.btnExportSelected.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.btnExportSelected.ForeColor = System.Drawing.Color.Black;
+            this.btnExportSelected.Location = new System.Drawing.Point(543, 228);
+            this.btnExportSelected.Name = "btnExportSelected";
+            this.btnExportSelected.Size = new System.Drawing.Size(103, 23);
+            this.btnExportSelected.TabIndex = 55;
+            this.btnExportSelected.Text = "انتخاب شده ها";
+            this.btnExportSelected.UseVisualStyleBackColor = true;
+            this.btnExportSelected.Visible = false;
+            this.btnExportSelected.Click += new System.EventHandler(this.btnExportSelected_Click);
             // 
-            // button1
+            // btnExportExcel
             // 
-            this.button1.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.button1.Font = new System.Drawing.Font("Tahoma", 9.5F);
-            this.button1.ForeColor = System.Drawing.Color.Navy;
-            this.button1.Location = new System.Drawing.Point(10, 25);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(124, 28);
-            this.button1.TabIndex = 54;
-            this.button1.Text = "خروجی اکسل";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnExportExcel.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.btnExportExcel.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnExportExcel.ForeColor = System.Drawing.Color.Navy;
+            this.btnExportExcel.Location = new System.Drawing.Point(10, 25);
+            this.btnExportExcel.Name = "btnExportExcel";
+            this.btnExportExcel.Size = new System.Drawing.Size(124, 28);
+            this.btnExportExcel.TabIndex = 54;
+            this.btnExportExcel.Text = "خروجی اکسل";
+            this.btnExportExcel.UseVisualStyleBackColor = false;
+            this.btnExportExcel.Click += new System.EventHandler(this.btnExportExcel_Click);
             // 
             // DgvMaster
             // 
@@ -185,9 +185,9 @@ namespace IRT_Report
             // 
             // groupBox21
             // 
-            this.groupBox21.Controls.Add(this.button2);
+            this.groupBox21.Controls.Add(this.btnViewAllReports);
             this.groupBox21.Controls.Add(this.label130);
-            this.groupBox21.Controls.Add(this.button4);
+            this.groupBox21.Controls.Add(this.btnViewReports);
             this.groupBox21.Controls.Add(this.txtRepTo);
             this.groupBox21.Controls.Add(this.label129);
             this.groupBox21.Controls.Add(this.txtRepFrom);
@@ -201,18 +201,18 @@ namespace IRT_Report
             this.groupBox21.TabStop = false;
             this.groupBox21.Text = "مشاهده نتایج تست";
             // 
-            // button2
+            // btnViewAllReports
             // 
-            this.button2.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.button2.Font = new System.Drawing.Font("Tahoma", 9.5F);
-            this.button2.ForeColor = System.Drawing.Color.Navy;
-            this.button2.Location = new System.Drawing.Point(12, 56);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 28);
-            this.button2.TabIndex = 51;
-            this.button2.Text = "همه";
-            this.button2.UseVisualStyleBackColor = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnViewAllReports.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.btnViewAllReports.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnViewAllReports.ForeColor = System.Drawing.Color.Navy;
+            this.btnViewAllReports.Location = new System.Drawing.Point(12, 56);
+            this.btnViewAllReports.Name = "btnViewAllReports";
+            this.btnViewAllReports.Size = new System.Drawing.Size(75, 28);
+            this.btnViewAllReports.TabIndex = 51;
+            this.btnViewAllReports.Text = "همه";
+            this.btnViewAllReports.UseVisualStyleBackColor = false;
+            this.btnViewAllReports.Click += new System.EventHandler(this.btnViewAllReports_Click);
             // 
             // label130
             // 
@@ -225,18 +225,18 @@ namespace IRT_Report
             this.label130.TabIndex = 49;
             this.label130.Text = "تا";
             // 
-            // button4
+            // btnViewReports
             // 
-            this.button4.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.button4.Font = new System.Drawing.Font("Tahoma", 9.5F);
-            this.button4.ForeColor = System.Drawing.Color.Navy;
-            this.button4.Location = new System.Drawing.Point(12, 25);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(75, 28);
-            this.button4.TabIndex = 45;
-            this.button4.Text = "مشاهده";
-            this.button4.UseVisualStyleBackColor = false;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.btnViewReports.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.btnViewReports.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnViewReports.ForeColor = System.Drawing.Color.Navy;
+            this.btnViewReports.Location = new System.Drawing.Point(12, 25);
+            this.btnViewReports.Name = "btnViewReports";
+            this.btnViewReports.Size = new System.Drawing.Size(75, 28);
+            this.btnViewReports.TabIndex = 45;
+            this.btnViewReports.Text = "مشاهده";
+            this.btnViewReports.UseVisualStyleBackColor = false;
+            this.btnViewReports.Click += new System.EventHandler(this.btnViewReports_Click);
             // 
             // txtRepTo
             // 
@@ -301,7 +301,7 @@ namespace IRT_Report
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.button3);
+            this.groupBox1.Controls.Add(this.btnDeleteSelected);
             this.groupBox1.Controls.Add(this.btnDeleteAllReports);
             this.groupBox1.Controls.Add(this.btnDeleteReport);
             this.groupBox1.Controls.Add(this.label3);
@@ -318,18 +318,18 @@ namespace IRT_Report
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "حذف تست ها";
             // 
-            // button3
+            // btnDeleteSelected
             // 
-            this.button3.BackColor = System.Drawing.Color.LightCoral;
-            this.button3.Font = new System.Drawing.Font("Tahoma", 9.5F);
-            this.button3.ForeColor = System.Drawing.Color.Navy;
-            this.button3.Location = new System.Drawing.Point(104, 56);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(122, 28);
-            this.button3.TabIndex = 60;
-            this.button3.Text = "حذف انتخاب شده ها";
-            this.button3.UseVisualStyleBackColor = false;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.btnDeleteSelected.BackColor = System.Drawing.Color.LightCoral;
+            this.btnDeleteSelected.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnDeleteSelected.ForeColor = System.Drawing.Color.Navy;
+            this.btnDeleteSelected.Location = new System.Drawing.Point(104, 56);
+            this.btnDeleteSelected.Name = "btnDeleteSelected";
+            this.btnDeleteSelected.Size = new System.Drawing.Size(122, 28);
+            this.btnDeleteSelected.TabIndex = 60;
+            this.btnDeleteSelected.Text = "حذف انتخاب شده ها";
+            this.btnDeleteSelected.UseVisualStyleBackColor = false;
+            this.btnDeleteSelected.Click += new System.EventHandler(this.btnDeleteSelected_Click);
             // 
             // label3
             // 
@@ -377,21 +377,21 @@ namespace IRT_Report
             this.txtRepFromDel.TabIndex = 23;
             this.txtRepFromDel.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // button7
+            // btnTestExportWorker
             // 
-            this.button7.Location = new System.Drawing.Point(653, 228);
-            this.button7.Name = "button7";
-            this.button7.Size = new System.Drawing.Size(75, 23);
-            this.button7.TabIndex = 57;
-            this.button7.Text = "button7";
-            this.button7.UseVisualStyleBackColor = true;
-            this.button7.Visible = false;
-            this.button7.Click += new System.EventHandler(this.button7_Click);
+            this.btnTestExportWorker.Location = new System.Drawing.Point(653, 228);
+            this.btnTestExportWorker.Name = "btnTestExportWorker";
+            this.btnTestExportWorker.Size = new System.Drawing.Size(75, 23);
+            this.btnTestExportWorker.TabIndex = 57;
+            this.btnTestExportWorker.Text = "button7";
+            this.btnTestExportWorker.UseVisualStyleBackColor = true;
+            this.btnTestExportWorker.Visible = false;
+            this.btnTestExportWorker.Click += new System.EventHandler(this.btnTestExportWorker_Click);
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.button9);
-            this.groupBox2.Controls.Add(this.button1);
+            this.groupBox2.Controls.Add(this.btnSendToWeb);
+            this.groupBox2.Controls.Add(this.btnExportExcel);
             this.groupBox2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.groupBox2.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.groupBox2.Location = new System.Drawing.Point(6, 31);
@@ -402,29 +402,29 @@ namespace IRT_Report
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "ذخیره نتایج تست";
             // 
-            // button9
+            // btnSendToWeb
             // 
-            this.button9.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.button9.Font = new System.Drawing.Font("Tahoma", 9.5F);
-            this.button9.ForeColor = System.Drawing.Color.Navy;
-            this.button9.Location = new System.Drawing.Point(10, 57);
-            this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(124, 28);
-            this.button9.TabIndex = 57;
-            this.button9.Text = "ارسال به وب سرویس";
-            this.button9.UseVisualStyleBackColor = false;
-            this.button9.Click += new System.EventHandler(this.button9_Click);
+            this.btnSendToWeb.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.btnSendToWeb.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnSendToWeb.ForeColor = System.Drawing.Color.Navy;
+            this.btnSendToWeb.Location = new System.Drawing.Point(10, 57);
+            this.btnSendToWeb.Name = "btnSendToWeb";
+            this.btnSendToWeb.Size = new System.Drawing.Size(124, 28);
+            this.btnSendToWeb.TabIndex = 57;
+            this.btnSendToWeb.Text = "ارسال به وب سرویس";
+            this.btnSendToWeb.UseVisualStyleBackColor = false;
+            this.btnSendToWeb.Click += new System.EventHandler(this.btnSendToWeb_Click);
             // 
-            // button6
+            // btnTestExport
             // 
-            this.button6.Location = new System.Drawing.Point(737, 228);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(75, 23);
-            this.button6.TabIndex = 56;
-            this.button6.Text = "button6";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Visible = false;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.btnTestExport.Location = new System.Drawing.Point(737, 228);
+            this.btnTestExport.Name = "btnTestExport";
+            this.btnTestExport.Size = new System.Drawing.Size(75, 23);
+            this.btnTestExport.TabIndex = 56;
+            this.btnTestExport.Text = "button6";
+            this.btnTestExport.UseVisualStyleBackColor = true;
+            this.btnTestExport.Visible = false;
+            this.btnTestExport.Click += new System.EventHandler(this.btnTestExport_Click);
             // 
             // pBWait
             // 
@@ -455,10 +455,10 @@ namespace IRT_Report
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(914, 547);
-            this.Controls.Add(this.button7);
-            this.Controls.Add(this.button8);
-            this.Controls.Add(this.button5);
-            this.Controls.Add(this.button6);
+            this.Controls.Add(this.btnTestExportWorker);
+            this.Controls.Add(this.btnTestJoinBatches);
+            this.Controls.Add(this.btnExportSelected);
+            this.Controls.Add(this.btnTestExport);
             this.Controls.Add(this.lblDevModel);
             this.Controls.Add(this.pBWait);
             this.Controls.Add(this.groupBox2);
@@ -473,8 +473,8 @@ namespace IRT_Report
             this.Name = "IRT_Reports";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "GarbeRias  Version 1.0.0.1";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.IRT_Reports_FormClosed);
+            this.Load += new System.EventHandler(this.IRT_Reports_Load);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DgvMaster)).EndInit();
@@ -495,12 +495,12 @@ namespace IRT_Report
         internal System.Windows.Forms.GroupBox groupBox3;
         internal System.Windows.Forms.Button Zenremex;
         internal System.Windows.Forms.TextBox txtReportCount;
-        private System.Windows.Forms.Button button5;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnExportSelected;
+        private System.Windows.Forms.Button btnExportExcel;
         private System.Windows.Forms.DataGridView DgvMaster;
         internal System.Windows.Forms.GroupBox groupBox21;
         internal System.Windows.Forms.Label label130;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button btnViewReports;
         internal System.Windows.Forms.TextBox txtRepTo;
         internal System.Windows.Forms.Label label129;
         internal System.Windows.Forms.TextBox txtRepFrom;
@@ -513,14 +513,14 @@ namespace IRT_Report
         internal System.Windows.Forms.TextBox txtRepFromDel;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.Button btnViewAllReports;
+        private System.Windows.Forms.Button btnDeleteSelected;
+        private System.Windows.Forms.Button btnTestExport;
         private System.Windows.Forms.PictureBox pBWait;
-        private System.Windows.Forms.Button button7;
-        private System.Windows.Forms.Button button8;
+        private System.Windows.Forms.Button btnTestExportWorker;
+        private System.Windows.Forms.Button btnTestJoinBatches;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
-        private System.Windows.Forms.Button button9;
+        private System.Windows.Forms.Button btnSendToWeb;
         private System.Windows.Forms.Label lblDevModel;
     }
 }

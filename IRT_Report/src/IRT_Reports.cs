@@ -38,7 +38,7 @@ namespace IRT_Report
         /// </summary>
         string USB_HID_Name = "ZENREMEX IRT10 HID";
         /// <summary>
-        /// Upper bound for the grid height in DgvMaster_DataBindingComplete. Form1_Load replaces
+        /// Upper bound for the grid height in DgvMaster_DataBindingComplete. IRT_Reports_Load replaces
         /// this starting value with the designer height of DgvMaster.
         /// </summary>
         public int masterGrid_DefaultHeight = 173;
@@ -53,7 +53,7 @@ namespace IRT_Report
         private List<WelvaNor.report_type> rep2;
         private bool isProcessRunning = false;
         /// <summary>
-        /// Path picked in the save dialog by button1_Click, set before the export worker starts.
+        /// Path picked in the save dialog by btnExportExcel_Click, set before the export worker starts.
         /// </summary>
         string Curr_Path = "";
         int device_type = 0;
@@ -80,13 +80,13 @@ namespace IRT_Report
         /// Set whenever the device is missing or answered with an error, so the next successful
         /// poll reads the model again. It is cleared after that read.
         /// </summary>
-        public bool flagDisconnect2 = true;     // True means disconnect - False means Connect
+        public bool needsModelRead = true;
 
         public IRT_Reports()
         {
             InitializeComponent();
             // The pollTimer field initializer runs before this constructor body, so the timer already
-            // exists here. It stays disabled until Form1_Load, so no device traffic starts before
+            // exists here. It stays disabled until IRT_Reports_Load, so no device traffic starts before
             // the form loads.
             pollTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
             pollTimer.Interval = 1000;
@@ -104,7 +104,7 @@ namespace IRT_Report
         }
 
         /// <summary>
-        /// Called from the timer thread on each tick and once from Form1_Load on the UI thread.
+        /// Called from the timer thread on each tick and once from IRT_Reports_Load on the UI thread.
         /// </summary>
         public void RefreshConnectionState()
         {
@@ -126,12 +126,12 @@ namespace IRT_Report
                 // The model is requested only on the first successful poll after a disconnect. On
                 // later ticks no request is made, error_r keeps its initial value and the stored
                 // Curr_DeviceModel is shown again.
-                if (flagDisconnect2)
+                if (needsModelRead)
                 {
                     IRT.Read_Device_Model2(device, ref DeviceModel, ref error_r);
                     System.Threading.Thread.Sleep(100);
                     Curr_DeviceModel = DeviceModel;
-                    flagDisconnect2 = false;
+                    needsModelRead = false;
                 }
 
                 // Reached with either the model read's error code or the untouched initial
@@ -145,7 +145,7 @@ namespace IRT_Report
                 }
                 else
                 {
-                    flagDisconnect2 = true;
+                    needsModelRead = true;
                     SetLabel(lblConnectionState, "Not Connected", Color.Red);
                     SetLabel(lblDevModel, "", Color.Blue);
                 }
@@ -155,7 +155,7 @@ namespace IRT_Report
 
                 // No device found under the expected name: reset the flag and blank the model
                 // label.
-                flagDisconnect2 = true;
+                needsModelRead = true;
                 SetLabel(lblConnectionState, "Not Connected", Color.Red);
                 SetLabel(lblDevModel, "", Color.Blue);
             }
@@ -177,7 +177,7 @@ namespace IRT_Report
         }
         /// <summary>
         /// Same message as Msb_ErrConnection but leaves DgvMaster alone, which lets worker threads
-        /// call it. They set flagDisconnect instead, and the completion handler clears the grid on
+        /// call it. They set deleteFailed instead, and the completion handler clears the grid on
         /// the UI thread.
         /// </summary>
         public void Msb_ErrConnection_InsideThread(int errNum)
@@ -198,7 +198,7 @@ namespace IRT_Report
             DgvMaster.Refresh();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void IRT_Reports_Load(object sender, EventArgs e)
         {
             // Captures the designer height (413 as laid out) as the most
             // DgvMaster_DataBindingComplete may grow the grid to.
@@ -279,16 +279,16 @@ namespace IRT_Report
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
             System.Threading.Thread.Sleep(100);
             int error1 = 0;
-            Int32 reportCount1 = 0;
+            Int32 reportCount = 0;
             // Clears the box first so an old count is not left visible during the read.
             SetStatus(txtReportCount, "");
             System.Threading.Thread.Sleep(50);
-            IRT.Read_Report_count(device, ref reportCount1, ref error1);
+            IRT.Read_Report_count(device, ref reportCount, ref error1);
             pollTimer.Enabled = true;
             System.Threading.Thread.Sleep(100);
             // The count is written even when the read failed; in that case it shows whatever value
-            // the call left in reportCount1.
-            SetStatus(txtReportCount, reportCount1.ToString());
+            // the call left in reportCount.
+            SetStatus(txtReportCount, reportCount.ToString());
             if (error1 != WelvaNor.Error_Response.ErrNone)
             {
                 // A stream write failure means the link itself broke, and Msb_ErrConnection also
@@ -351,7 +351,7 @@ namespace IRT_Report
                     pollTimer.Enabled = true;
                     // After a successful delete the full list is reloaded, so the grid rows match
                     // the device's numbering again.
-                    button2_Click( sender,  e);
+                    btnViewAllReports_Click( sender,  e);
                     return;
                 }
                 else if (error1 == WelvaNor.Error_Response.ERROR_DeviceSelected)
@@ -389,12 +389,12 @@ namespace IRT_Report
 
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
             int error1 = 0;
-            Int32 reportCount1 = 0;
+            Int32 reportCount = 0;
             string DeviceModel = "";
             System.Threading.Thread.Sleep(50);
 
             // Fresh count read; it bounds the typed range below.
-            IRT.Read_Report_count(device, ref reportCount1, ref error1);
+            IRT.Read_Report_count(device, ref reportCount, ref error1);
             
             // A broken stream gets the full connection message and a grid clear. Any other error
             // code gets a count-read message and leaves the grid as it is.
@@ -414,7 +414,7 @@ namespace IRT_Report
             }
             System.Threading.Thread.Sleep(100);
             // Nothing is stored, so nothing can be deleted.
-            if (reportCount1 == 0)
+            if (reportCount == 0)
             {
                 MessageBox.Show("رکوردی یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 pollTimer.Enabled = true;
@@ -433,9 +433,9 @@ namespace IRT_Report
 
             // The upper bound may not exceed the stored count. For example, with 120 reports a
             // range of 100 to 130 is refused and the message shows 120.
-            if (reportCount1 < Convert.ToInt32(txtRepToDel.Text))
+            if (reportCount < Convert.ToInt32(txtRepToDel.Text))
             {
-                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + reportCount1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + reportCount.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 pollTimer.Enabled = true;
                 return;
@@ -455,7 +455,7 @@ namespace IRT_Report
             if (dialogResult == DialogResult.Yes)
             {
                 // Disable every group box so no other device command can start while the worker
-                // deletes; Worker_DeleteFromToCompleted enables them again.
+                // deletes; Worker_DeleteCompleted enables them again.
                 groupBox1.Enabled = false;
                 groupBox2.Enabled = false;
                 groupBox3.Enabled = false;
@@ -473,7 +473,7 @@ namespace IRT_Report
                 // directly.
                 worker.RunWorkerCompleted += (obj, n) =>
                 {
-                    Worker_DeleteFromToCompleted(sender, e);
+                    Worker_DeleteCompleted(sender, e);
                 };
                 worker.RunWorkerAsync();
                 
@@ -540,10 +540,10 @@ namespace IRT_Report
         }
 
         /// <summary>
-        /// Loads the typed range with a single Read_Report_number call, where button4_Click splits
+        /// Loads the typed range with a single Read_Report_number call, where btnViewReports_Click splits
         /// the range into batches of 200.
         /// </summary>
-        private void button4_Click_980525(object sender, EventArgs e)
+        private void btnViewReports_Click_980525(object sender, EventArgs e)
         {
             
             pollTimer.Enabled = false;
@@ -555,10 +555,10 @@ namespace IRT_Report
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
             int error1 = 0;
             rep = null;
-            Int32 reportcount1 = 0;
+            Int32 reportCount = 0;
             System.Threading.Thread.Sleep(50);
 
-            IRT.Read_Report_count(device, ref reportcount1, ref error1);
+            IRT.Read_Report_count(device, ref reportCount, ref error1);
             if (error1 == WelvaNor.Error_Response.Err_Stream_Write)
             {
                 Msb_ErrConnection(error1);
@@ -574,7 +574,7 @@ namespace IRT_Report
                 return;
             }
             System.Threading.Thread.Sleep(100);
-            if (reportcount1 == 0)
+            if (reportCount == 0)
             {
                 MessageBox.Show("رکوردی یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 pollTimer.Enabled = true;
@@ -592,9 +592,9 @@ namespace IRT_Report
                 return;
             }
 
-            if (reportcount1 < Convert.ToInt32(txtRepTo.Text))
+            if (reportCount < Convert.ToInt32(txtRepTo.Text))
             {
-                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + reportcount1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + reportCount.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 
                 pollTimer.Enabled = true;
@@ -672,7 +672,7 @@ namespace IRT_Report
         /// Loads a typed range of reports into the grid. The device is read in batches of at most
         /// 200 reports, which are then joined into rep.
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        private void btnViewReports_Click(object sender, EventArgs e)
         {
 
             pollTimer.Enabled = false;
@@ -684,12 +684,12 @@ namespace IRT_Report
             IRT.select_Device(USB_HID_Name, ref device, ref selectedDevice, ref P_id, ref V_id);
             int error1 = 0;
             rep = null;
-            Int32 reportcount1 = 0;
+            Int32 reportCount = 0;
             System.Threading.Thread.Sleep(50);
 
             // Same count check and range validation as btnDeleteReport_Click, applied to
             // txtRepFrom and txtRepTo.
-            IRT.Read_Report_count(device, ref reportcount1, ref error1);
+            IRT.Read_Report_count(device, ref reportCount, ref error1);
             if (error1 == WelvaNor.Error_Response.Err_Stream_Write)
             {
                 Msb_ErrConnection(error1);
@@ -705,7 +705,7 @@ namespace IRT_Report
                 return;
             }
             System.Threading.Thread.Sleep(100);
-            if (reportcount1 == 0)
+            if (reportCount == 0)
             {
                 MessageBox.Show("رکوردی یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 pollTimer.Enabled = true;
@@ -723,9 +723,9 @@ namespace IRT_Report
                 return;
             }
 
-            if (reportcount1 < Convert.ToInt32(txtRepTo.Text))
+            if (reportCount < Convert.ToInt32(txtRepTo.Text))
             {
-                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + reportcount1.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("لطفا وروردی های خود را کنترل نمایید" + Environment.NewLine + " تعداد کل گزارش ها :" + reportCount.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
 
                 pollTimer.Enabled = true;
@@ -745,14 +745,14 @@ namespace IRT_Report
             int end = Convert.ToInt32(txtRepTo.Text);
 
             // One array per batch, in the order the batches were read.
-            List<WelvaNor.report_type[]> Lreps = new List<WelvaNor.report_type[]>();
+            List<WelvaNor.report_type[]> batches = new List<WelvaNor.report_type[]>();
             // Splits the range into batches of 200. For 1 to 450 the total is 450, fullReads is 2
             // and remainder is 50, so NoOfReads is 3 and the reads cover 1–200, 201–400 and
             // 401–450. For 1 to 400 the remainder is 0 and exactly 2 reads are made.
-            int totalnoCount = end - start + 1;
+            int totalCount = end - start + 1;
             int reportsPerRead = 200;
-            int remainder = totalnoCount % reportsPerRead;
-            int fullReads = totalnoCount / reportsPerRead;
+            int remainder = totalCount % reportsPerRead;
+            int fullReads = totalCount / reportsPerRead;
             int NoOfReads = (remainder == 0) ? fullReads : fullReads + 1;
 
             for (int i = 0; i < NoOfReads; i++)
@@ -761,13 +761,13 @@ namespace IRT_Report
                 // The last batch always ends at end, so a short remainder is read without going
                 // past the requested range.
                 int end_read = (NoOfReads == i + 1) ? end : start_read + reportsPerRead - 1;
-                WelvaNor.report_type[] rep2 = null;
-                IRT.Read_Report_number(device, ref error1, start_read , end_read , ref rep2);
+                WelvaNor.report_type[] batchReports = null;
+                IRT.Read_Report_number(device, ref error1, start_read , end_read , ref batchReports);
                 if (error1 == WelvaNor.Error_Response.ErrNone || error1 == WelvaNor.Error_Response.ErrXORRespond_Format)
                 {
                     // Batches are kept in read order, so the joined array stays in report-number
                     // order.
-                    Lreps.Add(rep2);
+                    batches.Add(batchReports);
                 }
                 else
                 {
@@ -791,20 +791,20 @@ namespace IRT_Report
 
             // Total length of all batches, used to size the joined array.
             int lenTotal = 0;
-            foreach (WelvaNor.report_type[] repx in Lreps)
+            foreach (WelvaNor.report_type[] batch in batches)
                 {
-                    lenTotal += repx.Length;
+                    lenTotal += batch.Length;
                 }
 
                 rep = new RALMEREL.WelvaNor.report_type[lenTotal];
                 int pos = 0;
 
-                foreach (WelvaNor.report_type[] t in Lreps)
+                foreach (WelvaNor.report_type[] batch in batches)
                 {
                     // Copies each batch behind the previous one. Batches of 200, 200 and 50
                     // reports land at positions 0, 200 and 400 of a 450-element rep.
-                    System.Array.Copy(t, 0, rep, pos, t.Length);
-                    pos += t.Length;
+                    System.Array.Copy(batch, 0, rep, pos, batch.Length);
+                    pos += batch.Length;
                 }
                 // The error code checked here is the one left by the last batch read.
                 if (error1 == WelvaNor.Error_Response.ErrNone || error1 == WelvaNor.Error_Response.ErrXORRespond_Format)
@@ -860,7 +860,7 @@ namespace IRT_Report
         /// Builds one table per report with GetReportDataTables, picks the tables behind the
         /// selected rows and exports them to a chosen .xlsx file on a worker thread.
         /// </summary>
-        private void button5_Click_980526(object sender, EventArgs e)
+        private void btnExportSelected_Click_980526(object sender, EventArgs e)
         {
             if (rep == null)
             {
@@ -873,10 +873,10 @@ namespace IRT_Report
 
             WelvaNor IRT = new WelvaNor();
 
-            DataTable[] Mdts = new DataTable[rep.Length];
+            DataTable[] reportTables = new DataTable[rep.Length];
             // The array allocated above is replaced by the one returned, which holds one table per
             // report in rep order.
-            Mdts = IRT.GetReportDataTables(rep);
+            reportTables = IRT.GetReportDataTables(rep);
 
             if (DgvMaster.SelectedRows.Count < 1)
             {
@@ -901,7 +901,7 @@ namespace IRT_Report
                 int index = item.Index;
                 // The row index doubles as the index into the per-report tables, which holds while
                 // the grid shows rep in its loaded order.
-                Selected_dts[i] = Mdts[index];
+                Selected_dts[i] = reportTables[index];
                 i++;
             }
 
@@ -919,7 +919,7 @@ namespace IRT_Report
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (obj, n) =>
             {
-                WorkerDoWork(Selected_dts, saveFileDialog1.FileName, firstIndex);
+                WorkerDoWork_ExportTables(Selected_dts, saveFileDialog1.FileName, firstIndex);
             };
             worker.RunWorkerCompleted += (obj, n) =>
             {
@@ -931,10 +931,10 @@ namespace IRT_Report
         }
 
         /// <summary>
-        /// Gathers the reports behind the selected rows, asks for a folder and starts WorkerDoWork2
+        /// Gathers the reports behind the selected rows, asks for a folder and starts WorkerDoWork_ExportToFolder
         /// with a new timestamped subfolder of it.
         /// </summary>
-        private void button5_Click(object sender, EventArgs e)
+        private void btnExportSelected_Click(object sender, EventArgs e)
         {
             if (rep == null)
             {
@@ -972,7 +972,7 @@ namespace IRT_Report
             }
 
             DataTable Ldts = new DataTable();
-            List<WelvaNor.report_type> distinctProductList = null;
+            List<WelvaNor.report_type> reports = null;
 
             if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
                 return;
@@ -992,7 +992,7 @@ namespace IRT_Report
             worker.DoWork += (obj, n) =>
             {
                 // The worker gets the folder path, a new empty table and a null list.
-                WorkerDoWork2(folder, Ldts, distinctProductList);
+                WorkerDoWork_ExportToFolder(folder, Ldts, reports);
             };
             worker.RunWorkerCompleted += (obj, n) =>
             {
@@ -1051,7 +1051,7 @@ namespace IRT_Report
         /// Writes one workbook per report into folder. A null list stands for the reports behind
         /// the grid's selected rows.
         /// </summary>
-        private void WorkerDoWork2(string folder, DataTable Ldts, List<WelvaNor.report_type> reports)
+        private void WorkerDoWork_ExportToFolder(string folder, DataTable Ldts, List<WelvaNor.report_type> reports)
         {
             WelvaNor IRT = new WelvaNor();
             if (reports == null)
@@ -1064,7 +1064,7 @@ namespace IRT_Report
         /// <summary>
         /// Worker body of the Excel output: writes the grid's table to Curr_Path.
         /// </summary>
-        private void WorkerDoWork_Convert_toExcel3(object sender, EventArgs e)
+        private void WorkerDoWork_ExportGrid(object sender, EventArgs e)
         {
             ExportToExcel(new[] { (DataTable)DgvMaster.DataSource }, Curr_Path);
         }
@@ -1091,7 +1091,7 @@ namespace IRT_Report
         /// Exports the loaded list to a workbook chosen in the save dialog; the conversion itself
         /// runs on a worker thread.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnExportExcel_Click(object sender, EventArgs e)
         {
             if (rep == null)
             {
@@ -1137,7 +1137,7 @@ namespace IRT_Report
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (obj, n) =>
             {
-                WorkerDoWork_Convert_toExcel3(sender, e);
+                WorkerDoWork_ExportGrid(sender, e);
             };
             worker.RunWorkerCompleted += (obj, n) =>
             {
@@ -1147,10 +1147,10 @@ namespace IRT_Report
             worker.RunWorkerAsync();
         }
         /// <summary>
-        /// Starts WorkerDoWork2 with a timestamped subfolder under the folder last picked in
+        /// Starts WorkerDoWork_ExportToFolder with a timestamped subfolder under the folder last picked in
         /// folderBrowserDialog1, without showing either dialog.
         /// </summary>
-        private void button1_Click_old(object sender, EventArgs e)
+        private void btnExportExcel_Click_old(object sender, EventArgs e)
         {
             if (rep == null)
             {
@@ -1162,7 +1162,7 @@ namespace IRT_Report
             }
 
             WelvaNor IRT = new WelvaNor();
-            List<WelvaNor.report_type> distinctProductList = null;
+            List<WelvaNor.report_type> reports = null;
             DataTable Ldts = new DataTable();
             saveFileDialog1.FileName = "IRT_Report_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
             saveFileDialog1.Filter = "Excel files (*.xlsx)|*.xlsx";
@@ -1175,7 +1175,7 @@ namespace IRT_Report
             System.IO.Directory.CreateDirectory(folder);
             worker.DoWork += (obj, n) =>
             {
-                WorkerDoWork2(folder, Ldts, distinctProductList);
+                WorkerDoWork_ExportToFolder(folder, Ldts, reports);
             };
             worker.RunWorkerCompleted += (obj, n) =>
             {
@@ -1190,7 +1190,7 @@ namespace IRT_Report
         /// Builds one table per loaded report and exports all of them to a chosen .xlsx file on a
         /// worker thread, starting at report index 0.
         /// </summary>
-        private void button1_Click_980525(object sender, EventArgs e)
+        private void btnExportExcel_Click_980525(object sender, EventArgs e)
         {
             if (rep == null)
             {
@@ -1203,9 +1203,9 @@ namespace IRT_Report
 
             WelvaNor IRT = new WelvaNor();
 
-            DataTable[] Mdts = new DataTable[rep.Length];
+            DataTable[] reportTables = new DataTable[rep.Length];
 
-            Mdts = IRT.GetReportDataTables(rep);
+            reportTables = IRT.GetReportDataTables(rep);
 
             saveFileDialog1.FileName = "IRT_Report_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
             saveFileDialog1.Filter = "Excel files (*.xlsx)|*.xlsx";
@@ -1217,7 +1217,7 @@ namespace IRT_Report
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (obj, n) =>
             {
-                WorkerDoWork(Mdts, saveFileDialog1.FileName, 0);
+                WorkerDoWork_ExportTables(reportTables, saveFileDialog1.FileName, 0);
             };
             worker.RunWorkerCompleted += (obj, n) =>
             {
@@ -1248,17 +1248,17 @@ namespace IRT_Report
         /// <summary>
         /// Stop polling when the form closes so no further tick runs RefreshConnectionState.
         /// </summary>
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void IRT_Reports_FormClosed(object sender, FormClosedEventArgs e)
         {
             pollTimer.Enabled = false;
         }
 
         /// <summary>
         /// Reloads every stored report into the grid. It reads the count, puts the range 1 to count
-        /// into txtRepFrom and txtRepTo, then reads in batches of 200 like button4_Click. The
+        /// into txtRepFrom and txtRepTo, then reads in batches of 200 like btnViewReports_Click. The
         /// delete handlers call it directly to refresh the grid after deleting.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnViewAllReports_Click(object sender, EventArgs e)
         {
             pollTimer.Enabled = false;
             string selectedDevice = "";
@@ -1268,10 +1268,10 @@ namespace IRT_Report
             // Cleared first, so after a failed step rep holds no reports and the export, upload
             // and selection actions return early.
             rep = null;
-            Int32 reportcount1 = 0;
+            Int32 reportCount = 0;
             System.Threading.Thread.Sleep(50);
 
-            IRT.Read_Report_count(device, ref reportcount1, ref error1);
+            IRT.Read_Report_count(device, ref reportCount, ref error1);
 
             if (error1 == WelvaNor.Error_Response.Err_Stream_Write)
             {
@@ -1291,11 +1291,11 @@ namespace IRT_Report
 
             // The range boxes are filled before the zero check, so with no reports they show 1 and
             // 0.
-            SetStatus(txtRepTo, reportcount1.ToString());
+            SetStatus(txtRepTo, reportCount.ToString());
             
             SetStatus(txtRepFrom, "1");
             
-            if (reportcount1 == 0)
+            if (reportCount == 0)
             {
                 MessageBox.Show("رکوردی یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // No reports: empty the grid so nothing already deleted stays on screen.
@@ -1311,11 +1311,11 @@ namespace IRT_Report
             int start = Convert.ToInt32(txtRepFrom.Text);
             int end = Convert.ToInt32(txtRepTo.Text);
             
-            List<WelvaNor.report_type[]> Lreps = new List<WelvaNor.report_type[]>();
-            int totalnoCount = end - start + 1;
+            List<WelvaNor.report_type[]> batches = new List<WelvaNor.report_type[]>();
+            int totalCount = end - start + 1;
             int reportsPerRead = 200;
-            int remainder = totalnoCount % reportsPerRead;
-            int fullReads = totalnoCount / reportsPerRead;
+            int remainder = totalCount % reportsPerRead;
+            int fullReads = totalCount / reportsPerRead;
             // For example, 200 reports give a remainder of 0 and fullReads of 1, so a single read of
             // 1 to 200 is made.
             int NoOfReads = (remainder == 0) ? fullReads : fullReads+1;
@@ -1324,11 +1324,11 @@ namespace IRT_Report
             {
                 int start_read = start + (i*reportsPerRead);
                 int end_read = (NoOfReads == i+1) ? end : start_read + reportsPerRead - 1;
-                WelvaNor.report_type[] rep2 = null;
-                IRT.Read_Report_number(device, ref error1, start_read, end_read, ref rep2);
+                WelvaNor.report_type[] batchReports = null;
+                IRT.Read_Report_number(device, ref error1, start_read, end_read, ref batchReports);
                 if (error1 == WelvaNor.Error_Response.ErrNone || error1 == WelvaNor.Error_Response.ErrXORRespond_Format)
                 {
-                    Lreps.Add(rep2);
+                    batches.Add(batchReports);
                 }
                 else
                 {
@@ -1349,19 +1349,19 @@ namespace IRT_Report
 
 
             int lenTotal = 0;
-            foreach (WelvaNor.report_type[] repx in Lreps)
+            foreach (WelvaNor.report_type[] batch in batches)
             {
-                lenTotal += repx.Length;
+                lenTotal += batch.Length;
             }
 
             // Joined array sized to the sum of the batch lengths, filled in read order below.
             rep = new RALMEREL.WelvaNor.report_type[lenTotal];
             int pos = 0;
 
-            foreach (WelvaNor.report_type[] t in Lreps)
+            foreach (WelvaNor.report_type[] batch in batches)
             {
-                System.Array.Copy(t, 0, rep, pos, t.Length);
-                pos += t.Length;
+                System.Array.Copy(batch, 0, rep, pos, batch.Length);
+                pos += batch.Length;
             }
             // Checked against the last batch's error code only.
             if (error1 == WelvaNor.Error_Response.ErrNone || error1 == WelvaNor.Error_Response.ErrXORRespond_Format)
@@ -1415,7 +1415,7 @@ namespace IRT_Report
         /// <summary>
         /// Deletes the selected rows one report at a time on the UI thread, then reloads the list.
         /// </summary>
-        private void button3_Click_old(object sender, EventArgs e)
+        private void btnDeleteSelected_Click_old(object sender, EventArgs e)
         {
 
             WelvaNor IRT = new WelvaNor();
@@ -1458,13 +1458,13 @@ namespace IRT_Report
 
                 
             }
-            button2_Click( sender,  e);
+            btnViewAllReports_Click( sender,  e);
         }
         /// <summary>
         /// Deletes the reports behind the selected rows on a worker thread after confirmation. The
         /// list is reloaded by the same completion handler as the range delete.
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void btnDeleteSelected_Click(object sender, EventArgs e)
         {
             if (DgvMaster.SelectedRows.Count < 1)
             {
@@ -1475,7 +1475,7 @@ namespace IRT_Report
             if (dialogResult != DialogResult.Yes)
                 return;
             // Group boxes stay disabled and the wait image visible until
-            // Worker_DeleteFromToCompleted runs.
+            // Worker_DeleteCompleted runs.
             groupBox1.Enabled = false;
             groupBox2.Enabled = false;
             groupBox3.Enabled = false;
@@ -1488,7 +1488,7 @@ namespace IRT_Report
             };
             worker.RunWorkerCompleted += (obj, n) =>
             {
-                Worker_DeleteFromToCompleted(sender, e);
+                Worker_DeleteCompleted(sender, e);
             };
             worker.RunWorkerAsync();
         }
@@ -1497,7 +1497,7 @@ namespace IRT_Report
         /// Builds a single report from a blank data buffer, takes test tables from
         /// GetReportDataTables_test and exports them synchronously on the UI thread.
         /// </summary>
-        private void button6_Click(object sender, EventArgs e)
+        private void btnTestExport_Click(object sender, EventArgs e)
         {
 
             WelvaNor IRT = new WelvaNor();
@@ -1507,9 +1507,9 @@ namespace IRT_Report
                 byte[] data = new byte[244];
                 rep[i] = IRT.getreport_type(data, i);
             }
-            DataTable[] Mdts = new DataTable[1];
+            DataTable[] reportTables = new DataTable[1];
             
-            Mdts = IRT.GetReportDataTables_test();
+            reportTables = IRT.GetReportDataTables_test();
 
             saveFileDialog1.FileName = "IRT_Report_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
             saveFileDialog1.Filter = "Excel files (*.xlsx)|*.xlsx";
@@ -1526,15 +1526,15 @@ namespace IRT_Report
             pBWait.Update();
             pBWait.Refresh();
             System.Windows.Forms.Application.DoEvents();
-            ExportToExcel(Mdts, saveFileDialog1.FileName, 0);
+            ExportToExcel(reportTables, saveFileDialog1.FileName, 0);
             pBWait.Visible = false;
         }
 
         /// <summary>
-        /// Same test data as button6_Click, but the export runs through WorkerDoWork on a worker
+        /// Same test data as btnTestExport_Click, but the export runs through WorkerDoWork_ExportTables on a worker
         /// thread.
         /// </summary>
-        private void button7_Click(object sender, EventArgs e)
+        private void btnTestExportWorker_Click(object sender, EventArgs e)
         {
             WelvaNor IRT = new WelvaNor();
             rep = new WelvaNor.report_type[1];
@@ -1543,9 +1543,9 @@ namespace IRT_Report
                 byte[] data = new byte[244];
                 rep[i] = IRT.getreport_type(data, i);
             }
-            DataTable[] Mdts = new DataTable[1];
+            DataTable[] reportTables = new DataTable[1];
 
-            Mdts = IRT.GetReportDataTables_test();
+            reportTables = IRT.GetReportDataTables_test();
 
             saveFileDialog1.FileName = "IRT_Report_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
             saveFileDialog1.Filter = "Excel files (*.xlsx)|*.xlsx";
@@ -1558,7 +1558,7 @@ namespace IRT_Report
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (obj, n) =>
             {
-                WorkerDoWork(Mdts, saveFileDialog1.FileName, 0);
+                WorkerDoWork_ExportTables(reportTables, saveFileDialog1.FileName, 0);
             };
             worker.RunWorkerCompleted += (obj, n) =>
             {
@@ -1569,9 +1569,9 @@ namespace IRT_Report
         /// <summary>
         /// Worker body for the table-based exports; runs ExportToExcel off the UI thread.
         /// </summary>
-        private void WorkerDoWork( DataTable[] Mdts, string filepath,int repindex)
+        private void WorkerDoWork_ExportTables( DataTable[] reportTables, string filepath,int repindex)
         {
-            ExportToExcel(Mdts, filepath, repindex);
+            ExportToExcel(reportTables, filepath, repindex);
         }
 
         /// <summary>
@@ -1613,10 +1613,10 @@ namespace IRT_Report
 
             IRT.Delete_Report_number(device, ref DeviceModel, ref error1, Convert.ToInt32(FromIndex), Convert.ToInt32(ToIndex));
             System.Threading.Thread.Sleep(50);
-            // Any non-success code sets flagDisconnect, so the completion handler clears the grid.
+            // Any non-success code sets deleteFailed, so the completion handler clears the grid.
             if (error1 != WelvaNor.Error_Response.ErrNone)
             {
-                flagDisconnect = true;
+                deleteFailed = true;
                 Msb_ErrConnection_InsideThread(error1);
 
                 pollTimer.Enabled = true;
@@ -1629,9 +1629,9 @@ namespace IRT_Report
         /// Runs on the UI thread after a range or selection delete. It reloads the full list first,
         /// then re-enables the controls.
         /// </summary>
-        private void Worker_DeleteFromToCompleted(object sender, EventArgs e)
+        private void Worker_DeleteCompleted(object sender, EventArgs e)
         {
-            button2_Click(sender, e);
+            btnViewAllReports_Click(sender, e);
             groupBox1.Enabled = true;
             groupBox2.Enabled = true;
             groupBox3.Enabled = true;
@@ -1639,9 +1639,9 @@ namespace IRT_Report
             pBWait.Visible = false;
             // After a failed delete the grid is cleared, replacing whatever the reload just
             // showed, and the flag is reset for the next job.
-            if (flagDisconnect)
+            if (deleteFailed)
             {
-                flagDisconnect = false;
+                deleteFailed = false;
 
                 DgvMaster.DataSource = null;
                 DgvMaster.Refresh();
@@ -1651,9 +1651,9 @@ namespace IRT_Report
 
         /// <summary>
         /// Set by the delete workers on a device error and consumed once by
-        /// Worker_DeleteFromToCompleted.
+        /// Worker_DeleteCompleted.
         /// </summary>
-        public bool flagDisconnect = false;
+        public bool deleteFailed = false;
 
         /// <summary>
         /// Worker body for the selection delete. It sends one single-report delete per selected
@@ -1693,7 +1693,7 @@ namespace IRT_Report
                 // The first failure stops the loop; reports already deleted stay deleted.
                 if (error1 != WelvaNor.Error_Response.ErrNone)
                 {
-                    flagDisconnect = true;
+                    deleteFailed = true;
                     Msb_ErrConnection_InsideThread(error1);
                     pollTimer.Enabled = true;
                     return;
@@ -1729,44 +1729,44 @@ namespace IRT_Report
             {
             WelvaNor IRT = new WelvaNor();
             DataTable dt = new DataTable();
-            var ListIRTX = new List<IRT_Report>();
+            var records = new List<IRT_Report>();
             
             foreach (WelvaNor.report_type rp in rep)
             {
-                var IRTX = new IRT_Report();
+                var record = new IRT_Report();
                 // Every record carries the model read at connection time in Curr_DeviceModel.
-                IRTX.devicemodel = Curr_DeviceModel;
-                IRTX.device = rp.device;
-                IRTX.date = rp.date;
-                IRTX.time = rp.time;
-                IRTX.curr_meen = rp.curr_meen;
-                IRTX.volt_meen = rp.volt_meen;
-                IRTX.volt_set = rp.volt_set;
-                IRTX.sn = rp.sn;
-                IRTX.t1 = rp.t1;
-                IRTX.t2 = rp.t2;
-                IRTX.t3 = rp.t3;
-                IRTX.ir_im = rp.ir_im;
-                IRTX.ir_range = rp.ir_range;
-                IRTX.dar = rp.dar;
-                IRTX.pi = rp.pi;
-                IRTX.run_time = rp.run_time;
-                IRTX.processed = rp.processed;
-                IRTX.measure_status = rp.measure_status;
+                record.devicemodel = Curr_DeviceModel;
+                record.device = rp.device;
+                record.date = rp.date;
+                record.time = rp.time;
+                record.curr_meen = rp.curr_meen;
+                record.volt_meen = rp.volt_meen;
+                record.volt_set = rp.volt_set;
+                record.sn = rp.sn;
+                record.t1 = rp.t1;
+                record.t2 = rp.t2;
+                record.t3 = rp.t3;
+                record.ir_im = rp.ir_im;
+                record.ir_range = rp.ir_range;
+                record.dar = rp.dar;
+                record.pi = rp.pi;
+                record.run_time = rp.run_time;
+                record.processed = rp.processed;
+                record.measure_status = rp.measure_status;
                 // Every record is sent with the fixed customerid "-1".
-                IRTX.customerid = "-1";
-                IRTX.test_number = rp.test_number;
-                ListIRTX.Add(IRTX);
+                record.customerid = "-1";
+                record.test_number = rp.test_number;
+                records.Add(record);
             }
                 System.Web.Script.Serialization.JavaScriptSerializer js = new System.Web.Script.Serialization.JavaScriptSerializer();
                 // JavaScriptSerializer writes the list as a JSON array with one object per report,
                 // in rep order.
-                string json1 = js.Serialize(ListIRTX);
+                string json = js.Serialize(records);
 
 
 
                 string url = System.Configuration.ConfigurationManager.AppSettings["ReportServiceUrl"] ?? @"http://ws.report-service.example/RestService/RestServiceImpl.svc/insert_IRT_Report/new";
-                var postData = json1;
+                var postData = json;
 
             HttpClient client = new HttpClient();
             client.BaseAddress = new Uri(url);
@@ -1801,9 +1801,9 @@ namespace IRT_Report
                 }
                 else
                 {
-                    string Err1234 = dynObj.Error;
+                    string serverError = dynObj.Error;
 
-                    MessageBox.Show("ارسال اطلاعات با خطا مواجه شد" + Environment.NewLine + Err1234,
+                    MessageBox.Show("ارسال اطلاعات با خطا مواجه شد" + Environment.NewLine + serverError,
                         "خطا", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
             }
@@ -1831,7 +1831,7 @@ namespace IRT_Report
 
             pBWait.Visible = false;
         }
-        #region excell region
+        #region Excel
 
         void LoadExcel()
         {
@@ -1872,36 +1872,36 @@ namespace IRT_Report
          
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void btnTestJoinBatches_Click(object sender, EventArgs e)
         {
             
 
             // Two default-filled arrays of 2 and 3 reports run through the same joining code as
             // the batch reads; rep ends up with 5 reports shown from number 1.
-            WelvaNor.report_type[] rep1 = new WelvaNor.report_type[2];
-            WelvaNor.report_type[] rep2 = new WelvaNor.report_type[3];
+            WelvaNor.report_type[] firstBatch = new WelvaNor.report_type[2];
+            WelvaNor.report_type[] secondBatch = new WelvaNor.report_type[3];
             WelvaNor.report_type r = new WelvaNor.report_type();
             // Add items to the list collection
-            List<WelvaNor.report_type[]> rep1List = new List<WelvaNor.report_type[]>();
-            rep1List.Add(rep1);
-            rep1List.Add(rep2);
+            List<WelvaNor.report_type[]> batches = new List<WelvaNor.report_type[]>();
+            batches.Add(firstBatch);
+            batches.Add(secondBatch);
 
             int len = 0;
-            foreach (WelvaNor.report_type[] rep3 in rep1List)
+            foreach (WelvaNor.report_type[] batch in batches)
             {
-                len += rep3.Length;
+                len += batch.Length;
             }
-            WelvaNor.report_type[] repToAdd = new RALMEREL.WelvaNor.report_type[len];
+            WelvaNor.report_type[] joined = new RALMEREL.WelvaNor.report_type[len];
             // Also replaces the rep2 field with a new empty list.
             this.rep2 = new List<WelvaNor.report_type>();
             int pos = 0;
 
-            foreach (WelvaNor.report_type[] t in  rep1List)
+            foreach (WelvaNor.report_type[] batch in  batches)
             {
-                System.Array.Copy(t, 0, repToAdd, pos, t.Length);
-                pos += t.Length;
+                System.Array.Copy(batch, 0, joined, pos, batch.Length);
+                pos += batch.Length;
             }
-            rep = repToAdd;
+            rep = joined;
             WelvaNor IRT = new WelvaNor();
             DataTable dt = new DataTable();
 
@@ -1922,7 +1922,7 @@ namespace IRT_Report
         /// Starts the upload on a worker thread with the controls disabled; Worker_GlobalCompleted
         /// re-enables them.
         /// </summary>
-        private void button9_Click(object sender, EventArgs e)
+        private void btnSendToWeb_Click(object sender, EventArgs e)
         {
             groupBox1.Enabled = false;
             groupBox2.Enabled = false;
