@@ -37,7 +37,7 @@ public class DeviceTests
     {
         Assert.Equal(0, err);
         string model = "";
-        irt.Read_Device_Model2(device, ref model, ref err);
+        irt.Read_Device_Model(device, ref model, ref err);
         Assert.Equal(0, err);
         Assert.Equal("IRT10", model.Trim());
     }
@@ -93,7 +93,7 @@ public class DeviceTests
         Assert.Equal(0, err);
         int nof = 0, nopf = 0;
         DataTable files = new DataTable();
-        irt.ReadFilePeoperty(device, ref nof, ref nopf, ref files, ref err);
+        irt.ReadFileProperty(device, ref nof, ref nopf, ref files, ref err);
         DataRow row = files.Rows.Cast<DataRow>().Single(r => ((string)r["Name"]).Trim() == "t1.txt");
         Assert.Equal(data.Length.ToString(), ((string)row["Size"]).Trim());
         byte[] back = null;
@@ -103,7 +103,7 @@ public class DeviceTests
         irt.Delete_File(device, "t1.txt", true, 4096, ref err);
         Assert.Equal(0, err);
         files = new DataTable();
-        irt.ReadFilePeoperty(device, ref nof, ref nopf, ref files, ref err);
+        irt.ReadFileProperty(device, ref nof, ref nopf, ref files, ref err);
         Assert.DoesNotContain(files.Rows.Cast<DataRow>(), r => ((string)r["Name"]).Trim() == "t1.txt");
     }
 
@@ -112,7 +112,7 @@ public class DeviceTests
     {
         int nof = 0, nopf = 0;
         DataTable files = new DataTable();
-        irt.ReadFilePeoperty(device, ref nof, ref nopf, ref files, ref err);
+        irt.ReadFileProperty(device, ref nof, ref nopf, ref files, ref err);
         DataRow status = files.Rows.Cast<DataRow>().Single(r => ((string)r["Name"]).Trim() == "status.txt");
         string voltage = "";
         irt.Read_Voltage(device, "status.txt", Convert.ToInt32(status["Size"]), ref voltage, ref err);
@@ -121,7 +121,7 @@ public class DeviceTests
         irt.WriteHardProperty(device, 0, 0, ref err);
         Assert.Equal(0, err);
         files = new DataTable();
-        irt.ReadFilePeoperty(device, ref nof, ref nopf, ref files, ref err);
+        irt.ReadFileProperty(device, ref nof, ref nopf, ref files, ref err);
         Assert.Equal(0, files.Rows.Count);
     }
 

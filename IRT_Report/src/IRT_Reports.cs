@@ -128,7 +128,7 @@ namespace IRT_Report
                 // Curr_DeviceModel is shown again.
                 if (needsModelRead)
                 {
-                    IRT.Read_Device_Model2(device, ref DeviceModel, ref error_r);
+                    IRT.Read_Device_Model(device, ref DeviceModel, ref error_r);
                     System.Threading.Thread.Sleep(100);
                     Curr_DeviceModel = DeviceModel;
                     needsModelRead = false;

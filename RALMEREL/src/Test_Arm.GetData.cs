@@ -66,14 +66,14 @@ namespace RALMEREL
 
             new Thread(delegate ()
             {
-                //Read_Device_Model
+                //Read_Raw_Data
                 isProcessRunning = false;
 
                 Stopwatch sw = Stopwatch.StartNew();
 
                 // The read blocks this thread until it is done, and it fills DeviceModel, errNum
                 // and output; the form's labels and progress bar are handed to it by ref.
-                armC.Read_Device_Model5(device, ref DeviceModel, ref errNum, ref lblFrom, ref lblTotal, ref progressBar1, ref output);
+                armC.Read_Raw_Data(device, ref DeviceModel, ref errNum, ref lblFrom, ref lblTotal, ref progressBar1, ref output);
                 sw.Stop();
                 IsFinish = true;
                 // The time is formatted as seconds with at most two decimals: 3.456 s becomes

@@ -29,7 +29,7 @@ namespace RALMEREL
             byte[] raw = null;
             Label from = null, total = null;
             ProgressBar bar = null;
-            new WelvaNor().Read_Device_Model5(device, ref DeviceModel, ref errNum, ref from, ref total, ref bar, ref raw);
+            new WelvaNor().Read_Raw_Data(device, ref DeviceModel, ref errNum, ref from, ref total, ref bar, ref raw);
             if (raw != null)
             {
                 string[] lines = Encoding.ASCII.GetString(raw).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);

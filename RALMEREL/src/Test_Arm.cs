@@ -175,7 +175,7 @@ namespace RALMEREL
             // Short pauses bracket the model read. The code gives them fixed lengths of 50 ms
             // before and 100 ms after.
             Thread.Sleep(50);
-            irt_Commands.Read_Device_Model2(device, ref DeviceModel, ref err);
+            irt_Commands.Read_Device_Model(device, ref DeviceModel, ref err);
             Thread.Sleep(100);
             // The raw error code is always shown before branching, including on success where it
             // shows the value of ErrNone.

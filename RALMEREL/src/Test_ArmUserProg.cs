@@ -271,7 +271,7 @@ namespace RALMEREL
                 // The DataTable is filled by the call through ref. The grid below expects the
                 // columns Name, Time, Date, "1st Cl", No and Ver. Indexing a missing column
                 // throws, and the catch then clears the grid.
-                objHid.ReadFilePeoperty(device, ref NOF, ref NOUC, ref dt, ref ErrCode);
+                objHid.ReadFileProperty(device, ref NOF, ref NOUC, ref dt, ref ErrCode);
                 txtReadErrFileProperty.Text = ErrCode.ToString();
 
                 if (ErrCode == WelvaNor.Error_Response.ERROR_DeviceSelected)

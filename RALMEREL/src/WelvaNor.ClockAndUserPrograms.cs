@@ -877,8 +877,8 @@ namespace RALMEREL
 
             int startaddress = 0;
 
-            int accmulatedblk = 0;
-            int packetsize = 32768;
+            int block_start = 0;
+            int block_size = 32768;
 
             byte packet_first_opt = 0x01;
 
@@ -922,8 +922,8 @@ namespace RALMEREL
                     return;
                 }
 
-                int mycount1 = 0;
-                int mycount2 = 0;
+                int sent_bytes = 0;
+                int chunk_size = 0;
                 int i;
                 int packet_size = 256;
 
@@ -932,19 +932,19 @@ namespace RALMEREL
                 // payload bytes. The payload length is added per packet.
                 int framelen = this.constant_command_frame_len + 0x03 + 1;
 
-                accmulatedblk = startaddress;
+                block_start = startaddress;
                 packet_first_opt = 1;
                                
-                while (mycount1 < data_length)
+                while (sent_bytes < data_length)
                 {
                     // Every packet is 256 bytes except possibly the last. For example, 600 bytes
                     // go out as 256, 256 and 88.
-                    if ((data_length - mycount1) > packet_size)
-                        mycount2 = packet_size;
+                    if ((data_length - sent_bytes) > packet_size)
+                        chunk_size = packet_size;
                     else
-                        mycount2 = data_length - mycount1;
+                        chunk_size = data_length - sent_bytes;
 
-                    byte[] Prepeared_Frame = Prepear_frame_part(framelen + mycount2, Command);
+                    byte[] Prepeared_Frame = Prepear_frame_part(framelen + chunk_size, Command);
 
                     Prepeared_Frame[this.frame_data_offset] = System.Convert.ToByte(startaddress % 256);
                     Prepeared_Frame[this.frame_data_offset + 1] = System.Convert.ToByte((startaddress / 256) % 256);
@@ -956,13 +956,13 @@ namespace RALMEREL
 
 
                     int j = 0;
-                    for (i = mycount1; i < (mycount1 + mycount2); i++)
+                    for (i = sent_bytes; i < (sent_bytes + chunk_size); i++)
                     {
                         Prepeared_Frame[this.frame_data_offset + 4 + j] = filedata[i];
                         j++;
                     }
 
-                    mycount1 += mycount2;
+                    sent_bytes += chunk_size;
                     Prepeared_Frame[this.frame_data_offset + 4 + j] = calculate_checksum(Prepeared_Frame);
                     Prepeared_Frame[this.frame_data_offset + 4 + j + 1] = this.Terminator_H11;
 
@@ -1011,9 +1011,9 @@ namespace RALMEREL
 
                     // For example, with the slot starting at S, the packet at S+32768 gets the
                     // flag set again and becomes the new block base.
-                    if ((startaddress - accmulatedblk) >= packetsize)
+                    if ((startaddress - block_start) >= block_size)
                     {
-                        accmulatedblk = startaddress;
+                        block_start = startaddress;
                         packet_first_opt = 1;
                     }
                     else
@@ -1028,7 +1028,7 @@ namespace RALMEREL
 
                 // This is reached only when every byte was accepted, because each failure path
                 // returns first.
-                if (mycount1 >= data_length)
+                if (sent_bytes >= data_length)
                 {
                     //Write Program Status
                     Thread.Sleep(70);
@@ -1056,8 +1056,8 @@ namespace RALMEREL
 
             int startaddress = 0;
 
-            int accmulatedblk = 0;
-            int packetsize = 32768;
+            int block_start = 0;
+            int block_size = 32768;
 
             byte packet_first_opt = 0x01;
 
@@ -1096,8 +1096,8 @@ namespace RALMEREL
                      return;
                  }
 
-                 int mycount1 = 0;
-                 int mycount2 = 0;
+                 int sent_bytes = 0;
+                 int chunk_size = 0;
                  int i;
 
 
@@ -1108,7 +1108,7 @@ namespace RALMEREL
                  int Command = 0x2781;
                  int framelen = this.constant_command_frame_len + 0x03 + 1;
 
-                 accmulatedblk = startaddress;
+                 block_start = startaddress;
                  packet_first_opt = 1;
 
                  int totallength = Convert.ToInt32(data_length / maxpacket);
@@ -1120,14 +1120,14 @@ namespace RALMEREL
                  total.Invalidate();
                  total.Update();
 
-                 while (mycount1 < data_length)
+                 while (sent_bytes < data_length)
                  {
-                     if ((data_length - mycount1) > packet_size)
-                         mycount2 = packet_size;
+                     if ((data_length - sent_bytes) > packet_size)
+                         chunk_size = packet_size;
                      else
-                         mycount2 = data_length - mycount1;
+                         chunk_size = data_length - sent_bytes;
 
-                     byte[] Prepeared_Frame = Prepear_frame_part(framelen + mycount2, Command);
+                     byte[] Prepeared_Frame = Prepear_frame_part(framelen + chunk_size, Command);
 
 
                      Prepeared_Frame[this.frame_data_offset] = System.Convert.ToByte(startaddress % 256);
@@ -1137,23 +1137,23 @@ namespace RALMEREL
 
 
                      int j = 0;
-                     for (i = mycount1; i < (mycount1 + mycount2); i++)
+                     for (i = sent_bytes; i < (sent_bytes + chunk_size); i++)
                      {
                          Prepeared_Frame[this.frame_data_offset + 4 + j] = filedata[i];
                          j++;
                      }
 
-                     mycount1 += mycount2;
+                     sent_bytes += chunk_size;
 
-                     total_KB_lines = mycount1 / 1024;
+                     total_KB_lines = sent_bytes / 1024;
                      from.Text = total_KB_lines.ToString() + "KB";
                      from.Invalidate();
                      from.Update();
 
 
-                     if  ((progbar.Value + mycount2) <= totallength1)
+                     if  ((progbar.Value + chunk_size) <= totallength1)
                      {
-                         progbar.Value += mycount2;
+                         progbar.Value += chunk_size;
                          progbar.Invalidate();
                          progbar.Update();
                      }
@@ -1201,9 +1201,9 @@ namespace RALMEREL
 
                      startaddress = startaddress + packet_size;
 
-                     if ((startaddress - accmulatedblk) >= packetsize)
+                     if ((startaddress - block_start) >= block_size)
                      {
-                         accmulatedblk = startaddress;
+                         block_start = startaddress;
                          packet_first_opt = 1;
                         }
                     else
@@ -1219,7 +1219,7 @@ namespace RALMEREL
                 progbar.Invalidate();
                 progbar.Update();
 
-                if (mycount1 >= data_length)
+                if (sent_bytes >= data_length)
                 {
                     //Write Program Status
                     this.Set_User_Program_Status(device, programno, this.up_status_Valid,   ref ErrNom);
@@ -1257,8 +1257,8 @@ namespace RALMEREL
 
             int startaddress = 0;
 
-            int accmulatedblk = 0;
-            int packetsize = 32768;
+            int block_start = 0;
+            int block_size = 32768;
 
             byte packet_first_opt = 0x01;
 
@@ -1297,8 +1297,8 @@ namespace RALMEREL
                     return;
                 }
 
-                int mycount1 = 0;
-                int mycount2 = 0;
+                int sent_bytes = 0;
+                int chunk_size = 0;
                 int i;
 
 
@@ -1307,7 +1307,7 @@ namespace RALMEREL
                 int Command = 0x2781;
                 int framelen = this.constant_command_frame_len + 0x03 + 1;
 
-                accmulatedblk = startaddress;
+                block_start = startaddress;
                 packet_first_opt = 1;
 
                 // The bar maximum is the byte count, so each packet advances it by its payload
@@ -1322,14 +1322,14 @@ namespace RALMEREL
                 total.Invalidate();
                 total.Update();
 
-                while (mycount1 < data_length)
+                while (sent_bytes < data_length)
                 {
-                    if ((data_length - mycount1) > packet_size)
-                        mycount2 = packet_size;
+                    if ((data_length - sent_bytes) > packet_size)
+                        chunk_size = packet_size;
                     else
-                        mycount2 = data_length - mycount1;
+                        chunk_size = data_length - sent_bytes;
 
-                    byte[] Prepeared_Frame = Prepear_frame_part(framelen + mycount2, Command);
+                    byte[] Prepeared_Frame = Prepear_frame_part(framelen + chunk_size, Command);
 
 
                     Prepeared_Frame[this.frame_data_offset] = System.Convert.ToByte(startaddress % 256);
@@ -1339,15 +1339,15 @@ namespace RALMEREL
 
 
                     int j = 0;
-                    for (i = mycount1; i < (mycount1 + mycount2); i++)
+                    for (i = sent_bytes; i < (sent_bytes + chunk_size); i++)
                     {
                         Prepeared_Frame[this.frame_data_offset + 4 + j] = filedata[i];
                         j++;
                     }
 
-                    mycount1 += mycount2;
+                    sent_bytes += chunk_size;
 
-                    total_KB_lines = mycount1 / 1024;
+                    total_KB_lines = sent_bytes / 1024;
                     from.Text = total_KB_lines.ToString() + "KB";
                     from.Invalidate();
                     from.Update();
@@ -1355,9 +1355,9 @@ namespace RALMEREL
 
                     // The increment is skipped if it would pass Maximum, which keeps
                     // ProgressBar.Value from going out of range.
-                    if ((progbar.Value + mycount2) <= totallength1)
+                    if ((progbar.Value + chunk_size) <= totallength1)
                     {
-                        progbar.Value += mycount2;
+                        progbar.Value += chunk_size;
                         progbar.Invalidate();
                         progbar.Update();
                     }
@@ -1407,9 +1407,9 @@ namespace RALMEREL
 
                     startaddress = startaddress + packet_size;
 
-                    if ((startaddress - accmulatedblk) >= packetsize)
+                    if ((startaddress - block_start) >= block_size)
                     {
-                        accmulatedblk = startaddress;
+                        block_start = startaddress;
                         packet_first_opt = 1;
                     }
                     else
@@ -1428,7 +1428,7 @@ namespace RALMEREL
 
                 // The slot is marked valid only after all data is written.
                 // WriteUserProgramsInformation then runs only if that status write succeeded.
-                if (mycount1 >= data_length)
+                if (sent_bytes >= data_length)
                 {
                     //Write Program Status
                     this.Set_User_Program_Status(device, programno, this.up_status_Valid, ref ErrNom);

@@ -92,7 +92,7 @@ using System.Globalization;
 
         }
 
-        #region version_offiche_converter
+        #region Date conversion
         public string  gregorianToShamsi(string input)
         {
             string date = input;
@@ -110,15 +110,15 @@ using System.Globalization;
         DateTime getGregorianDate(DateTimePicker mainInput)
         {
 
-            DateTime mizan;
-            mizan = DateTime.Now;
+            DateTime selectedDate;
+            selectedDate = DateTime.Now;
 
             try
             {
-                mizan = mainInput.Value;
+                selectedDate = mainInput.Value;
 
 
-                return mizan;
+                return selectedDate;
             }
             catch (Exception ex)
             {

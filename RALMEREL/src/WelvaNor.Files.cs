@@ -45,7 +45,7 @@ namespace RALMEREL
                 ErrUsb = Error_Response.ErrNone;
                 // Zero is passed as the expected size, since the handshake reply carries no bulk
                 // data.
-                byte[] RData = Read_Usb_Received2(ref ErrUsb, 0);
+                byte[] RData = Read_Usb_Received_File(ref ErrUsb, 0);
 
                 if (ErrUsb == Error_Response.ErrNone)
                 {
@@ -246,7 +246,7 @@ namespace RALMEREL
             else
                 ErrNom = Error_Response.Err_Stream_Write;
         }
-        public void ReadFilePeoperty(HidSharp.HidDevice device, ref int NOF, ref int NOPF, ref DataTable dtResult, ref int ErrNom)
+        public void ReadFileProperty(HidSharp.HidDevice device, ref int NOF, ref int NOPF, ref DataTable dtResult, ref int ErrNom)
         {
             // The columns are added before any check, so the caller must pass a DataTable without
             // these columns; a second call on the same table throws because the names already
@@ -775,7 +775,7 @@ namespace RALMEREL
                 // The expected file size is passed to the receiver so it can read the whole bulk
                 // reply in one call. Unlike the short commands, this reply is not run through
                 // check_Data_Receive_Validate.
-                byte[] RData = Read_Usb_Received2(ref ErrUsb, fileSize);
+                byte[] RData = Read_Usb_Received_File(ref ErrUsb, fileSize);
                 if (ErrUsb == Error_Response.ErrNone)
                 {
                     Int32 MSB = Convert.ToInt32(RData[3]);
@@ -838,7 +838,7 @@ namespace RALMEREL
             if (write_usb(bSendData))
             {
                 int ErrUsb = Error_Response.ErrNone;
-                byte[] RData = Read_Usb_Received2(ref ErrUsb, fileSize, ref from, ref total, ref progbar);
+                byte[] RData = Read_Usb_Received_File(ref ErrUsb, fileSize, ref from, ref total, ref progbar);
                 if (ErrUsb == Error_Response.ErrNone)
                 {
                     Int32 MSB = Convert.ToInt32(RData[3]);
@@ -897,7 +897,7 @@ namespace RALMEREL
             if (write_usb(bSendData))
             {
                 int ErrUsb = Error_Response.ErrNone;
-                byte[] RData = Read_Usb_Received2(ref ErrUsb, fileSize, ref progbar);
+                byte[] RData = Read_Usb_Received_File(ref ErrUsb, fileSize, ref progbar);
                 if (ErrUsb == Error_Response.ErrNone)
                 {
                     Int32 MSB = Convert.ToInt32(RData[3]);

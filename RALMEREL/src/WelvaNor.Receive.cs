@@ -54,24 +54,24 @@ namespace RALMEREL
         /// <summary>
         /// Like Read_Usb_Received, but stops after max_bytes.
         /// </summary>
-        private byte[] Read_Usb_Received15(ref int ErrNom, int max_bytes)
+        private byte[] Read_Usb_Received_Limited(ref int ErrNom, int max_bytes)
         {
             return Read_Frame(ref ErrNom, max_bytes, null, null, null);
         }
 
-        private byte[] Read_Usb_Received2(ref int ErrNom, long fileSize)
+        private byte[] Read_Usb_Received_File(ref int ErrNom, long fileSize)
         {
-            return Read_Usb_Received2(ref ErrNom, fileSize, null, null, null);
+            return Read_Usb_Received_File(ref ErrNom, fileSize, null, null, null);
         }
 
-        private byte[] Read_Usb_Received2(ref int ErrNom, long fileSize, ref ProgressBar progbar)
+        private byte[] Read_Usb_Received_File(ref int ErrNom, long fileSize, ref ProgressBar progbar)
         {
-            return Read_Usb_Received2(ref ErrNom, fileSize, null, null, progbar);
+            return Read_Usb_Received_File(ref ErrNom, fileSize, null, null, progbar);
         }
 
-        private byte[] Read_Usb_Received2(ref int ErrNom, long fileSize, ref Label from, ref Label total, ref ProgressBar progbar)
+        private byte[] Read_Usb_Received_File(ref int ErrNom, long fileSize, ref Label from, ref Label total, ref ProgressBar progbar)
         {
-            return Read_Usb_Received2(ref ErrNom, fileSize, from, total, progbar);
+            return Read_Usb_Received_File(ref ErrNom, fileSize, from, total, progbar);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace RALMEREL
         /// fileSize content bytes in the reports that follow. The result is the first report as
         /// read (packet_Size + 1 bytes) followed by the content.
         /// </summary>
-        private byte[] Read_Usb_Received2(ref int ErrNom, long fileSize, Label from, Label total, ProgressBar progbar)
+        private byte[] Read_Usb_Received_File(ref int ErrNom, long fileSize, Label from, Label total, ProgressBar progbar)
         {
             List<byte> received = new List<byte>();
             try
@@ -195,7 +195,7 @@ namespace RALMEREL
         /// <summary>
         /// The device model, one character per data byte.
         /// </summary>
-        public void Read_Device_Model2(HidDevice device, ref string deviceModel, ref int ErrNom)
+        public void Read_Device_Model(HidDevice device, ref string deviceModel, ref int ErrNom)
         {
             byte[] data = Send_Short_Command(device, 0x2773, ref ErrNom);
             if (data != null) deviceModel = Encoding.ASCII.GetString(data);

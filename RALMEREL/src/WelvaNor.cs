@@ -352,10 +352,10 @@ namespace RALMEREL
         /// </summary>
         public List<DataTable[]> GetReportDataTables2(WelvaNor.report_type[] report, ref List<WelvaNor.report_type> distinctProductList)
         {
-            List<WelvaNor.report_type> NameColorList = report.OfType<WelvaNor.report_type>().ToList();
-            List<DataTable[]> del_group = new List<DataTable[]>();
+            List<WelvaNor.report_type> reports = report.OfType<WelvaNor.report_type>().ToList();
+            List<DataTable[]> tableGroups = new List<DataTable[]>();
 
-            return del_group;
+            return tableGroups;
         }
 
         /// <summary>
@@ -422,10 +422,10 @@ namespace RALMEREL
         /// Sends the same read request as Read_Report_number, but with byte numbers, so both high
         /// bytes are always 0. The reply payload is returned as text, one character per byte.
         /// </summary>
-        public void Read_Report_number_Byte(HidDevice device, ref string deviceModel, ref int ErrNom, byte fromNumber, byte toNumber)
+        public void Read_Report_number_Byte(HidDevice device, ref string reportText, ref int ErrNom, byte fromNumber, byte toNumber)
         {
             ErrNom = WelvaNor.Error_Response.ErrNone;
-            deviceModel = "";
+            reportText = "";
             this.Check_Device_Connection(device, ref ErrNom);
             System.Threading.Thread.Sleep(300);
             if (ErrNom == WelvaNor.Error_Response.ErrNone)
@@ -457,7 +457,7 @@ namespace RALMEREL
                             usb_report.array = receive_Data;
                             for (int i = 0; i < receive_Data.Length; i++)
                             {
-                                deviceModel += (char)receive_Data[i];
+                                reportText += (char)receive_Data[i];
                             }
 
                             return;
@@ -629,7 +629,7 @@ namespace RALMEREL
         /// Reads a large raw block and hands it back unparsed through output, even when the read
         /// reports an error. The labels and progress bar are not touched here.
         /// </summary>
-        public void Read_Device_Model5(HidDevice device, ref string deviceModel, ref int ErrNom, ref Label from, ref Label total, ref ProgressBar progressBar1, ref byte[] output)
+        public void Read_Raw_Data(HidDevice device, ref string deviceModel, ref int ErrNom, ref Label from, ref Label total, ref ProgressBar progressBar1, ref byte[] output)
         {
             ErrNom = WelvaNor.Error_Response.ErrNone;
             deviceModel = "";
@@ -646,7 +646,7 @@ namespace RALMEREL
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
                     // The size requested is 100 * 50 * 128 = 640000 bytes.
-                    byte[] destinationArray = this.Read_Usb_Received15(ref received, 100 * 50 * 128);
+                    byte[] destinationArray = this.Read_Usb_Received_Limited(ref received, 100 * 50 * 128);
                     output = destinationArray;
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
@@ -765,10 +765,10 @@ namespace RALMEREL
         /// dflash_no picks which memory chip to query. The three ID bytes come back as decimal
         /// text, each followed by a comma, for example "239,64,24,".
         /// </summary>
-        public void Read_DflashID(HidDevice device, byte dflash_no, ref string deviceModel, ref int ErrNom)
+        public void Read_DflashID(HidDevice device, byte dflash_no, ref string dflashId, ref int ErrNom)
         {
             ErrNom = WelvaNor.Error_Response.ErrNone;
-            deviceModel = "";
+            dflashId = "";
             this.Check_Device_Connection(device, ref ErrNom);
             if (ErrNom == WelvaNor.Error_Response.ErrNone)
             {
@@ -796,8 +796,8 @@ namespace RALMEREL
                                 byte[] receive_Data = this.get_Receive_Data(buffer1, destinationArray);
                                 for (int i = 0; i < len; i++)
                                 {
-                                    deviceModel += receive_Data[i];
-                                    deviceModel += ',';
+                                    dflashId += receive_Data[i];
+                                    dflashId += ',';
                                 }
                                 return;
                             }

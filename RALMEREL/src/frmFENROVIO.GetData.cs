@@ -57,7 +57,7 @@ namespace RALMEREL
                 var stopwatch = Stopwatch.StartNew();
                 // The device call fills output and the error code, and also receives the progress
                 // labels and bar by ref.
-                armC.Read_Device_Model5(device, ref DeviceModel, ref errNum, ref lblFrom, ref lblTotal, ref progressBar1, ref output);
+                armC.Read_Raw_Data(device, ref DeviceModel, ref errNum, ref lblFrom, ref lblTotal, ref progressBar1, ref output);
                 stopwatch.Stop();
                 // Tells the progress worker to show completion on its next step.
                 IsFinish = true;

@@ -102,7 +102,7 @@ namespace RALMEREL
             int ErrCode = 0;
             try
             {
-                new WelvaNor().ReadFilePeoperty(device, ref NOF, ref NOUC, ref dt, ref ErrCode);
+                new WelvaNor().ReadFileProperty(device, ref NOF, ref NOUC, ref dt, ref ErrCode);
                 txtReadErrFileProperty.Text = ErrCode.ToString();
                 if (ErrCode == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {

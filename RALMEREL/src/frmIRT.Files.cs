@@ -145,7 +145,7 @@ namespace RALMEREL
             WelvaNor Read_Property = new WelvaNor();
             try
             {
-                Read_Property.ReadFilePeoperty(device, ref NOF, ref NOUC, ref dt, ref proc_err);
+                Read_Property.ReadFileProperty(device, ref NOF, ref NOUC, ref dt, ref proc_err);
                 txtReadErrFileProperty.Text = proc_err.ToString();
                 if (proc_err == WelvaNor.Error_Response.ERROR_DeviceSelected)
                 {

@@ -833,7 +833,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
                 SetStatus(txtCharDeviceModel, "phase 2 > d b e v i c e  m o d e l");
                 // t1 must be done with the device before the model request goes out.
                 t1.Join();
-                armC.Read_Device_Model2(device, ref deviceModel, ref errNum);
+                armC.Read_Device_Model(device, ref deviceModel, ref errNum);
                 SetText(txtDeviceModel, deviceModel);
                 SetText(txtErrDeviceModel, errNum.ToString());
             });

@@ -389,7 +389,7 @@ namespace RALMEREL
             SetStatus(txtErrDeviceModel, "");
             SetStatus(txtCharDeviceModel, "");
             System.Threading.Thread.Sleep(50);
-            comm.Read_Device_Model2(device, ref data, ref ercode);
+            comm.Read_Device_Model(device, ref data, ref ercode);
             System.Threading.Thread.Sleep(100);
 
             txtErrDeviceModel.Text = ercode.ToString();
