@@ -48,7 +48,7 @@ public class FormTests
         using (var form = new frmIRT())
         {
             form.Show();
-            Run(form, () => Call(form, "button6_Click"), () => Field<TextBox>(form, "txtDeviceModel").Text != "");
+            Run(form, () => Call(form, "btnDeviceModel2_Click"), () => Field<TextBox>(form, "txtDeviceModel").Text != "");
             Assert.Equal("IRT10", Field<TextBox>(form, "txtDeviceModel").Text.Trim());
             Assert.Equal("0", Field<TextBox>(form, "txtErrDeviceModel").Text);
         }
@@ -57,7 +57,7 @@ public class FormTests
     [Fact]
     public void GetDataWithNoDeviceShowsTheErrorAndNoSuccess()
     {
-        foreach (var (form, button) in new (Form, string)[] { (new Test_Arm(), "button1_Click"), (new frmFENROVIO(), "cmdGetData_Click") })
+        foreach (var (form, button) in new (Form, string)[] { (new Test_Arm(), "btnGetData_Click"), (new frmFENROVIO(), "cmdGetData_Click") })
             using (form)
             {
                 form.Show();
@@ -113,7 +113,7 @@ public class FormTests
             form.Show();
             form.GetType().GetField("device", Any).SetValue(form, device);
             bool saved = false;
-            Run(form, () => saved = (bool)form.GetType().GetMethod("Read_data2", Any).Invoke(form, new object[] { "bytes.bin", path, null, EventArgs.Empty }));
+            Run(form, () => saved = (bool)form.GetType().GetMethod("Read_data_ByName", Any).Invoke(form, new object[] { "bytes.bin", path, null, EventArgs.Empty }));
             Assert.True(saved);
         }
         Assert.Equal(data, File.ReadAllBytes(path));
@@ -127,11 +127,11 @@ public class FormTests
             form.Show();
             var grid = Field<DataGridView>(form, "DgvMaster");
             Field<TextBox>(form, "txtRepTo").Text = "3";
-            Assert.Contains(Run(form, () => Call(form, "button4_Click")), t => t.StartsWith("لطفا وروردی های خود را کنترل نمایید"));
+            Assert.Contains(Run(form, () => Call(form, "btnReadReports_Click")), t => t.StartsWith("لطفا وروردی های خود را کنترل نمایید"));
             Field<TextBox>(form, "txtRepFrom").Text = "1";
-            Run(form, () => Call(form, "button4_Click"));
+            Run(form, () => Call(form, "btnReadReports_Click"));
             Run(form, () => Call(form, "btnDeleteAllReports_Click"));
-            Assert.Contains(Run(form, () => Call(form, "button4_Click")), t => t.StartsWith("رکوردی یافت نشد"));
+            Assert.Contains(Run(form, () => Call(form, "btnReadReports_Click")), t => t.StartsWith("رکوردی یافت نشد"));
             grid.CurrentCell = grid.Rows[2].Cells[1];
             Assert.Equal(3, grid.Rows.Count);
         }

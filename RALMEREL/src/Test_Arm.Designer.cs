@@ -83,7 +83,7 @@ namespace RALMEREL
             this.Label24 = new System.Windows.Forms.Label();
             this.Label25 = new System.Windows.Forms.Label();
             this.GroupBox17 = new System.Windows.Forms.GroupBox();
-            this.button6 = new System.Windows.Forms.Button();
+            this.btnDeviceModel2 = new System.Windows.Forms.Button();
             this.btnAutoCheck = new System.Windows.Forms.Button();
             this.btnFormat_Dflash = new System.Windows.Forms.Button();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
@@ -122,11 +122,11 @@ namespace RALMEREL
             this.btnCloseAllFiles = new System.Windows.Forms.Button();
             this.btnWriteBulk = new System.Windows.Forms.Button();
             this.btnVerifyData = new System.Windows.Forms.Button();
-            this.btnReadDate = new System.Windows.Forms.Button();
+            this.btnReadBulk = new System.Windows.Forms.Button();
             this.btnEmptyFile = new System.Windows.Forms.Button();
             this.btnRenameFile = new System.Windows.Forms.Button();
             this.lblMsg = new System.Windows.Forms.Label();
-            this.button4 = new System.Windows.Forms.Button();
+            this.btnReadReports = new System.Windows.Forms.Button();
             this.lblwait = new System.Windows.Forms.Label();
             this.txtErrTurnOff = new System.Windows.Forms.TextBox();
             this.btnTurnOff = new System.Windows.Forms.Button();
@@ -184,7 +184,7 @@ namespace RALMEREL
             this.label3 = new System.Windows.Forms.Label();
             this.label45 = new System.Windows.Forms.Label();
             this.label43 = new System.Windows.Forms.Label();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnSetFromPc = new System.Windows.Forms.Button();
             this.txtTime = new System.Windows.Forms.TextBox();
             this.Label75 = new System.Windows.Forms.Label();
             this.Label63 = new System.Windows.Forms.Label();
@@ -297,7 +297,7 @@ namespace RALMEREL
             this.txtFileErr = new System.Windows.Forms.TextBox();
             this.label125 = new System.Windows.Forms.Label();
             this.txtBlueErr = new System.Windows.Forms.TextBox();
-            this.button3 = new System.Windows.Forms.Button();
+            this.btnReadErrors = new System.Windows.Forms.Button();
             this.label114 = new System.Windows.Forms.Label();
             this.label115 = new System.Windows.Forms.Label();
             this.txtErrorsErr = new System.Windows.Forms.TextBox();
@@ -341,7 +341,7 @@ namespace RALMEREL
             this.txtBufferSize = new System.Windows.Forms.TextBox();
             this.G1 = new System.Windows.Forms.GroupBox();
             this.cmbDeviceList = new System.Windows.Forms.ComboBox();
-            this.button5 = new System.Windows.Forms.Button();
+            this.btnRefresh = new System.Windows.Forms.Button();
             this.lblDeviceName = new System.Windows.Forms.Label();
             this.btnOk = new System.Windows.Forms.Button();
             this.lblConnection = new System.Windows.Forms.Label();
@@ -1257,7 +1257,7 @@ namespace RALMEREL
             // 
             // GroupBox17
             // 
-            this.GroupBox17.Controls.Add(this.button6);
+            this.GroupBox17.Controls.Add(this.btnDeviceModel2);
             this.GroupBox17.Controls.Add(this.btnAutoCheck);
             this.GroupBox17.Controls.Add(this.btnFormat_Dflash);
             this.GroupBox17.Controls.Add(this.groupBox13);
@@ -1274,7 +1274,7 @@ namespace RALMEREL
             this.GroupBox17.Controls.Add(this.btnCloseAllFiles);
             this.GroupBox17.Controls.Add(this.btnWriteBulk);
             this.GroupBox17.Controls.Add(this.btnVerifyData);
-            this.GroupBox17.Controls.Add(this.btnReadDate);
+            this.GroupBox17.Controls.Add(this.btnReadBulk);
             this.GroupBox17.Controls.Add(this.btnEmptyFile);
             this.GroupBox17.Controls.Add(this.btnRenameFile);
             this.GroupBox17.Controls.Add(this.txtReadErrFileProperty);
@@ -1290,17 +1290,17 @@ namespace RALMEREL
             this.GroupBox17.TabStop = false;
             this.GroupBox17.Text = "لیست فایل های موجود در پایانه";
             // 
-            // button6
+            // btnDeviceModel2
             // 
-            this.button6.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.button6.ForeColor = System.Drawing.Color.Black;
-            this.button6.Location = new System.Drawing.Point(172, 362);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(120, 26);
-            this.button6.TabIndex = 61;
-            this.button6.Text = "DeviceModel2";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.btnDeviceModel2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnDeviceModel2.ForeColor = System.Drawing.Color.Black;
+            this.btnDeviceModel2.Location = new System.Drawing.Point(172, 362);
+            this.btnDeviceModel2.Name = "btnDeviceModel2";
+            this.btnDeviceModel2.Size = new System.Drawing.Size(120, 26);
+            this.btnDeviceModel2.TabIndex = 61;
+            this.btnDeviceModel2.Text = "DeviceModel2";
+            this.btnDeviceModel2.UseVisualStyleBackColor = true;
+            this.btnDeviceModel2.Click += new System.EventHandler(this.btnDeviceModel2_Click);
             // 
             // btnAutoCheck
             // 
@@ -1712,17 +1712,17 @@ namespace RALMEREL
             this.btnVerifyData.UseVisualStyleBackColor = true;
             this.btnVerifyData.Click += new System.EventHandler(this.btnVerifyData_Click);
             // 
-            // btnReadDate
+            // btnReadBulk
             // 
-            this.btnReadDate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.btnReadDate.ForeColor = System.Drawing.Color.Black;
-            this.btnReadDate.Location = new System.Drawing.Point(785, 257);
-            this.btnReadDate.Name = "btnReadDate";
-            this.btnReadDate.Size = new System.Drawing.Size(75, 35);
-            this.btnReadDate.TabIndex = 17;
-            this.btnReadDate.Text = "Read Bulk";
-            this.btnReadDate.UseVisualStyleBackColor = true;
-            this.btnReadDate.Click += new System.EventHandler(this.btnReadDate_Click);
+            this.btnReadBulk.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnReadBulk.ForeColor = System.Drawing.Color.Black;
+            this.btnReadBulk.Location = new System.Drawing.Point(785, 257);
+            this.btnReadBulk.Name = "btnReadBulk";
+            this.btnReadBulk.Size = new System.Drawing.Size(75, 35);
+            this.btnReadBulk.TabIndex = 17;
+            this.btnReadBulk.Text = "Read Bulk";
+            this.btnReadBulk.UseVisualStyleBackColor = true;
+            this.btnReadBulk.Click += new System.EventHandler(this.btnReadBulk_Click);
             // 
             // btnEmptyFile
             // 
@@ -1760,17 +1760,17 @@ namespace RALMEREL
             this.lblMsg.Text = "... در حال نوشتن اطلاعات منتظر بمانید";
             this.lblMsg.Visible = false;
             // 
-            // button4
+            // btnReadReports
             // 
-            this.button4.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.button4.ForeColor = System.Drawing.Color.Black;
-            this.button4.Location = new System.Drawing.Point(206, 16);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(75, 23);
-            this.button4.TabIndex = 45;
-            this.button4.Text = "Report";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.btnReadReports.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.btnReadReports.ForeColor = System.Drawing.Color.Black;
+            this.btnReadReports.Location = new System.Drawing.Point(206, 16);
+            this.btnReadReports.Name = "btnReadReports";
+            this.btnReadReports.Size = new System.Drawing.Size(75, 23);
+            this.btnReadReports.TabIndex = 45;
+            this.btnReadReports.Text = "Report";
+            this.btnReadReports.UseVisualStyleBackColor = true;
+            this.btnReadReports.Click += new System.EventHandler(this.btnReadReports_Click);
             // 
             // lblwait
             // 
@@ -2370,7 +2370,7 @@ namespace RALMEREL
             this.GroupBox20.Controls.Add(this.label3);
             this.GroupBox20.Controls.Add(this.label45);
             this.GroupBox20.Controls.Add(this.label43);
-            this.GroupBox20.Controls.Add(this.button2);
+            this.GroupBox20.Controls.Add(this.btnSetFromPc);
             this.GroupBox20.Controls.Add(this.Label77);
             this.GroupBox20.Controls.Add(this.txtSetDateTimeErr);
             this.GroupBox20.Controls.Add(this.Label66);
@@ -2483,17 +2483,17 @@ namespace RALMEREL
             this.label43.Text = "Mod";
             this.label43.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // button2
+            // btnSetFromPc
             // 
-            this.button2.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.button2.ForeColor = System.Drawing.Color.Black;
-            this.button2.Location = new System.Drawing.Point(11, 420);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(146, 27);
-            this.button2.TabIndex = 50;
-            this.button2.Text = "Set From Pc";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnSetFromPc.Font = new System.Drawing.Font("Tahoma", 8F);
+            this.btnSetFromPc.ForeColor = System.Drawing.Color.Black;
+            this.btnSetFromPc.Location = new System.Drawing.Point(11, 420);
+            this.btnSetFromPc.Name = "btnSetFromPc";
+            this.btnSetFromPc.Size = new System.Drawing.Size(146, 27);
+            this.btnSetFromPc.TabIndex = 50;
+            this.btnSetFromPc.Text = "Set From Pc";
+            this.btnSetFromPc.UseVisualStyleBackColor = true;
+            this.btnSetFromPc.Click += new System.EventHandler(this.btnSetFromPc_Click);
             // 
             // txtTime
             // 
@@ -3046,7 +3046,7 @@ namespace RALMEREL
             this.groupBox21.Controls.Add(this.btnDeleteAllReports);
             this.groupBox21.Controls.Add(this.btnDeleteReport);
             this.groupBox21.Controls.Add(this.label130);
-            this.groupBox21.Controls.Add(this.button4);
+            this.groupBox21.Controls.Add(this.btnReadReports);
             this.groupBox21.Controls.Add(this.txtRepTo);
             this.groupBox21.Controls.Add(this.label129);
             this.groupBox21.Controls.Add(this.txtRepFrom);
@@ -3666,7 +3666,7 @@ namespace RALMEREL
             this.groupBox18.Controls.Add(this.txtFileErr);
             this.groupBox18.Controls.Add(this.label125);
             this.groupBox18.Controls.Add(this.txtBlueErr);
-            this.groupBox18.Controls.Add(this.button3);
+            this.groupBox18.Controls.Add(this.btnReadErrors);
             this.groupBox18.Controls.Add(this.label114);
             this.groupBox18.Controls.Add(this.label115);
             this.groupBox18.Controls.Add(this.txtErrorsErr);
@@ -3804,15 +3804,15 @@ namespace RALMEREL
             this.txtBlueErr.Size = new System.Drawing.Size(58, 20);
             this.txtBlueErr.TabIndex = 14;
             // 
-            // button3
+            // btnReadErrors
             // 
-            this.button3.Location = new System.Drawing.Point(76, 33);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(130, 27);
-            this.button3.TabIndex = 5;
-            this.button3.Text = "Read Errors";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.btnReadErrors.Location = new System.Drawing.Point(76, 33);
+            this.btnReadErrors.Name = "btnReadErrors";
+            this.btnReadErrors.Size = new System.Drawing.Size(130, 27);
+            this.btnReadErrors.TabIndex = 5;
+            this.btnReadErrors.Text = "Read Errors";
+            this.btnReadErrors.UseVisualStyleBackColor = true;
+            this.btnReadErrors.Click += new System.EventHandler(this.btnReadErrors_Click);
             // 
             // label114
             // 
@@ -4228,7 +4228,7 @@ namespace RALMEREL
             this.G1.Controls.Add(this.lblConnection);
             this.G1.Controls.Add(this.btnOk);
             this.G1.Controls.Add(this.lblDeviceName);
-            this.G1.Controls.Add(this.button5);
+            this.G1.Controls.Add(this.btnRefresh);
             this.G1.Controls.Add(this.cmbDeviceList);
             this.G1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.G1.Location = new System.Drawing.Point(80, 10);
@@ -4247,15 +4247,15 @@ namespace RALMEREL
             this.cmbDeviceList.TabIndex = 13;
             this.cmbDeviceList.SelectedIndexChanged += new System.EventHandler(this.cmbDeviceList_SelectedIndexChanged);
             // 
-            // button5
+            // btnRefresh
             // 
-            this.button5.Location = new System.Drawing.Point(8, 53);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(69, 26);
-            this.button5.TabIndex = 14;
-            this.button5.Text = "Refresh";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click_1);
+            this.btnRefresh.Location = new System.Drawing.Point(8, 53);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(69, 26);
+            this.btnRefresh.TabIndex = 14;
+            this.btnRefresh.Text = "Refresh";
+            this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
             // lblDeviceName
             // 
@@ -4488,14 +4488,14 @@ namespace RALMEREL
         internal System.Windows.Forms.Label Label24;
         internal System.Windows.Forms.Button btnWriteBulk;
         internal System.Windows.Forms.Button btnVerifyData;
-        internal System.Windows.Forms.Button btnReadDate;
+        internal System.Windows.Forms.Button btnReadBulk;
         internal System.Windows.Forms.GroupBox GroupBox17;
         internal System.Windows.Forms.GroupBox GroupBox7;
         internal System.Windows.Forms.Button btnOpenFile;
         internal System.Windows.Forms.Button btnEmptyFile;
         internal System.Windows.Forms.Button btnRenameFile;
         internal System.Windows.Forms.Label lblMsg;
-        internal System.Windows.Forms.Button button4;
+        internal System.Windows.Forms.Button btnReadReports;
         internal System.Windows.Forms.Label lblwait;
         internal System.Windows.Forms.TextBox txtErrTurnOff;
         internal System.Windows.Forms.Button btnTurnOff;
@@ -4608,7 +4608,7 @@ namespace RALMEREL
         internal System.Windows.Forms.Label label3;
         internal System.Windows.Forms.Label label45;
         internal System.Windows.Forms.Label label43;
-        internal System.Windows.Forms.Button button2;
+        internal System.Windows.Forms.Button btnSetFromPc;
         internal System.Windows.Forms.TextBox txtTime;
         internal System.Windows.Forms.Label Label75;
         internal System.Windows.Forms.Label Label63;
@@ -4653,7 +4653,7 @@ namespace RALMEREL
         internal System.Windows.Forms.TextBox txtFileErr;
         internal System.Windows.Forms.Label label125;
         internal System.Windows.Forms.TextBox txtBlueErr;
-        internal System.Windows.Forms.Button button3;
+        internal System.Windows.Forms.Button btnReadErrors;
         internal System.Windows.Forms.Label label114;
         internal System.Windows.Forms.Label label115;
         internal System.Windows.Forms.TextBox txtErrorsErr;
@@ -4714,7 +4714,7 @@ namespace RALMEREL
         internal System.Windows.Forms.TextBox txtBufferSize;
         internal System.Windows.Forms.GroupBox G1;
         internal System.Windows.Forms.ComboBox cmbDeviceList;
-        internal System.Windows.Forms.Button button5;
+        internal System.Windows.Forms.Button btnRefresh;
         internal System.Windows.Forms.Label lblDeviceName;
         internal System.Windows.Forms.Button btnOk;
         internal System.Windows.Forms.Label lblConnection;
@@ -4758,7 +4758,7 @@ namespace RALMEREL
         internal System.Windows.Forms.TextBox txtReadDateY;
         internal System.Windows.Forms.TextBox txtReadDateM;
         internal System.Windows.Forms.TextBox txtReadDateD;
-        internal System.Windows.Forms.Button button6;
+        internal System.Windows.Forms.Button btnDeviceModel2;
         internal System.Windows.Forms.Button btnAutoCheck;
         internal System.Windows.Forms.TextBox txtNumOfss;
         internal System.Windows.Forms.GroupBox groupBox5;

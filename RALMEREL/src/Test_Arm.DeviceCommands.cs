@@ -302,7 +302,7 @@ namespace RALMEREL
         /// set-RTC handler, which reads these boxes. The order matters: the boxes must be filled
         /// before that call.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnSetFromPc_Click(object sender, EventArgs e)
         {
             SetStatus(txtY, ""); SetStatus(txtMo, ""); SetStatus(txtD, ""); SetStatus(txtH, ""); SetStatus(txtM, ""); SetStatus(txtS, "");
             // The weekday combo is cleared and repainted, and DoEvents pumps messages, so the user

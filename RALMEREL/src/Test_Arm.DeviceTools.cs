@@ -583,7 +583,7 @@ namespace RALMEREL
             }
             // The local copy is read back under the same name as the device file, so it overwrites
             // any earlier read of that file in RFiles.
-            if (!Read_data2(fileName, copyedName, sender, e))
+            if (!Read_data_ByName(fileName, copyedName, sender, e))
             {
                 return false;
             }

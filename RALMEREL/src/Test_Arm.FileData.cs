@@ -169,7 +169,7 @@ namespace RALMEREL
         /// opens Explorer with the new file selected. An existing file of the same name is replaced
         /// only after the operator confirms.
         /// </summary>
-        private void btnReadDate_Click(object sender, EventArgs e)
+        private void btnReadBulk_Click(object sender, EventArgs e)
         {
             if (dgvReadFileProperty.SelectedRows.Count <= 0)
             {
@@ -328,7 +328,7 @@ namespace RALMEREL
         /// DataTable, so it does not depend on the current row. It shows no success message, and an
         /// error message names the file.
         /// </summary>
-        private bool Read_data2(string strSelectedField, string strFilePath, object sender, EventArgs e)
+        private bool Read_data_ByName(string strSelectedField, string strFilePath, object sender, EventArgs e)
         {
             btnReadFileProperty_Click(sender, e);
 

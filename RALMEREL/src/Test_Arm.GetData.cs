@@ -21,7 +21,7 @@ namespace RALMEREL
 {
     public partial class Test_Arm : Form
     {
-        private void button1_Click(object sender, EventArgs e)
+        private void btnGetData_Click(object sender, EventArgs e)
         {
             // Both threads share this flag through closure capture, and only the reader thread
             // sets it, after the read call returns.

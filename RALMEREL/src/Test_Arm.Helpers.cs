@@ -20,7 +20,7 @@ namespace RALMEREL
 
         #region "رویداد های دکمه ها"
 
-        private void ConnetT0H11()
+        private void ConnectToH11()
         {
             int Error_Response = 0;
             WelvaNor fenrovio = new WelvaNor();

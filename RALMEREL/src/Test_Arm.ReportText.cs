@@ -15,7 +15,7 @@ namespace RALMEREL
 
     public partial class Test_Arm : Form
     {
-        // Start and stop texts that end the listing of button6_Click.
+        // Start and stop texts that end the listing of btnDeviceModel2_Click.
         private TextBox txtStart = new TextBox();
         private TextBox txtStop = new TextBox();
 

@@ -234,7 +234,7 @@ namespace RALMEREL
         /// txtReadErrFileProperty then reads "0". The grid's DataTable is where the file's maximum
         /// size is looked up.
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void btnReadErrors_Click(object sender, EventArgs e)
         {
             btnReadFileProperty_Click(sender, e);
             // The test compares against the exact text "0", so an empty box or "00" also ends the
@@ -575,7 +575,7 @@ namespace RALMEREL
         /// If the read leaves it null, the grid keeps its old rows, and the click handlers ignore
         /// every click because of their rep == null test.
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        private void btnReadReports_Click(object sender, EventArgs e)
         {
             string error = "";
 
@@ -655,7 +655,7 @@ namespace RALMEREL
         /// once it turns true. The handler itself returns at once, so the form stays responsive
         /// during the read.
         /// </summary>
-        private void button6_Click(object sender, EventArgs e)
+        private void btnDeviceModel2_Click(object sender, EventArgs e)
         {
             bool IsFinish = false;
 

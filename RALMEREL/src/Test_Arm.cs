@@ -357,7 +357,7 @@ namespace RALMEREL
         /// <summary>
         /// Second refresh handler with the same effect as button5_Click.
         /// </summary>
-        private void button5_Click_1(object sender, EventArgs e)
+        private void btnRefresh_Click(object sender, EventArgs e)
         {
             fill_combobox();
         }

@@ -84,7 +84,7 @@
             this.Label24 = new System.Windows.Forms.Label();
             this.Label25 = new System.Windows.Forms.Label();
             this.GroupBox17 = new System.Windows.Forms.GroupBox();
-            this.button6 = new System.Windows.Forms.Button();
+            this.btnDeviceModel2 = new System.Windows.Forms.Button();
             this.btnAutoCheck = new System.Windows.Forms.Button();
             this.btnFormat_Dflash = new System.Windows.Forms.Button();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
@@ -123,11 +123,11 @@
             this.btnCloseAllFiles = new System.Windows.Forms.Button();
             this.btnWriteBulk = new System.Windows.Forms.Button();
             this.btnVerifyData = new System.Windows.Forms.Button();
-            this.btnReadDate = new System.Windows.Forms.Button();
+            this.btnReadBulk = new System.Windows.Forms.Button();
             this.btnEmptyFile = new System.Windows.Forms.Button();
             this.btnRenameFile = new System.Windows.Forms.Button();
             this.lblMsg = new System.Windows.Forms.Label();
-            this.button4 = new System.Windows.Forms.Button();
+            this.btnReadReports = new System.Windows.Forms.Button();
             this.lblwait = new System.Windows.Forms.Label();
             this.Label26 = new System.Windows.Forms.Label();
             this.GroupBox7 = new System.Windows.Forms.GroupBox();
@@ -163,7 +163,7 @@
             this.txtErrContrast = new System.Windows.Forms.TextBox();
             this.TabPage1 = new System.Windows.Forms.TabPage();
             this.GroupBox20 = new System.Windows.Forms.GroupBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnSetFromPc = new System.Windows.Forms.Button();
             this.Label75 = new System.Windows.Forms.Label();
             this.Label76 = new System.Windows.Forms.Label();
             this.txtH = new System.Windows.Forms.TextBox();
@@ -241,7 +241,7 @@
             this.txtFileErr = new System.Windows.Forms.TextBox();
             this.label125 = new System.Windows.Forms.Label();
             this.txtBlueErr = new System.Windows.Forms.TextBox();
-            this.button3 = new System.Windows.Forms.Button();
+            this.btnReadErrors = new System.Windows.Forms.Button();
             this.label114 = new System.Windows.Forms.Label();
             this.label115 = new System.Windows.Forms.Label();
             this.txtErrorsErr = new System.Windows.Forms.TextBox();
@@ -273,8 +273,8 @@
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.btnDeleteReport = new System.Windows.Forms.Button();
             this.btnDeleteAllReports = new System.Windows.Forms.Button();
-            this.button5 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnExportSelected = new System.Windows.Forms.Button();
+            this.btnExportAll = new System.Windows.Forms.Button();
             this.btnConnectToH11 = new System.Windows.Forms.Button();
             this.btnBufferSize = new System.Windows.Forms.Button();
             this.btnTurnOff = new System.Windows.Forms.Button();
@@ -1180,7 +1180,7 @@
             // 
             // GroupBox17
             // 
-            this.GroupBox17.Controls.Add(this.button6);
+            this.GroupBox17.Controls.Add(this.btnDeviceModel2);
             this.GroupBox17.Controls.Add(this.btnAutoCheck);
             this.GroupBox17.Controls.Add(this.btnFormat_Dflash);
             this.GroupBox17.Controls.Add(this.groupBox13);
@@ -1197,7 +1197,7 @@
             this.GroupBox17.Controls.Add(this.btnCloseAllFiles);
             this.GroupBox17.Controls.Add(this.btnWriteBulk);
             this.GroupBox17.Controls.Add(this.btnVerifyData);
-            this.GroupBox17.Controls.Add(this.btnReadDate);
+            this.GroupBox17.Controls.Add(this.btnReadBulk);
             this.GroupBox17.Controls.Add(this.btnEmptyFile);
             this.GroupBox17.Controls.Add(this.btnRenameFile);
             this.GroupBox17.Controls.Add(this.txtReadErrFileProperty);
@@ -1213,17 +1213,17 @@
             this.GroupBox17.TabStop = false;
             this.GroupBox17.Text = "لیست فایل های موجود در پایانه";
             // 
-            // button6
+            // btnDeviceModel2
             // 
-            this.button6.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.button6.ForeColor = System.Drawing.Color.Black;
-            this.button6.Location = new System.Drawing.Point(172, 362);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(120, 26);
-            this.button6.TabIndex = 61;
-            this.button6.Text = "DeviceModel2";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.btnDeviceModel2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnDeviceModel2.ForeColor = System.Drawing.Color.Black;
+            this.btnDeviceModel2.Location = new System.Drawing.Point(172, 362);
+            this.btnDeviceModel2.Name = "btnDeviceModel2";
+            this.btnDeviceModel2.Size = new System.Drawing.Size(120, 26);
+            this.btnDeviceModel2.TabIndex = 61;
+            this.btnDeviceModel2.Text = "DeviceModel2";
+            this.btnDeviceModel2.UseVisualStyleBackColor = true;
+            this.btnDeviceModel2.Click += new System.EventHandler(this.btnDeviceModel2_Click);
             // 
             // btnAutoCheck
             // 
@@ -1631,17 +1631,17 @@
             this.btnVerifyData.UseVisualStyleBackColor = true;
             this.btnVerifyData.Click += new System.EventHandler(this.btnVerifyData_Click);
             // 
-            // btnReadDate
+            // btnReadBulk
             // 
-            this.btnReadDate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.btnReadDate.ForeColor = System.Drawing.Color.Black;
-            this.btnReadDate.Location = new System.Drawing.Point(785, 257);
-            this.btnReadDate.Name = "btnReadDate";
-            this.btnReadDate.Size = new System.Drawing.Size(75, 35);
-            this.btnReadDate.TabIndex = 17;
-            this.btnReadDate.Text = "Read Bulk";
-            this.btnReadDate.UseVisualStyleBackColor = true;
-            this.btnReadDate.Click += new System.EventHandler(this.btnReadDate_Click);
+            this.btnReadBulk.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnReadBulk.ForeColor = System.Drawing.Color.Black;
+            this.btnReadBulk.Location = new System.Drawing.Point(785, 257);
+            this.btnReadBulk.Name = "btnReadBulk";
+            this.btnReadBulk.Size = new System.Drawing.Size(75, 35);
+            this.btnReadBulk.TabIndex = 17;
+            this.btnReadBulk.Text = "Read Bulk";
+            this.btnReadBulk.UseVisualStyleBackColor = true;
+            this.btnReadBulk.Click += new System.EventHandler(this.btnReadBulk_Click);
             // 
             // btnEmptyFile
             // 
@@ -1679,17 +1679,17 @@
             this.lblMsg.Text = "... در حال نوشتن اطلاعات منتظر بمانید";
             this.lblMsg.Visible = false;
             // 
-            // button4
+            // btnReadReports
             // 
-            this.button4.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.button4.ForeColor = System.Drawing.Color.Black;
-            this.button4.Location = new System.Drawing.Point(206, 16);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(75, 23);
-            this.button4.TabIndex = 45;
-            this.button4.Text = "Report";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.btnReadReports.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.btnReadReports.ForeColor = System.Drawing.Color.Black;
+            this.btnReadReports.Location = new System.Drawing.Point(206, 16);
+            this.btnReadReports.Name = "btnReadReports";
+            this.btnReadReports.Size = new System.Drawing.Size(75, 23);
+            this.btnReadReports.TabIndex = 45;
+            this.btnReadReports.Text = "Report";
+            this.btnReadReports.UseVisualStyleBackColor = true;
+            this.btnReadReports.Click += new System.EventHandler(this.btnReadReports_Click);
             // 
             // lblwait
             // 
@@ -2112,7 +2112,7 @@
             // 
             // GroupBox20
             // 
-            this.GroupBox20.Controls.Add(this.button2);
+            this.GroupBox20.Controls.Add(this.btnSetFromPc);
             this.GroupBox20.Controls.Add(this.Label77);
             this.GroupBox20.Controls.Add(this.txtSetDateTimeErr);
             this.GroupBox20.Controls.Add(this.Label66);
@@ -2142,17 +2142,17 @@
             this.GroupBox20.TabStop = false;
             this.GroupBox20.Text = "RTC";
             // 
-            // button2
+            // btnSetFromPc
             // 
-            this.button2.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.button2.ForeColor = System.Drawing.Color.Black;
-            this.button2.Location = new System.Drawing.Point(11, 420);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(146, 27);
-            this.button2.TabIndex = 50;
-            this.button2.Text = "Set From Pc";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnSetFromPc.Font = new System.Drawing.Font("Tahoma", 8F);
+            this.btnSetFromPc.ForeColor = System.Drawing.Color.Black;
+            this.btnSetFromPc.Location = new System.Drawing.Point(11, 420);
+            this.btnSetFromPc.Name = "btnSetFromPc";
+            this.btnSetFromPc.Size = new System.Drawing.Size(146, 27);
+            this.btnSetFromPc.TabIndex = 50;
+            this.btnSetFromPc.Text = "Set From Pc";
+            this.btnSetFromPc.UseVisualStyleBackColor = true;
+            this.btnSetFromPc.Click += new System.EventHandler(this.btnSetFromPc_Click);
             // 
             // Label75
             // 
@@ -2236,8 +2236,8 @@
             this.tabPage5.Controls.Add(this.Dgvdetail);
             this.tabPage5.Controls.Add(this.DgvMaster);
             this.tabPage5.Controls.Add(this.groupBox21);
-            this.tabPage5.Controls.Add(this.button1);
-            this.tabPage5.Controls.Add(this.button5);
+            this.tabPage5.Controls.Add(this.btnExportAll);
+            this.tabPage5.Controls.Add(this.btnExportSelected);
             this.tabPage5.Controls.Add(this.groupBox3);
             this.tabPage5.Controls.Add(this.GroupBox15);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
@@ -2281,7 +2281,7 @@
             this.groupBox21.Controls.Add(this.btnDeleteAllReports);
             this.groupBox21.Controls.Add(this.btnDeleteReport);
             this.groupBox21.Controls.Add(this.label130);
-            this.groupBox21.Controls.Add(this.button4);
+            this.groupBox21.Controls.Add(this.btnReadReports);
             this.groupBox21.Controls.Add(this.txtRepTo);
             this.groupBox21.Controls.Add(this.label129);
             this.groupBox21.Controls.Add(this.txtRepFrom);
@@ -2877,7 +2877,7 @@
             this.groupBox18.Controls.Add(this.txtFileErr);
             this.groupBox18.Controls.Add(this.label125);
             this.groupBox18.Controls.Add(this.txtBlueErr);
-            this.groupBox18.Controls.Add(this.button3);
+            this.groupBox18.Controls.Add(this.btnReadErrors);
             this.groupBox18.Controls.Add(this.label114);
             this.groupBox18.Controls.Add(this.label115);
             this.groupBox18.Controls.Add(this.txtErrorsErr);
@@ -3015,15 +3015,15 @@
             this.txtBlueErr.Size = new System.Drawing.Size(58, 20);
             this.txtBlueErr.TabIndex = 14;
             // 
-            // button3
+            // btnReadErrors
             // 
-            this.button3.Location = new System.Drawing.Point(76, 33);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(130, 27);
-            this.button3.TabIndex = 5;
-            this.button3.Text = "Read Errors";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.btnReadErrors.Location = new System.Drawing.Point(76, 33);
+            this.btnReadErrors.Name = "btnReadErrors";
+            this.btnReadErrors.Size = new System.Drawing.Size(130, 27);
+            this.btnReadErrors.TabIndex = 5;
+            this.btnReadErrors.Text = "Read Errors";
+            this.btnReadErrors.UseVisualStyleBackColor = true;
+            this.btnReadErrors.Click += new System.EventHandler(this.btnReadErrors_Click);
             // 
             // label114
             // 
@@ -3310,25 +3310,25 @@
             this.btnDeleteAllReports.UseVisualStyleBackColor = true;
             this.btnDeleteAllReports.Click += new System.EventHandler(this.btnDeleteAllReports_Click);
             // 
-            // button5
+            // btnExportSelected
             // 
-            this.button5.Location = new System.Drawing.Point(960, 90);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(110, 23);
-            this.button5.TabIndex = 14;
-            this.button5.Text = "Excel (selected)";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click_2);
+            this.btnExportSelected.Location = new System.Drawing.Point(960, 90);
+            this.btnExportSelected.Name = "btnExportSelected";
+            this.btnExportSelected.Size = new System.Drawing.Size(110, 23);
+            this.btnExportSelected.TabIndex = 14;
+            this.btnExportSelected.Text = "Excel (selected)";
+            this.btnExportSelected.UseVisualStyleBackColor = true;
+            this.btnExportSelected.Click += new System.EventHandler(this.btnExportSelected_Click);
             // 
-            // button1
+            // btnExportAll
             // 
-            this.button1.Location = new System.Drawing.Point(960, 60);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(110, 23);
-            this.button1.TabIndex = 43;
-            this.button1.Text = "Excel (all)";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_2);
+            this.btnExportAll.Location = new System.Drawing.Point(960, 60);
+            this.btnExportAll.Name = "btnExportAll";
+            this.btnExportAll.Size = new System.Drawing.Size(110, 23);
+            this.btnExportAll.TabIndex = 43;
+            this.btnExportAll.Text = "Excel (all)";
+            this.btnExportAll.UseVisualStyleBackColor = true;
+            this.btnExportAll.Click += new System.EventHandler(this.btnExportAll_Click);
             // 
             // btnConnectToH11
             // 

@@ -110,7 +110,7 @@ namespace RALMEREL
         /// without a selected row. It shows no success box and adds the file name to each error,
         /// which suits calling it in a loop.
         /// </summary>
-        private bool Read_data2(string strSelectedField, string strFilePath, object sender, System.EventArgs e)
+        private bool Read_data_ByName(string strSelectedField, string strFilePath, object sender, System.EventArgs e)
         {
             // Refreshes the property grid first so the lookup below sees current names and sizes;
             // this overwrites dgvReadFileProperty.DataSource before it is read.

@@ -640,7 +640,7 @@ namespace RALMEREL
                                                MessageBoxOptions.RightAlign);
 
         }
-        private void btnReadDate_Click(object sender, EventArgs e)
+        private void btnReadBulk_Click(object sender, EventArgs e)
         {
 
             if (this.dgvReadFileProperty.SelectedRows.Count <= 0)

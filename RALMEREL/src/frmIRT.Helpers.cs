@@ -68,7 +68,7 @@ namespace RALMEREL
             // codes.
             lblwait.Visible = false;
         }
-        private void button2_Click(object sender, EventArgs e)
+        private void btnSetFromPc_Click(object sender, EventArgs e)
         {
             SetStatus(txtY, "");
             SetStatus(txtMo, "");
@@ -242,7 +242,7 @@ namespace RALMEREL
             else
                 MessageBox.Show("خطا در ارتباط با دستگاه " + Environment.NewLine + " کد خطا :" + errorNo.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
         }
-        void ConnetT0H11()
+        void ConnectToH11()
         {
 
             int errorNo = 0;

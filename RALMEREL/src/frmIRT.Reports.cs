@@ -245,7 +245,7 @@ namespace RALMEREL
 
 		}
 		
-		private void button1_Click_2(Object sender, EventArgs e)
+		private void btnExportAll_Click(Object sender, EventArgs e)
 		{
 			WelvaNor mObj = new WelvaNor();
 			DataTable[] tbla = new DataTable[rep.Length];
@@ -273,11 +273,11 @@ namespace RALMEREL
 			foreach (DataTable t in mdt)
 				if (t != null)
 					all.Merge(t);
-			ExportToExcel_old(all, excelFilePath);
+			ExportTableToExcel(all, excelFilePath);
 		}
 
 
-		public void ExportToExcel_old(DataTable tbl, string excelFilePath = null)
+		public void ExportTableToExcel(DataTable tbl, string excelFilePath = null)
 		{
 			try
 			{
@@ -365,7 +365,7 @@ namespace RALMEREL
 			}
 		}
 		
-		private void button5_Click_2(Object sender, EventArgs e)
+		private void btnExportSelected_Click(Object sender, EventArgs e)
 		{
 			WelvaNor mObj = new WelvaNor();
 			DataTable[] tbla = new DataTable[rep.Length];

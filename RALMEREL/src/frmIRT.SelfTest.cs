@@ -147,9 +147,9 @@ private bool verify( string fileName, bool showInExplore, object sender, EventAr
     if (!System.IO.File.Exists(binFile))
         return false;
 
-    // compFile is opened right after this call, so it must exist on disk once Read_data2 returns
+    // compFile is opened right after this call, so it must exist on disk once Read_data_ByName returns
     // true. A false result skips the comparison and any message from this method.
-    if (!Read_data2( fileName, compFile, sender, e)) return false;
+    if (!Read_data_ByName( fileName, compFile, sender, e)) return false;
 
         // Both files are opened read-only and hashed whole, so files of different lengths or
         // contents give different digests in practice.
@@ -446,7 +446,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
         /// Reads the error status saved in the device file status.txt. The grid must be refreshed
         /// first, because the file's creation value is taken from the grid's data source.
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void btnReadErrors_Click(object sender, EventArgs e)
         {
             // The refresh is expected to leave "0" in txtReadErrFileProperty. Any other text ends
             // the handler without a message.
@@ -681,7 +681,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
             }
         }
         //*************************************************************
-        private void button4_Click(object sender, EventArgs e)
+        private void btnReadReports_Click(object sender, EventArgs e)
         {
 
             // Re-selects the device, then checks the count and the From/To inputs before reading a
@@ -786,7 +786,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
             }
         }
 
-        private void button6_Click(object sender, EventArgs e)
+        private void btnDeviceModel2_Click(object sender, EventArgs e)
         {
             // After re-selecting the device, two worker threads are started and the handler
             // returns at once. Both workers write the shared errNum.

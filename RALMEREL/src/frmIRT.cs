@@ -41,7 +41,7 @@ namespace RALMEREL
 
         internal System.Windows.Forms.Label lblMsg;
         internal System.Windows.Forms.Button btnVerifyData;
-        internal System.Windows.Forms.Button btnReadDate;
+        internal System.Windows.Forms.Button btnReadBulk;
         internal System.Windows.Forms.Button btnRenameFile;
         internal System.Windows.Forms.ToolTip ToolTip1;
         internal System.Windows.Forms.Label Label26;
@@ -118,7 +118,7 @@ namespace RALMEREL
         private System.Windows.Forms.Label label40;
         private System.Windows.Forms.Label label39;
         private System.Windows.Forms.Label label2;
-        internal System.Windows.Forms.Button button2;
+        internal System.Windows.Forms.Button btnSetFromPc;
         private System.Windows.Forms.Label label55;
         private System.Windows.Forms.Label lblTotal;
         private System.Windows.Forms.Label lblFrom;
@@ -235,7 +235,7 @@ namespace RALMEREL
         internal System.Windows.Forms.TextBox txtFileErr;
         internal System.Windows.Forms.Label label125;
         internal System.Windows.Forms.TextBox txtBlueErr;
-        internal System.Windows.Forms.Button button3;
+        internal System.Windows.Forms.Button btnReadErrors;
         internal System.Windows.Forms.Label label114;
         internal System.Windows.Forms.TextBox txtErrorsErr;
         private System.Windows.Forms.Label label84;
@@ -248,8 +248,8 @@ namespace RALMEREL
         internal System.Windows.Forms.Label Label15;
         internal System.Windows.Forms.Label label17;
         internal System.Windows.Forms.TextBox txtErrContrast;
-        private System.Windows.Forms.Button button4;
-        internal System.Windows.Forms.Button button6;
+        private System.Windows.Forms.Button btnReadReports;
+        internal System.Windows.Forms.Button btnDeviceModel2;
 
         private System.Windows.Forms.TabPage tabPage5;
         internal System.Windows.Forms.GroupBox groupBox3;
@@ -281,8 +281,8 @@ namespace RALMEREL
         private System.Windows.Forms.DataGridView Dgvdetail;
         private System.Windows.Forms.Button btnDeleteReport;
         private System.Windows.Forms.Button btnDeleteAllReports;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button btnExportAll;
+        private System.Windows.Forms.Button btnExportSelected;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
 
         string USB_HID_Name = "ZENREMEX IRT10 HID";
@@ -431,7 +431,7 @@ namespace RALMEREL
             TabControl1.TabPages.Remove(tabPage4);
             Version ThisVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
             this.Text = String.Format("IRT Commands Version {0}", ThisVersion);
-            button2_Click(sender, e);
+            btnSetFromPc_Click(sender, e);
         }
         private void button5_Click(object sender, EventArgs e)
         {
