@@ -399,11 +399,11 @@ namespace RALMEREL
         private void btnOk_Click(object sender, EventArgs e)
         {
             if (cmbDeviceList.Text == "") { MessageBox.Show("No Device selected!"); return; }
-            string path = "";
+            string deviceName = "";
             WelvaNor dc = new WelvaNor() ;
             // The device is picked by the fixed name string. device, P_id and V_id are fields
             // filled by reference. A null device means no match was found.
-            dc.select_Device(USB_HID_Name,ref device,ref path,ref P_id,ref V_id);
+            dc.select_Device(USB_HID_Name,ref device,ref deviceName,ref P_id,ref V_id);
             if (device != null)
             {
                  
@@ -627,9 +627,9 @@ namespace RALMEREL
             btnReadUserProgramInformation_Click(sender, e);
             if (txtErrUserProgram.Text != "0") return;
             int IrtResp = 0;
-            int SetBootloader = 0;
+            int programAddress = 0;
             WelvaNor dc = new WelvaNor() ;
-            dc.ExecuteUserProgram(device, SetBootloader, ref IrtResp);
+            dc.ExecuteUserProgram(device, programAddress, ref IrtResp);
             if (IrtResp == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
                 MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + IrtResp, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

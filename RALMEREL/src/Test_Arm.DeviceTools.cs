@@ -133,16 +133,16 @@ namespace RALMEREL
         //*******************************************************************************
         private void btnquickDel_Click(object sender, EventArgs e)
         {
-            // Quick erase writes offset 0 and block 0 to the device's hard property through one
+            // Quick erase writes 0 files and 0 used clusters to the device's hard property through one
             // command instead of deleting files one by one.
             DialogResult result1 = MessageBox.Show("آیا قصد حذف تمامی فایل ها را دارید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             if (result1 != DialogResult.Yes)
                 return;
             int ErrorCode = 0;
-            int Offset = 0;
-            int BlockNumber = 0;
+            int NOF = 0;
+            int NOUC = 0;
             WelvaNor cmd = new WelvaNor();
-            cmd.WriteHardProperty(device, Offset, BlockNumber, ref ErrorCode);
+            cmd.WriteHardProperty(device, NOF, NOUC, ref ErrorCode);
             // On success the file list is reloaded, and the error box below is still set to the
             // code (0).
             if (ErrorCode == WelvaNor.Error_Response.ErrNone)
@@ -247,15 +247,15 @@ namespace RALMEREL
             int Max_File_Size = 0;
             // Column 1 of the bound table holds the file name and column 3 its maximum size, so
             // the lookup depends on that column order. An unbound grid gives null here.
-            System.Data.DataTable obj1 = dgvReadFileProperty.DataSource as DataTable;
+            System.Data.DataTable files = dgvReadFileProperty.DataSource as DataTable;
             bool find_File = false;
-            if (obj1.Rows.Count > 0)
+            if (files.Rows.Count > 0)
             {
-                for (int i = 0; i <= obj1.Rows.Count - 1; i++)
+                for (int i = 0; i <= files.Rows.Count - 1; i++)
                 {
-                    if (obj1.Rows[i].ItemArray[1].ToString().Trim() == filename)
+                    if (files.Rows[i].ItemArray[1].ToString().Trim() == filename)
                     {
-                        Max_File_Size = Convert.ToInt32(obj1.Rows[i].ItemArray[3]);
+                        Max_File_Size = Convert.ToInt32(files.Rows[i].ItemArray[3]);
                         find_File = true;
                         break;
                     }
@@ -341,8 +341,8 @@ namespace RALMEREL
             }
             string filename = "status.txt";
             string M_Volt = "";
-            string DateUser = "";
-            string TimeUser = "";
+            string VoltDate = "";
+            string VoltTime = "";
             int ErrorCode = 0;
             WelvaNor cmd = new WelvaNor();
             cmd.WriteTimeOut = Convert.ToInt32(txtWriteTimeout_ms.Text);
@@ -352,15 +352,15 @@ namespace RALMEREL
             SetStatus(txtVoltTime, "");
             System.Threading.Thread.Sleep(50);
             int Max_File_Size = 0;
-            System.Data.DataTable obj1 = dgvReadFileProperty.DataSource as DataTable;
+            System.Data.DataTable files = dgvReadFileProperty.DataSource as DataTable;
             bool find_File = false;
-            if (obj1.Rows.Count > 0)
+            if (files.Rows.Count > 0)
             {
-                for (int i = 0; i <= obj1.Rows.Count - 1; i++)
+                for (int i = 0; i <= files.Rows.Count - 1; i++)
                 {
-                    if (obj1.Rows[i].ItemArray[1].ToString().Trim() == filename)
+                    if (files.Rows[i].ItemArray[1].ToString().Trim() == filename)
                     {
-                        Max_File_Size = Convert.ToInt32(obj1.Rows[i].ItemArray[3]);
+                        Max_File_Size = Convert.ToInt32(files.Rows[i].ItemArray[3]);
                         find_File = true;
                         break;
                     }
@@ -380,12 +380,12 @@ namespace RALMEREL
                 MessageBox.Show(filename + " اطلاعات ولتاژ در فایل موجود نمی باشد ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            cmd.Read_Voltage(device, filename, Max_File_Size, ref M_Volt, ref DateUser, ref TimeUser, ref ErrorCode);
+            cmd.Read_Voltage(device, filename, Max_File_Size, ref M_Volt, ref VoltDate, ref VoltTime, ref ErrorCode);
             // The fields are filled before the error check, and the error box always gets the
             // numeric code.
             txtVoltage_P.Text = M_Volt;
-            txtVoltDate.Text = DateUser;
-            txtVoltTime.Text = TimeUser;
+            txtVoltDate.Text = VoltDate;
+            txtVoltTime.Text = VoltTime;
             txtReadBatteryVoltageErr.Text = ErrorCode.ToString();
 
             if (ErrorCode == WelvaNor.Error_Response.ErrNone)

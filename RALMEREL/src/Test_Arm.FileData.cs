@@ -660,10 +660,10 @@ namespace RALMEREL
                     "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            char[] charSep = { '1', '2', '3' };
+            char[] programNumbers = { '1', '2', '3' };
             // The text must be a single '1', '2' or '3' (surrounding spaces aside), so "13" or
             // "x2" is refused before Convert.ToByte.
-            if (txtSetUP_Num.Text.Trim().Length != 1 || txtSetUP_Num.Text.IndexOfAny(charSep) == -1)
+            if (txtSetUP_Num.Text.Trim().Length != 1 || txtSetUP_Num.Text.IndexOfAny(programNumbers) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !",
                     "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

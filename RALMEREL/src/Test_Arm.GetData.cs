@@ -96,7 +96,7 @@ namespace RALMEREL
                     string strSelectedField = "test758.txt";
                     // Each byte becomes its decimal value, so the bytes {1, 255} are written as "1 ,
                     // 255".
-                    string fileP = string.Join(" , ", output.Select(b => b.ToString()));
+                    string fileText = string.Join(" , ", output.Select(b => b.ToString()));
 
                     // A missing file is created without asking, but an existing file is replaced only
                     // when the user answers Yes.
@@ -110,7 +110,7 @@ namespace RALMEREL
 
 
                         StreamWriter sw2 = new StreamWriter(path1);
-                        sw2.Write(fileP);
+                        sw2.Write(fileText);
                         sw2.Close();
 
                         Invoke((Action)(() => {
@@ -130,7 +130,7 @@ namespace RALMEREL
                         fs.Close();
 
                         StreamWriter sw2 = new StreamWriter(path1);
-                        sw2.Write(fileP);
+                        sw2.Write(fileText);
                         sw2.Close();
                         MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
 

@@ -176,11 +176,10 @@ namespace RALMEREL
 
                 #region Write_Hard_Property
 
-                // LowPower and errorCode are both passed as zero. errorCode is a separate local
-                // passed by value; err receives the call's result.
-                int LowPower = 0;
-                int errorCode = 0;
-                IRTC.WriteHardProperty(device, LowPower, errorCode, ref err);
+                // NOF and NOUC are both passed as zero; err receives the call's result.
+                int NOF = 0;
+                int NOUC = 0;
+                IRTC.WriteHardProperty(device, NOF, NOUC, ref err);
                 // On ErrNone the success message is shown, and the method falls past the two
                 // checks below to set result to true. Codes other than the three handled here also
                 // reach result = true, without any message.
@@ -274,7 +273,7 @@ namespace RALMEREL
             // throws. The name is read from column 1 and the maximum size from column 3, by
             // position rather than by the column names used in Delete_All_Files.
             DataTable dt = dgvReadFileProperty.DataSource as DataTable;
-            bool flag = false; 
+            bool found = false; 
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i <= dt.Rows.Count - 1; i++)
@@ -285,7 +284,7 @@ namespace RALMEREL
                     if (Name.Trim()==fileName)
                     {
                     MaxFileSize = Convert.ToInt32(dt.Rows[i].ItemArray[3]);
-                        flag = true;
+                        found = true;
                     break;
                     }
 
@@ -294,7 +293,7 @@ namespace RALMEREL
             // A table with no matching row and a row whose size is 0 are both rejected before the
             // device is asked. ErrorsOffStatus is therefore only called with a nonzero
             // MaxFileSize.
-            if (!flag)
+            if (!found)
             {
                 MessageBox.Show(fileName + " خطا در یافتن فایل    ", "خطا",
                                MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
@@ -512,10 +511,10 @@ namespace RALMEREL
         {
 
            
-            string error = "";
+            string deviceName = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
 
             int errNum = 0;
             int No_RecordsCount = 0;
@@ -577,13 +576,13 @@ namespace RALMEREL
         /// </summary>
         private void btnReadReports_Click(object sender, EventArgs e)
         {
-            string error = "";
+            string deviceName = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
 
             int errNum = 0;
-            string datetimeCount = "";
+            string reportText = "";
 
             SetStatus(txtReport, "");
             SetStatus(txtErrReport, "");
@@ -615,7 +614,7 @@ namespace RALMEREL
             {
                 if (rep != null)
                     {
-                        DataTable dtdepot = new DataTable();
+                        DataTable table = new DataTable();
                         int repfrom = Convert.ToInt32(txtRepFrom.Text);
                         // The starting number passed to GetmasterDataTable is raised to at least
                         // 1, so a From value of 0 or -3 is passed as 1. The device call above
@@ -624,13 +623,13 @@ namespace RALMEREL
                         {
                             repfrom = 1;
                         }
-                        dtdepot = IRTC.GetmasterDataTable(rep, repfrom);
+                        table = IRTC.GetmasterDataTable(rep, repfrom);
                         
-                        DgvMaster.DataSource = dtdepot;
+                        DgvMaster.DataSource = table;
                         DgvMaster.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
                     }
 
-                txtReport.Text = datetimeCount;
+                txtReport.Text = reportText;
             }
             if (errNum == Error_Response.ERROR_DeviceSelected)
             {
@@ -659,10 +658,10 @@ namespace RALMEREL
         {
             bool IsFinish = false;
 
-            string error = "";
+            string deviceName = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
 
             int errNum = 0;
 
@@ -823,10 +822,10 @@ namespace RALMEREL
             // A current row that rep does not back has no report to detail.
             if (DgvMaster.CurrentRow == null || rep == null || DgvMaster.CurrentRow.Index > rep.Length - 1) return;
             WelvaNor IRTC = new WelvaNor();
-            DataTable dtdepot= new DataTable();
-            dtdepot = IRTC.GetdetailDataTable(rep[DgvMaster.CurrentRow.Index]);
+            DataTable table= new DataTable();
+            table = IRTC.GetdetailDataTable(rep[DgvMaster.CurrentRow.Index]);
 
-            Dgvdetail.DataSource = dtdepot;
+            Dgvdetail.DataSource = table;
             Dgvdetail.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
 
@@ -855,13 +854,13 @@ namespace RALMEREL
         /// </summary>
         private void btnDeleteReport_Click(object sender, EventArgs e)
         {
-            string error = "";
+            string deviceName = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
 
             int errNum = 0;
-            string datetimeCount = "";
+            string reportText = "";
 
             SetStatus(txtReport, "");
             SetStatus(txtErrReport, "");
@@ -872,7 +871,7 @@ namespace RALMEREL
                 MessageBox.Show("لطفا وروردی های خود را کنترل نمایید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            IRTC.Delete_Report_number(device, ref datetimeCount, ref errNum, Convert.ToInt32(txtRepFrom.Text),
+            IRTC.Delete_Report_number(device, ref reportText, ref errNum, Convert.ToInt32(txtRepFrom.Text),
                 Convert.ToInt32(txtRepTo.Text));
 
             Thread.Sleep(100);
@@ -902,19 +901,19 @@ namespace RALMEREL
         /// </summary>
         private void btnDeleteAllReports_Click(object sender, EventArgs e)
         {
-            string error = "";
+            string deviceName = "";
 
             WelvaNor IRTC = new WelvaNor();
-            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
+            IRTC.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
 
             int errNum = 0;
-            string datetimeCount = "";
+            string reportText = "";
 
             SetStatus(txtReport, "");
             SetStatus(txtErrReport, "");
             SetStatus(txtReportAscii, "");
             Thread.Sleep(50);
-            IRTC.Delete_All_Report(device, ref datetimeCount, ref errNum);
+            IRTC.Delete_All_Report(device, ref reportText, ref errNum);
 
             Thread.Sleep(100);
 
@@ -1006,8 +1005,8 @@ namespace RALMEREL
             days = Convert.ToInt32(txtD.Text);
 
             WelvaNor IRTC = new WelvaNor();
-            string error = "";
-            IRTC.select_Device(USB_HID_Name, ref device, ref error, ref P_id, ref V_id);
+            string deviceName = "";
+            IRTC.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
 
             IRTC.Set_DateTime(device, ref errNum, years, months, days, hours, Minutes, Seconds);
 

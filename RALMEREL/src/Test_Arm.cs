@@ -162,11 +162,11 @@ namespace RALMEREL
         /// </summary>
         private void btnDeviceModel_Click(System.Object sender, System.EventArgs e)
         {
-            string devicePath = "";
+            string deviceName = "";
             WelvaNor irt_Commands = new WelvaNor();
             // Side effect relied on by other handlers: this call fills the shared device field and
             // P_id and V_id by reference.
-            irt_Commands.select_Device(USB_HID_Name, ref device, ref devicePath, ref P_id, ref V_id);
+            irt_Commands.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
             int err = 0;
             string DeviceModel = "";
             SetStatus(txtDeviceModel, "");
@@ -272,28 +272,28 @@ namespace RALMEREL
             cmbWRTCMod.SelectedIndex = 2;
 
 
-            DateTime NetDateTime = DateTime.Now;
+            DateTime now = DateTime.Now;
 
 
 
-            string fa = null;
+            string stamp = null;
             // Fixed 14-digit layout: characters 0-3 are the year, 4-5 the month, 6-7 the day, 8-9
             // the 24-hour hour, 10-11 the minute and 12-13 the second. The Substring offsets below
             // rely on this layout.
-            fa = NetDateTime.ToString("yyyyMMddHHmmss");
-            string Fadate = fa.Substring(0, 8);
-            string fatime = fa.Substring(8, 6);
-            this.txtY.Text = fa.Substring(0, 4);
-            this.txtMo.Text = fa.Substring(4, 2);
-            this.txtD.Text = fa.Substring(6, 2);
-            this.txtH.Text = fa.Substring(8, 2);
-            this.txtM.Text = fa.Substring(10, 2);
-            this.txtS.Text = fa.Substring(12, 2);
+            stamp = now.ToString("yyyyMMddHHmmss");
+            string Fadate = stamp.Substring(0, 8);
+            string fatime = stamp.Substring(8, 6);
+            this.txtY.Text = stamp.Substring(0, 4);
+            this.txtMo.Text = stamp.Substring(4, 2);
+            this.txtD.Text = stamp.Substring(6, 2);
+            this.txtH.Text = stamp.Substring(8, 2);
+            this.txtM.Text = stamp.Substring(10, 2);
+            this.txtS.Text = stamp.Substring(12, 2);
 
             // "dddd" gives the full day name in the current culture. SelectedItem finds a match
             // only when that name equals one of the English items added above.
-            fa = NetDateTime.ToString("dddd");
-            cmbWD.SelectedItem = fa;
+            stamp = now.ToString("dddd");
+            cmbWD.SelectedItem = stamp;
            
 
         }
@@ -427,15 +427,15 @@ namespace RALMEREL
             SetStatus(txtBufferSize, "");
             Thread.Sleep(100);
             int err = 0;
-            int passbuffOutSize = 0;
+            int bufferSize = 0;
             WelvaNor irt_Commands = new WelvaNor();
-            irt_Commands.ReadUsb_BufferSize(device, ref passbuffOutSize, ref err);
+            irt_Commands.ReadUsb_BufferSize(device, ref bufferSize, ref err);
             if ((err == WelvaNor.Error_Response.ErrNone))
             {
-                this.txtBufferSize.Text = Conversions.ToString(passbuffOutSize);
+                this.txtBufferSize.Text = Conversions.ToString(bufferSize);
                 // BufferSize is static, so the value is shared with every WelvaNor instance
                 // created later in this process, not just this one.
-                WelvaNor.BufferSize = passbuffOutSize;
+                WelvaNor.BufferSize = bufferSize;
                 return;
             }
             // Error codes are checked in this order after success: no device, then stream write

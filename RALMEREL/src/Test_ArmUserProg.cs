@@ -22,8 +22,8 @@ namespace RALMEREL
             }
             // The check passes only when the text is a single '1', '2' or '3' (surrounding
             // spaces aside). For example, "31" and "12a" are both refused.
-            char[] l = new char[] { '1', '2', '3' };
-            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(l) == -1)
+            char[] programNumbers = new char[] { '1', '2', '3' };
+            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(programNumbers) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -121,10 +121,10 @@ namespace RALMEREL
             SetStatus(txtErrUserProgram, "");
             Thread.Sleep(100);
             int ErrCode = 0;
-            char[] l = new char[] { '1', '2', '3' };
+            char[] programNumbers = new char[] { '1', '2', '3' };
             // The same test as the read-specification handler is used here: a single '1', '2'
             // or '3'.
-            if (txt_UpNom.Text.Trim().Length != 1 || txt_UpNom.Text.IndexOfAny(l) == -1)
+            if (txt_UpNom.Text.Trim().Length != 1 || txt_UpNom.Text.IndexOfAny(programNumbers) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -163,8 +163,8 @@ namespace RALMEREL
                 MessageBox.Show("شماره برنامه تعیین نشده است !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            char[] l = new char[] { '1', '2', '3' };
-            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(l) == -1)
+            char[] programNumbers = new char[] { '1', '2', '3' };
+            if (txtNOAPPRead.Text.Trim().Length != 1 || txtNOAPPRead.Text.IndexOfAny(programNumbers) == -1)
             {
                 MessageBox.Show("شماره برنامه تعیین شده معتبر نمی باشد !", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
@@ -207,8 +207,6 @@ namespace RALMEREL
                 // A short pause comes before the device is queried again, right after a successful
                 // write.
                 Thread.Sleep(70);
-                // The refresh handler is not part of this file, so a successful write is followed
-                // by whatever that handler reads.
                 btnReadAllUserProgramSpecification_Click(sender, e);
             }
         }

@@ -230,17 +230,17 @@ namespace RALMEREL
             // Waits 100 ms before talking to the device.
             System.Threading.Thread.Sleep(100);
 
-            int BufSize = 0;
+            int FlashSize = 0;
             int Err = 0;
 
             WelvaNor fenrovioGeneral = new WelvaNor();
 
-            fenrovioGeneral.ReadDFlashSize(device, ref BufSize, ref Err);
+            fenrovioGeneral.ReadDFlashSize(device, ref FlashSize, ref Err);
 
             // Success shows the size. Only failures produce a dialog.
             if (Err == WelvaNor.Error_Response.ErrNone)
             {
-                txtDFlashSize.Text = BufSize.ToString();
+                txtDFlashSize.Text = FlashSize.ToString();
                 return;
             }
 
@@ -455,14 +455,14 @@ namespace RALMEREL
                 return;
 
             int Err = 0;
-            int maxFileSize = 0;
-            int NumOFrefreshedFiles = 0;
+            int NOF = 0;
+            int NOUC = 0;
 
             WelvaNor fenrovioGeneral = new WelvaNor();
 
             // Quick delete does not remove files one by one. It writes the property record with a
-            // maximum size of 0 and 0 refreshed files in a single call.
-            fenrovioGeneral.WriteHardProperty(device, maxFileSize, NumOFrefreshedFiles, ref Err);
+            // count of 0 files and 0 used clusters in a single call.
+            fenrovioGeneral.WriteHardProperty(device, NOF, NOUC, ref Err);
 
 
             // After success there is no return, so the chain below still runs. Its last branch
@@ -568,8 +568,8 @@ namespace RALMEREL
                 return;
 
             string FileName = "status.txt";
-            string NowDate = "";
-            string NowTime = "";
+            string UserDate = "";
+            string UserTime = "";
             string APFDate = "";
             string APFTime = "";
             string LowPowerDate = "";
@@ -635,15 +635,15 @@ namespace RALMEREL
             }
 
 
-            // Fills the power-off type, the current, APF and low-power dates and times, and the
+            // Fills the power-off type, the user, APF and low-power dates and times, and the
             // error code, all by ref.
-            fenrovioGeneral.PowerOffStatus(device, FileName, maxFileSize, ref TypeOfPowerOff, ref NowDate, ref NowTime
+            fenrovioGeneral.PowerOffStatus(device, FileName, maxFileSize, ref TypeOfPowerOff, ref UserDate, ref UserTime
                 , ref APFDate, ref APFTime, ref LowPowerDate, ref LowPowerTime, ref Err);
 
             // The boxes are written before the error check, so on failure they show whatever
             // values the call left in them.
-            txtDateUser.Text = NowDate;
-            txtTimeUser.Text = NowTime;
+            txtDateUser.Text = UserDate;
+            txtTimeUser.Text = UserTime;
             txtDateAPF.Text = APFDate;
             txtTimeAPF.Text = APFTime;
             txtDateLowPower.Text = LowPowerDate;

@@ -31,22 +31,22 @@ namespace RALMEREL
             string ret_data = "";
             // The size comes from the grid's current row, not from the device, so it is only
             // correct if the grid was refreshed after the file last changed.
-            int M = Convert.ToInt32(dgvReadFileProperty.CurrentRow.Cells["Size"].Value);
+            int fileSize = Convert.ToInt32(dgvReadFileProperty.CurrentRow.Cells["Size"].Value);
 
             byte[] ReadByteData = null;
             int fl_Err = 0;
 
-            WelvaNor x = new WelvaNor();
+            WelvaNor irt = new WelvaNor();
             System.Diagnostics.Stopwatch stopWatch = System.Diagnostics.Stopwatch.StartNew();
 
             //خواندن کل فایل تا سایز خوانده شده برابر سایز فایل شود
             if (chkUpdateLbl.Checked)
             {
-                x.ReadFileBulk( device, strSelectedField, M, ref ReadByteData, ref fl_Err, ref lblFrom, ref lblTotal, ref progressBar1);
+                irt.ReadFileBulk( device, strSelectedField, fileSize, ref ReadByteData, ref fl_Err, ref lblFrom, ref lblTotal, ref progressBar1);
             }
             else
             {
-                x.ReadFileBulk( device, strSelectedField, M, ref ReadByteData, ref fl_Err);
+                irt.ReadFileBulk( device, strSelectedField, fileSize, ref ReadByteData, ref fl_Err);
             }
             stopWatch.Stop();
             // No-device and stream-write failures are checked before the result switch, so they
@@ -122,18 +122,18 @@ namespace RALMEREL
             Thread.Sleep(50);
 
             DataTable dt = dgvReadFileProperty.DataSource as DataTable;
-            int ni = 0;
+            int fileSize = 0;
             int I;
             if (dt.Rows.Count > 0)
             {
                 for (I = 0; I <= dt.Rows.Count - 1; I++)
                 {
                     // Column 1 is matched against the name after trimming, and column 3 supplies
-                    // the size. If no row matches, ni stays 0 and ReadFileBulk is asked for zero
+                    // the size. If no row matches, fileSize stays 0 and ReadFileBulk is asked for zero
                     // bytes.
                     if (dt.Rows[I].ItemArray[1].ToString().Trim() == strSelectedField)
                     {
-                        ni = Convert.ToInt32( dt.Rows[I].ItemArray[3]);
+                        fileSize = Convert.ToInt32( dt.Rows[I].ItemArray[3]);
                         break;
                     }
                 }
@@ -142,17 +142,17 @@ namespace RALMEREL
             byte[] ReadByteData = null;
             int fl_Err = 0;
 
-            WelvaNor x = new WelvaNor();
+            WelvaNor irt = new WelvaNor();
             System.Diagnostics.Stopwatch stopWatch = System.Diagnostics.Stopwatch.StartNew();
 
             //خواندن کل فایل تا سایز خوانده شده برابر سایز فایل شود
             if (chkUpdateLbl.Checked)
             {
-                x.ReadFileBulk( device, strSelectedField, ni, ref ReadByteData, ref fl_Err, ref lblFrom, ref lblTotal, ref progressBar1);
+                irt.ReadFileBulk( device, strSelectedField, fileSize, ref ReadByteData, ref fl_Err, ref lblFrom, ref lblTotal, ref progressBar1);
             }
             else
             {
-                x.ReadFileBulk( device, strSelectedField, ni, ref ReadByteData, ref fl_Err);
+                irt.ReadFileBulk( device, strSelectedField, fileSize, ref ReadByteData, ref fl_Err);
             }
             stopWatch.Stop();
             if (fl_Err == WelvaNor.Error_Response.ERROR_DeviceSelected) {
@@ -224,10 +224,10 @@ namespace RALMEREL
                 return;
             }
             string textname = dgvReadFileProperty.CurrentRow.Cells["Name"].Value.ToString();
-            int M = Convert.ToInt32(dgvReadFileProperty.CurrentRow.Cells["Size"].Value);
-            // x is the file number taken from the "No" column and is passed to ReadFile together
+            int fileSize = Convert.ToInt32(dgvReadFileProperty.CurrentRow.Cells["Size"].Value);
+            // fileNo is the file number taken from the "No" column and is passed to ReadFile together
             // with the name.
-            int x = Convert.ToInt32(dgvReadFileProperty.CurrentRow.Cells["No"].Value);
+            int fileNo = Convert.ToInt32(dgvReadFileProperty.CurrentRow.Cells["No"].Value);
             byte[] ReadByteData = null;
 
             // Output goes next to the executable, so the application folder has to be writable.
@@ -246,7 +246,7 @@ namespace RALMEREL
             if (!File.Exists(pathString))
             {
 
-                WelvaNor o = new WelvaNor();
+                WelvaNor irt = new WelvaNor();
 
                 //ریست کردن نوار پيشرفت
                 SetStatus(lblFrom, "");
@@ -256,11 +256,11 @@ namespace RALMEREL
                 if (chkUpdateLbl.Checked)
                 {
                     // Blank and non-numeric text was refused by the check above.
-                    o.ReadFile(device, textname, x, Convert.ToInt32(txtFromOffs.Text), Convert.ToInt32(txtNumOfss.Text), ref ReadByteData, ref fl_Err, ref lblFrom, ref lblTotal, ref progressBar1);
+                    irt.ReadFile(device, textname, fileNo, Convert.ToInt32(txtFromOffs.Text), Convert.ToInt32(txtNumOfss.Text), ref ReadByteData, ref fl_Err, ref lblFrom, ref lblTotal, ref progressBar1);
                 }
                 else
                 {
-                    o.ReadFile(device, textname, x, Convert.ToInt32(txtFromOffs.Text), Convert.ToInt32(txtNumOfss.Text), ref ReadByteData, ref fl_Err, ref progressBar1);
+                    irt.ReadFile(device, textname, fileNo, Convert.ToInt32(txtFromOffs.Text), Convert.ToInt32(txtNumOfss.Text), ref ReadByteData, ref fl_Err, ref progressBar1);
                 }
 
                 if (fl_Err == WelvaNor.Error_Response.ERROR_DeviceSelected) {
@@ -355,8 +355,8 @@ namespace RALMEREL
             //نام فایل هایی که میخواهیم بخوانیم
             string textname = dgvReadFileProperty.CurrentRow.Cells["Name"].Value.ToString();
 
-            WelvaNor x = new WelvaNor();
-            x.Open_File(device, textname, ref fl_Err);
+            WelvaNor irt = new WelvaNor();
+            irt.Open_File(device, textname, ref fl_Err);
 
             if (fl_Err == WelvaNor.Error_Response.ErrNone)
             {
@@ -389,8 +389,8 @@ namespace RALMEREL
             int Micro_EmptySecNo = 0;
             int Sector_Address = 0;
 
-            WelvaNor x = new WelvaNor();
-            x.Read_First_Empty_Sector( device, ref Micro_EmptySecNo, ref Sector_Address, ref fl_Err);
+            WelvaNor irt = new WelvaNor();
+            irt.Read_First_Empty_Sector( device, ref Micro_EmptySecNo, ref Sector_Address, ref fl_Err);
 
             if (fl_Err == WelvaNor.Error_Response.ERROR_DeviceSelected) {
                 MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + fl_Err.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -429,9 +429,9 @@ namespace RALMEREL
             }
             int flErr = 0;
             // Convert.ToChar(string) throws unless the combo text is exactly one character.
-            char byValue =  Convert.ToChar( cmbSetUP_Status.Text);
-            WelvaNor x = new WelvaNor();
-            x.Set_User_Program_Status(device, Convert.ToByte(txtSetUP_Num.Text), byValue, ref flErr);
+            char status =  Convert.ToChar( cmbSetUP_Status.Text);
+            WelvaNor irt = new WelvaNor();
+            irt.Set_User_Program_Status(device, Convert.ToByte(txtSetUP_Num.Text), status, ref flErr);
             // The raw error code is shown whatever the outcome; only no-device and stream-write
             // errors also get a message box.
             txtErrSetUP.Text = flErr.ToString();
@@ -456,8 +456,8 @@ namespace RALMEREL
         private void btnCloseAllFiles_Click(object sender, System.EventArgs e)
         {
             int fl_Err = 0;
-            WelvaNor x = new WelvaNor();
-            x.Close_All_Files(device, ref fl_Err);
+            WelvaNor irt = new WelvaNor();
+            irt.Close_All_Files(device, ref fl_Err);
 
             if (fl_Err == WelvaNor.Error_Response.ERROR_DeviceSelected) {
                 MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + fl_Err.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -499,8 +499,8 @@ namespace RALMEREL
             int num_of_Files = Convert.ToInt32(txtNOF.Text);
             int num_of_used_clusters = Convert.ToInt32(txtNOUC.Text);
             
-            WelvaNor x = new WelvaNor();
-            x.WriteHardProperty(device, num_of_Files, num_of_used_clusters, ref flErr);
+            WelvaNor irt = new WelvaNor();
+            irt.WriteHardProperty(device, num_of_Files, num_of_used_clusters, ref flErr);
             
             if (flErr == WelvaNor.Error_Response.ERROR_DeviceSelected) {
                 MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + flErr.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -546,8 +546,8 @@ namespace RALMEREL
             if (!File.Exists(pathString))
             {
 
-                WelvaNor o = new WelvaNor();
-                o.ReadDFlashPage( device, pageno, Offset, numofbytes, ref ReadByteData, ref fl_Err);
+                WelvaNor irt = new WelvaNor();
+                irt.ReadDFlashPage( device, pageno, Offset, numofbytes, ref ReadByteData, ref fl_Err);
 
                 if (fl_Err == WelvaNor.Error_Response.ERROR_DeviceSelected) {
                     MessageBox.Show("دستگاهی انتخاب نشده است" + Environment.NewLine + " کد خطا :" + fl_Err.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -47,11 +47,11 @@ namespace RALMEREL
             long userProgramSize=Convert.ToInt64(txtReadSize.Text);
             int userProgramStartAdd = Convert.ToInt32(txtStartAdd.Text);
             char userProgramStatus = Convert.ToChar(txtStatus.Text);
-            byte userProgramOutH = 0;
-            WelvaNor write_usernam_proc = new WelvaNor();
+            byte userProgramCheckSum = 0;
+            WelvaNor irt = new WelvaNor();
 
 
-            write_usernam_proc.WriteUserProgramsSpecification(device,
+            irt.WriteUserProgramsSpecification(device,
                                                                Convert.ToByte(txtNOAPPRead.Text),
                                                                userProgramName,
                                                                userProgramSize,
@@ -59,7 +59,7 @@ namespace RALMEREL
                                                                userProgramTime,
                                                                userProgramStartAdd,
                                                                userProgramStatus,
-                                                               userProgramOutH,
+                                                               userProgramCheckSum,
                                                                ref proc_err);
             txtErrReadUserProgramSpecification.Text = proc_err.ToString();
             if (proc_err == WelvaNor.Error_Response.ERROR_DeviceSelected)

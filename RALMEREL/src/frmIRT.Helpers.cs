@@ -81,23 +81,23 @@ namespace RALMEREL
             System.Windows.Forms.Application.DoEvents();
             System.Threading.Thread.Sleep(50);
             DateTime t = System.DateTime.Now;
-            string yy = null;
+            string stamp = null;
             // A single ToString call with a fixed 14-character layout keeps date and time from one
             // instant, so the fields cannot straddle a second or midnight. Example: 2024-03-15
             // 09:30:05 gives "20240315093005", split into 2024, 03, 15, 09, 30, 05.
-            yy = t.ToString("yyyyMMddHHmmss");
-            string sdate = yy.Substring(0, 8);
-            string stime = yy.Substring(8, 6);
+            stamp = t.ToString("yyyyMMddHHmmss");
+            string sdate = stamp.Substring(0, 8);
+            string stime = stamp.Substring(8, 6);
 
-            txtY.Text = yy.Substring(0, 4);
-            txtMo.Text = yy.Substring(4, 2);
-            txtD.Text = yy.Substring(6, 2);
+            txtY.Text = stamp.Substring(0, 4);
+            txtMo.Text = stamp.Substring(4, 2);
+            txtD.Text = stamp.Substring(6, 2);
 
-            txtH.Text = yy.Substring(8, 2);
-            txtM.Text = yy.Substring(10, 2);
-            txtS.Text = yy.Substring(12, 2);
+            txtH.Text = stamp.Substring(8, 2);
+            txtM.Text = stamp.Substring(10, 2);
+            txtS.Text = stamp.Substring(12, 2);
 
-            yy = t.ToString("dddd");
+            stamp = t.ToString("dddd");
         }
         private void btnSendFrimWare_Click(object sender, System.EventArgs e)
         {
@@ -179,9 +179,9 @@ namespace RALMEREL
             else if (errNo == WelvaNor.Error_Response.ErrNone)
             {
                 TimeSpan ts = stopWatch.Elapsed;
-                double milliseconds100 = ts.TotalSeconds;
-                string strMiliSec100 = String.Format("{0:0.##}", milliseconds100);
-                MessageBox.Show("ارسال برنامه با موفقیت انجام شد" + Environment.NewLine + "مدت زمان : " + strMiliSec100 + " ثانیه ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                double seconds = ts.TotalSeconds;
+                string secondsText = String.Format("{0:0.##}", seconds);
+                MessageBox.Show("ارسال برنامه با موفقیت انجام شد" + Environment.NewLine + "مدت زمان : " + secondsText + " ثانیه ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // A successful upload refreshes the program list so the grid shows the new name,
                 // size and checksum.
                 btnReadAllUserProgramSpecification_Click(sender, e);
@@ -204,12 +204,12 @@ namespace RALMEREL
                 return;
 
             int errorNo = 0;
-            int numberOfFirmware = 0;
+            int programAddress = 0;
             // The start address of the program selected in the grid is sent; with none selected,
             // 0 is sent.
-            int.TryParse(txtStartAdd.Text, out numberOfFirmware);
+            int.TryParse(txtStartAdd.Text, out programAddress);
             WelvaNor objWelvaNor = new WelvaNor();
-            objWelvaNor.ExecuteUserProgram(device, numberOfFirmware, ref errorNo);
+            objWelvaNor.ExecuteUserProgram(device, programAddress, ref errorNo);
 
 
             if (errorNo == WelvaNor.Error_Response.ERROR_DeviceSelected)

@@ -73,12 +73,12 @@ namespace RALMEREL
 		private void btnDeleteReport_Click(Object sender, EventArgs e)
 		{
 
-			string Serial_Number = "";
+			string deviceName = "";
 			WelvaNor m_Obj = new WelvaNor();
 
 			// select_Device writes through its ref arguments into the shared device, P_id and V_id
 			// fields, so the command below uses the device found here.
-			m_Obj.select_Device(USB_HID_Name, ref device, ref Serial_Number, ref P_id, ref V_id);
+			m_Obj.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
 						
 			int Error_Code = 0;
 			string response_OutputData = "";
@@ -119,10 +119,10 @@ namespace RALMEREL
 		private void btnDeleteAllReports_Click(Object sender, EventArgs e)
 		{
 
-			string Serial_Number = "";
+			string deviceName = "";
 			WelvaNor m_Obj = new WelvaNor();
 
-			m_Obj.select_Device(USB_HID_Name, ref device, ref Serial_Number, ref P_id, ref V_id);
+			m_Obj.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
 			
 			int Error_Code = 0;
 			string response_OutputData = "";
@@ -194,11 +194,11 @@ namespace RALMEREL
 
 		
 			WelvaNor m_obj = new WelvaNor();
-			string Serial_Number = "";
+			string deviceName = "";
 
 			
 
-			m_obj.select_Device(USB_HID_Name, ref device, ref Serial_Number, ref P_id, ref V_id);
+			m_obj.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
 			
 			
 			
@@ -248,10 +248,10 @@ namespace RALMEREL
 		private void btnExportAll_Click(Object sender, EventArgs e)
 		{
 			WelvaNor mObj = new WelvaNor();
-			DataTable[] tbla = new DataTable[rep.Length];
+			DataTable[] reportTables = new DataTable[rep.Length];
 			// GetReportDataTables returns one table per entry in rep, in the same order as the
 			// master grid rows.
-			tbla = mObj.GetReportDataTables(rep);
+			reportTables = mObj.GetReportDataTables(rep);
 
             // The default name carries a yyyyMMddHHmmss stamp, so exports made in different
             // seconds do not share a name.
@@ -262,7 +262,7 @@ namespace RALMEREL
 			{
 				return;
 			}
-			ExportToExcel(tbla, saveFileDialog1.FileName);
+			ExportToExcel(reportTables, saveFileDialog1.FileName);
 
 		}
 
@@ -368,8 +368,8 @@ namespace RALMEREL
 		private void btnExportSelected_Click(Object sender, EventArgs e)
 		{
 			WelvaNor mObj = new WelvaNor();
-			DataTable[] tbla = new DataTable[rep.Length];
-			tbla = mObj.GetReportDataTables(rep);
+			DataTable[] reportTables = new DataTable[rep.Length];
+			reportTables = mObj.GetReportDataTables(rep);
 			DataTable[] SelectedDataTable = new DataTable[DgvMaster.SelectedRows.Count];
 			int row_index = 0;
             // Rows are sorted by grid index so the export follows grid order, not the order in
@@ -378,9 +378,9 @@ namespace RALMEREL
 			foreach (DataGridViewRow item in selectedRows)
 			{
 				int intRowIndex = item.Index;
-				// The grid index doubles as the index into tbla, which depends on grid rows
+				// The grid index doubles as the index into reportTables, which depends on grid rows
 				// matching rep one to one.
-				SelectedDataTable[row_index] = tbla[intRowIndex];
+				SelectedDataTable[row_index] = reportTables[intRowIndex];
 				row_index++;
 			}
 

@@ -207,12 +207,12 @@ private bool create_File(  string fileName, int size,bool write_To_File,object s
         string fileAddr = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\RFiles";
                 if (!Directory.Exists(fileAddr))
             Directory.CreateDirectory(fileAddr);
-        string filePatch = fileAddr + "\\test data.txt";
+        string filePath = fileAddr + "\\test data.txt";
         // The reference file must exist even for calls with write_To_File false, so a missing file
         // stops the self-test before its first create.
-        if (!System.IO.File.Exists(filePatch))
+        if (!System.IO.File.Exists(filePath))
         {
-            System.Windows.Forms.MessageBox.Show(  "یافت نشد" + "  " + filePatch + " فایل ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
+            System.Windows.Forms.MessageBox.Show(  "یافت نشد" + "  " + filePath + " فایل ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                              MessageBoxOptions.RightAlign);
             return false;
         }
@@ -247,7 +247,7 @@ private bool create_File(  string fileName, int size,bool write_To_File,object s
             if (write_To_File)
             {
                 // حالا داده ها ا از فایل مشخص شده خوانده و در فایل ایجاد شده می نویسیم
-                byte[] txtBytes = System.IO.File.ReadAllBytes(filePatch);
+                byte[] txtBytes = System.IO.File.ReadAllBytes(filePath);
             
                 SetStatus(lblFrom, ""); ;
                 SetStatus(lblTotal, "");
@@ -395,10 +395,10 @@ private bool Delete_All_Files(object sender, EventArgs e)
 				btnReadFileProperty_Click(sender, e); //مشخصات فایل هایی که حذف نشده اند خوانده میشود
 		
 		      //کلاستر تفاضل ها پاک میشود
-				int _index = 0;
-				int maxSizee = 0;
+				int NOF = 0;
+				int NOUC = 0;
 				// errNum still holds the last delete result until WriteHardProperty overwrites it.
-				armC.WriteHardProperty(device,_index,maxSizee,ref errNum);
+				armC.WriteHardProperty(device,NOF,NOUC,ref errNum);
 				// The success message and one more grid refresh come only when this final step
 				// returns ErrNone.
 				if (errNum == WelvaNor.Error_Response.ErrNone)
@@ -444,7 +444,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
 }
         /// <summary>
         /// Reads the error status saved in the device file status.txt. The grid must be refreshed
-        /// first, because the file's creation value is taken from the grid's data source.
+        /// first, because the file's size is taken from the grid's data source.
         /// </summary>
         private void btnReadErrors_Click(object sender, EventArgs e)
         {
@@ -470,9 +470,9 @@ private bool Delete_All_Files(object sender, EventArgs e)
 			SetStatus(txtLowPowerError, "");
             System.Threading.Thread.Sleep(50);
 
-            int createdDate = 0;
+            int fileSize = 0;
             // Assumes the grid is bound to a DataTable. Column 1 holds the file name and column 3
-            // its creation value.
+            // its size.
             System.Data.DataTable dt = dgvReadFileProperty.DataSource as System.Data.DataTable;
             bool isFound = false;
             if (dt.Rows.Count > 0)
@@ -483,7 +483,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
                     // still match.
                     if (dt.Rows[i].ItemArray[1].ToString().Trim() == fileName)
                     {
-                        createdDate = Convert.ToInt32(dt.Rows[i].ItemArray[3]);
+                        fileSize = Convert.ToInt32(dt.Rows[i].ItemArray[3]);
                         isFound = true;
                         break;
                     }
@@ -497,9 +497,9 @@ private bool Delete_All_Files(object sender, EventArgs e)
                                                           MessageBoxOptions.RightAlign);
                return;
             }
-            // A creation value of 0 is treated as the file holding no usable data, and
+            // A size of 0 is treated as the file holding no usable data, and
             // ErrorsOffStatus is not called.
-            if (createdDate == 0)
+            if (fileSize == 0)
             {
                 System.Windows.Forms.MessageBox.Show( "اطلاعات مورد نظر در فایل یافت نشد ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                       MessageBoxOptions.RightAlign);
@@ -507,7 +507,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
             }
             // Fills every ref output. The error fields are written to the text boxes before
             // `errors` is checked, so they show even when a code is reported.
-            armC.ErrorsOffStatus(device, fileName, createdDate, ref errChar, ref errDate, ref errTime, ref errors, ref blueLedErr, ref fileErr, ref RTCErr, ref lowPowerErr);
+            armC.ErrorsOffStatus(device, fileName, fileSize, ref errChar, ref errDate, ref errTime, ref errors, ref blueLedErr, ref fileErr, ref RTCErr, ref lowPowerErr);
             txtErrDate.Text = errDate;
 			txtErrTime.Text = errTime;
 			txtErrChar.Text = errChar.ToString();
@@ -769,11 +769,11 @@ private bool Delete_All_Files(object sender, EventArgs e)
                     System.Data.DataTable masterDT = new System.Data.DataTable();  // جدول پایه ستون ها
                     // The From value is passed on, raised to at least 1. For example, From = 0
                     // becomes 1 and From = 5 stays 5.
-                    int format = Convert.ToInt32 (txtRepFrom.Text);
-                    if (format < 1) format = 1;
+                    int firstNumber = Convert.ToInt32 (txtRepFrom.Text);
+                    if (firstNumber < 1) firstNumber = 1;
                     // The DataTable made on the line above is replaced by the one
                     // GetmasterDataTable returns.
-                    masterDT = armC.GetmasterDataTable(rep, format);
+                    masterDT = armC.GetmasterDataTable(rep, firstNumber);
                     DgvMaster.DataSource = masterDT;
                     DgvMaster.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
                 }

@@ -379,9 +379,9 @@ namespace RALMEREL
         }
         private void btnDeviceModel_Click(object sender, EventArgs e)
         {
-            string serialname = "";
+            string deviceName = "";
             WelvaNor comm = new WelvaNor();
-            comm.select_Device(USB_HID_Name, ref device, ref serialname, ref P_id, ref V_id);
+            comm.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
             Int32 ercode = 0;
             string data = "";
 
@@ -505,33 +505,33 @@ namespace RALMEREL
         private void btnBufferSize_Click(object sender, EventArgs e)
         {
             System.Threading.Thread.Sleep(100);
-            Int32 r = 0;
+            Int32 ercode = 0;
             Int32 retSize = 0;
             WelvaNor comm = new WelvaNor();
-            comm.ReadUsb_BufferSize(device, ref retSize, ref r);
-            if (r == WelvaNor.Error_Response.ErrNone)
+            comm.ReadUsb_BufferSize(device, ref retSize, ref ercode);
+            if (ercode == WelvaNor.Error_Response.ErrNone)
             {
                 WelvaNor.BufferSize = retSize;
                 return;
             }
-            if (r == WelvaNor.Error_Response.ERROR_DeviceSelected)
+            if (ercode == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
                 MessageBox.Show("دستگاهی انتخاب نشده است"
                         + System.Environment.NewLine
-                        + " کد خطا :" + r.ToString(), "خطا", MessageBoxButtons.OK,
+                        + " کد خطا :" + ercode.ToString(), "خطا", MessageBoxButtons.OK,
                                                     System.Windows.Forms.MessageBoxIcon.Error,
                                                     System.Windows.Forms.MessageBoxDefaultButton.Button1,
                                                     System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return;
             }
-            if (r == WelvaNor.Error_Response.Err_Stream_Write)
+            if (ercode == WelvaNor.Error_Response.Err_Stream_Write)
             {
-                Msb_ErrConnection(r);
+                Msb_ErrConnection(ercode);
                 return;
             }
             else
             {
-                MessageBox.Show(r.ToString() + " " + System.Environment.NewLine + "خطا درخواندن سایز بافر=کد خطا "
+                MessageBox.Show(ercode.ToString() + " " + System.Environment.NewLine + "خطا درخواندن سایز بافر=کد خطا "
                        , "خطا", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
             }
         }
@@ -559,13 +559,13 @@ namespace RALMEREL
             string createDate = "";
             string createTime = "";
             Int64 maxSize = 0;
-            Int32 firstSectorNum = 0;
+            Int32 startAddress = 0;
             char Status = ' ';
-            int Register = 0;
+            int checkSum = 0;
             WelvaNor comm = new WelvaNor();
             comm.ReadUserProgramsSpecification(device, Convert.ToByte(txtNOAPPRead.Text), ref fileName,
-                    ref maxSize, ref createDate, ref createTime, ref firstSectorNum,
-                    ref Status, ref Register, ref ercode);
+                    ref maxSize, ref createDate, ref createTime, ref startAddress,
+                    ref Status, ref checkSum, ref ercode);
 
             if (ercode == WelvaNor.Error_Response.ERROR_DeviceSelected)
             {
@@ -592,9 +592,9 @@ namespace RALMEREL
                 txtReadTimeH.Text = createTime.Substring(0, 2);
                 txtReadTimeM.Text = createTime.Substring(2, 2);
                 txtReadTimeS.Text = createTime.Substring(4, 2);
-                txtStartAdd.Text = firstSectorNum.ToString();
+                txtStartAdd.Text = startAddress.ToString();
                 txtStatus.Text = Convert.ToString(Status);
-                txtXOR.Text = Register.ToString();
+                txtXOR.Text = checkSum.ToString();
      
             }
             txtErrReadUserProgramSpecification.Text = ercode.ToString();
