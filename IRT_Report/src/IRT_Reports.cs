@@ -1611,7 +1611,7 @@ namespace IRT_Report
                 FromIndex = 1;
             }
 
-            IRT.Delete_Report_number(device, ref DeviceModel, ref error1, Convert.ToInt32(FromIndex), Convert.ToInt32(ToIndex));
+            IRT.Delete_Report_number(device, ref DeviceModel, ref error1, FromIndex, ToIndex);
             System.Threading.Thread.Sleep(50);
             // Any non-success code sets deleteFailed, so the completion handler clears the grid.
             if (error1 != WelvaNor.Error_Response.ErrNone)
@@ -1687,7 +1687,7 @@ namespace IRT_Report
                 // the gap. With g_from_index 5 and rows 2, 3 and 7 selected, the numbers sent are
                 // 7, 7 and 10.
                 int index = item.Index + j + g_from_index - 1;
-                IRT.Delete_Report_number(device, ref DeviceModel, ref error1, Convert.ToInt32(index), Convert.ToInt32(index));
+                IRT.Delete_Report_number(device, ref DeviceModel, ref error1, index, index);
                 j--;
                 System.Threading.Thread.Sleep(50);
                 // The first failure stops the loop; reports already deleted stay deleted.
@@ -1812,7 +1812,7 @@ namespace IRT_Report
             {
                 // Any exception from the network call or from parsing the reply ends here, and its
                 // message is shown.
-                MessageBox.Show("خطا در ارسال اطلاعات" +Environment.NewLine +" کد خطا :" + x.Message.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("خطا در ارسال اطلاعات" +Environment.NewLine +" کد خطا :" + x.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
           
             }
 

@@ -195,7 +195,7 @@ namespace RALMEREL
             // The erase type is the combo position plus one, so the combo items must stay in the
             // device's type order. The first item sends 1. The test above checks
             // cmbEraseType.Text, not SelectedIndex, so typed text with no selection would send 0.
-            int EraseType = Convert.ToInt32(cmbEraseType.SelectedIndex + 1);
+            int EraseType = cmbEraseType.SelectedIndex + 1;
             // Erase gets much longer timeouts than the other commands: 20 s to write and 100 s to
             // read.
             WelvaNor dc = new WelvaNor() { WriteTimeOut = 20000,ReadTimeOut = 100000} ;
@@ -531,7 +531,7 @@ namespace RALMEREL
                 {
                     if ((fileStream = openFileDialog1.OpenFile()) != null)
                     {
-                        path = openFileDialog1.FileName.ToString();
+                        path = openFileDialog1.FileName;
                         NameFrm = Path.GetFileNameWithoutExtension(path);
 
                         // The file is read a second time by path while the dialog's stream is

@@ -283,7 +283,7 @@ namespace RALMEREL
             txtTimeAPF.Text = TimeAPF;
             txtDateLowPower.Text = DateLowPower;
             txtTimeLowPower.Text = TimeLowPower;
-            txtTypeOfPowerOff.Text = typeOfPowerOff.ToString();
+            txtTypeOfPowerOff.Text = typeOfPowerOff;
             txtPowerOffStatusErr.Text = ErrorCode.ToString();
             if (ErrorCode == WelvaNor.Error_Response.ErrNone)
             { return; }

@@ -59,7 +59,7 @@ namespace RALMEREL
                     myStream = openFileDialog1.OpenFile();
                     if (myStream != null)
                     {
-                        tmpFile = openFileDialog1.FileName.ToString();
+                        tmpFile = openFileDialog1.FileName;
                         //-------------------------------
                         buffer = File.ReadAllBytes(tmpFile);
                         char[] separator = { '\\' };
@@ -194,7 +194,7 @@ namespace RALMEREL
                 if (!Read_data(strSelectedField, FilePath)) return;
                 MessageBox.Show("Read Data Successfully\r\n" +
                                 "فایلی با نام\r\n" +
-                                strSelectedField.Trim().ToString() +
+                                strSelectedField.Trim() +
                                 "\r\nدر مسیر\r\n" +
                                 FnPath + "\r\nایجاد شد");
                 //------------------------------------------------
@@ -207,7 +207,7 @@ namespace RALMEREL
             else
             {
                 if (MessageBox.Show("فایلی با نام\r\n" +
-                                strSelectedField.Trim().ToString() +
+                                strSelectedField.Trim() +
                                 "\r\nدر مسیر\r\n" +
                                 FnPath + "\r\nوجود دارد\r\nآیا روی فایل موجود بازنویسی شود؟",
                                 "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) !=
@@ -216,7 +216,7 @@ namespace RALMEREL
                 if (!Read_data(strSelectedField, FilePath)) return;
                 MessageBox.Show("Read Data Successfully\r\n" +
                                 "فایلی با نام\r\n" +
-                                strSelectedField.Trim().ToString() +
+                                strSelectedField.Trim() +
                                 "\r\nدر مسیر\r\n" +
                                 FnPath + "\r\nایجاد شد");
                 //-------------------------------------------------------------
@@ -526,14 +526,14 @@ namespace RALMEREL
                 sw.Close();
                 MessageBox.Show("Read Data Successfully\r\n" +
                                                 "فایلی با نام\r\n" +
-                                                strSelectedField.Trim().ToString() +
+                                                strSelectedField.Trim() +
                                                 "\r\nدر مسیر\r\n" +
                                                 FnPath + "\r\nایجاد شد");
             }
             else
             {
                 if (MessageBox.Show("فایلی با نام\r\n" +
-                                                strSelectedField.Trim().ToString() +
+                                                strSelectedField.Trim() +
                                                 "\r\nدر مسیر\r\n" +
                                                 FnPath + "\r\nوجود دارد\r\nآیا روی فایل موجود بازنویسی شود؟",
                                                 "",MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) ==

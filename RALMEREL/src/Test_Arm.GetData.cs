@@ -114,7 +114,7 @@ namespace RALMEREL
                         sw2.Close();
 
                         Invoke((Action)(() => {
-                            MessageBox.Show("Read Data Successfully\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
+                            MessageBox.Show("Read Data Successfully\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
                         }));
 
                         var filePath = path1;
@@ -123,7 +123,7 @@ namespace RALMEREL
                         string argument = "/select, \"" + filePath + "\"";
                         Process.Start("explorer.exe", argument);
                     }
-                    else if (MessageBox.Show("فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                    else if (MessageBox.Show("فایلی با نام" + "\r\n" + strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                     {
                         string path1 = AppRFile + "\\" + strSelectedField.Trim();
                         var fs = File.Create(path1);
@@ -132,7 +132,7 @@ namespace RALMEREL
                         StreamWriter sw2 = new StreamWriter(path1);
                         sw2.Write(fileText);
                         sw2.Close();
-                        MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
+                        MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
 
                         var filePath = path1;
                         string argument = "/select, \"" + filePath + "\"";

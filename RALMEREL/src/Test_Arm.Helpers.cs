@@ -139,7 +139,7 @@ namespace RALMEREL
                         myStream = openFileDialog1.OpenFile();
                         if ((myStream != null))
                         {
-                            fname = openFileDialog1.FileName.ToString();
+                            fname = openFileDialog1.FileName;
                         }
                     }
                     catch (Exception ex)
@@ -174,7 +174,7 @@ namespace RALMEREL
                         return;
                     }
                 }
-                else if ((MessageBox.Show("فایلی با نام" + System.Environment.NewLine + file_name.Trim().ToString() + System.Environment.NewLine + "در مسیر" + System.Environment.NewLine + currentpath + System.Environment.NewLine + "وجود دارد" + System.Environment.NewLine + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == System.Windows.Forms.DialogResult.Yes))
+                else if ((MessageBox.Show("فایلی با نام" + System.Environment.NewLine + file_name.Trim() + System.Environment.NewLine + "در مسیر" + System.Environment.NewLine + currentpath + System.Environment.NewLine + "وجود دارد" + System.Environment.NewLine + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == System.Windows.Forms.DialogResult.Yes))
                 {
                     if (Read_data(file_name, deviceFileName) == false)
                     {
@@ -491,7 +491,7 @@ namespace RALMEREL
                     myStream = openFileDialog1.OpenFile();
                     if ((myStream != null))
                     {
-                        fname = openFileDialog1.FileName.ToString();
+                        fname = openFileDialog1.FileName;
                         data = File.ReadAllBytes(fname);
                         int fileLength = data.Length;
                         if (fileLength > 264)

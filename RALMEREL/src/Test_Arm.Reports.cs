@@ -319,7 +319,7 @@ namespace RALMEREL
             // the out values hold.
             txtErrDate.Text = strDate;
             txtErrTime.Text = strTime;
-            txtErrChar.Text = ErrChar.ToString();
+            txtErrChar.Text = ErrChar;
             txtErrorsErr.Text = ErrorsOff.ToString();
             txtBlueErr.Text = BlueOff.ToString();
             txtFileErr.Text = ErrFileOff.ToString();

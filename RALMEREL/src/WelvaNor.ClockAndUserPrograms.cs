@@ -285,7 +285,7 @@ namespace RALMEREL
              int Command = 0xEAD6;
              // This command has no data bytes, so the checksum and terminator sit at the fixed
              // offsets of the bare frame.
-             byte framelen = (byte)((this.constant_command_frame_len));
+             byte framelen = this.constant_command_frame_len;
 
              byte[] Prepeared_Frame = Prepear_frame_part(framelen, Command);
 
@@ -561,7 +561,7 @@ namespace RALMEREL
                 // Each character is converted to one byte, so a character above 255 makes
                 // Convert.ToByte throw.
                 Prepeared_Frame[Dataoffset + i] = System.Convert.ToByte(FName[i]);
-                CheckSum ^= System.Convert.ToByte(Prepeared_Frame[Dataoffset + i]);
+                CheckSum ^= Prepeared_Frame[Dataoffset + i];
             }
             Dataoffset += i;
 
@@ -573,9 +573,9 @@ namespace RALMEREL
             }
             // The size is stored low byte first. For example, 1000 (0x03E8) is sent as E8 03.
             Prepeared_Frame[Dataoffset] = System.Convert.ToByte(FSize % 0x100);
-            CheckSum ^= System.Convert.ToByte(Prepeared_Frame[Dataoffset]); 
+            CheckSum ^= Prepeared_Frame[Dataoffset]; 
             Prepeared_Frame[Dataoffset + 1] = System.Convert.ToByte(FSize / 0x100);
-            CheckSum ^= System.Convert.ToByte(Prepeared_Frame[Dataoffset + 1]); ; 
+            CheckSum ^= Prepeared_Frame[Dataoffset + 1]; 
             Dataoffset += 2;
 
             for (i = 0; i < 8; i++)
@@ -583,14 +583,14 @@ namespace RALMEREL
                 // RDate must have at least 8 characters and RTime at least 6, for example
                 // "20240307" and "142530". Shorter strings throw.
                 Prepeared_Frame[Dataoffset + i] = System.Convert.ToByte(RDate[i]);
-                CheckSum ^= System.Convert.ToByte(Prepeared_Frame[Dataoffset + i]);
+                CheckSum ^= Prepeared_Frame[Dataoffset + i];
             }
             Dataoffset += i;
 
             for (i = 0; i < 6; i++)
             {
                 Prepeared_Frame[Dataoffset + i] = System.Convert.ToByte(RTime[i]);
-                CheckSum ^= System.Convert.ToByte(Prepeared_Frame[Dataoffset + i]);
+                CheckSum ^= Prepeared_Frame[Dataoffset + i];
             }
             Dataoffset += i;
 
@@ -598,22 +598,22 @@ namespace RALMEREL
             // sent as 45 23 01. Addresses of 0x1000000 or more make the top byte overflow in
             // Convert.ToByte.
             Prepeared_Frame[Dataoffset] = System.Convert.ToByte(StartAdd % 0x100);
-            CheckSum ^= System.Convert.ToByte(Prepeared_Frame[Dataoffset]); 
+            CheckSum ^= Prepeared_Frame[Dataoffset]; 
 
             Prepeared_Frame[Dataoffset + 1] = System.Convert.ToByte((StartAdd / 0x100) % 0x100);
-            CheckSum ^= System.Convert.ToByte(Prepeared_Frame[Dataoffset + 1]); 
+            CheckSum ^= Prepeared_Frame[Dataoffset + 1]; 
             
             Prepeared_Frame[Dataoffset + 2] = System.Convert.ToByte((StartAdd / 0x010000));
-            CheckSum ^= System.Convert.ToByte(Prepeared_Frame[Dataoffset + 2]); 
+            CheckSum ^= Prepeared_Frame[Dataoffset + 2]; 
             Dataoffset += 3;
 
             Prepeared_Frame[Dataoffset] = System.Convert.ToByte(Status);
-            CheckSum ^= System.Convert.ToByte(Prepeared_Frame[Dataoffset]); 
+            CheckSum ^= Prepeared_Frame[Dataoffset]; 
             Dataoffset += 1;
 
             // The inner checksum covers only the entry fields. The frame checksum written next
             // covers the whole frame, including this byte.
-            Prepeared_Frame[Dataoffset] = System.Convert.ToByte(CheckSum);
+            Prepeared_Frame[Dataoffset] = CheckSum;
             Dataoffset += 1;
 
             Prepeared_Frame[Dataoffset] = calculate_checksum(Prepeared_Frame);
@@ -1113,7 +1113,7 @@ namespace RALMEREL
 
                  int totallength = Convert.ToInt32(data_length / maxpacket);
                  int totallength1 = totallength * Convert.ToInt32(maxpacket);
-                 progbar.Maximum = Convert.ToInt32(totallength1);
+                 progbar.Maximum = totallength1;
 
                  int total_KB_lines = data_length / 1024;
                  total.Text = total_KB_lines.ToString() + " KB";
@@ -1313,7 +1313,7 @@ namespace RALMEREL
                 // The bar maximum is the byte count, so each packet advances it by its payload
                 // size.
                 int totallength1 = data_length;
-                progbar.Maximum = Convert.ToInt32(totallength1);
+                progbar.Maximum = totallength1;
 
                 // The sizes shown are whole kilobytes rounded down, so a file under 1024 bytes
                 // shows "0 KB".

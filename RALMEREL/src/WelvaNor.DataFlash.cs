@@ -1046,7 +1046,7 @@ namespace RALMEREL
                     if (receivedBuffer_header[rep_offset_] == 0)
                     {
                         //buffer size.
-                        BufferSize = (Convert.ToInt32(receivedBuffer_header[10]) * 256) + Convert.ToInt32(receivedBuffer_header[9]);
+                        BufferSize = (receivedBuffer_header[10] * 256) + receivedBuffer_header[9];
                     }
                     else
                     {
@@ -1101,9 +1101,9 @@ namespace RALMEREL
                     if (receivedBuffer_header[rep_offset_] == 0)
                     {
                         //flash size.....
-                        FlashSize = Convert.ToInt32(receivedBuffer_header[12]) * Convert.ToInt32(Math.Pow(256, 3))
-                            + Convert.ToInt32(receivedBuffer_header[11]) * Convert.ToInt32(Math.Pow(256, 2))
-                            + (Convert.ToInt32(receivedBuffer_header[10]) * 256) + Convert.ToInt32(receivedBuffer_header[9]);//
+                        FlashSize = receivedBuffer_header[12] * Convert.ToInt32(Math.Pow(256, 3))
+                            + receivedBuffer_header[11] * Convert.ToInt32(Math.Pow(256, 2))
+                            + (receivedBuffer_header[10] * 256) + receivedBuffer_header[9];//
                     }
                     else
                     {

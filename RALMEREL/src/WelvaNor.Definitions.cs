@@ -36,8 +36,8 @@ using System.Globalization;
                     int year1 = Convert.ToInt32(DateErr.Substring(0, 4), 16);
                     int Month1 = Convert.ToInt32(DateErr.Substring(4, 2), 16);
                     int Day1 = Convert.ToInt32(DateErr.Substring(6, 2), 16);
-                    DateErr = Convert.ToString(year1) + "/" + Convert.ToString(Month1.ToString("00"))
-                      + "/" + Convert.ToString(Day1.ToString("00"));
+                    DateErr = Convert.ToString(year1) + "/" + Month1.ToString("00")
+                      + "/" + Day1.ToString("00");
 
 
 
@@ -54,9 +54,9 @@ using System.Globalization;
                     int min1 = Convert.ToInt32(TimeErr.Substring(2, 2), 16);
                     int sec1 = Convert.ToInt32(TimeErr.Substring(4, 2), 16);
 
-                    TimeErr = Convert.ToString(hour1.ToString("00")) + ":" +
-                        Convert.ToString(min1.ToString("00")) + ":" +
-                        Convert.ToString(sec1.ToString("00"));
+                    TimeErr = hour1.ToString("00") + ":" +
+                        min1.ToString("00") + ":" +
+                        sec1.ToString("00");
 
 
 
@@ -72,7 +72,7 @@ using System.Globalization;
                 catch { }
                 try
                     {
-                        string CharErrBin = Convert.ToString(Convert.ToInt32(CharErr), 2).ToString().PadLeft(4, '0');
+                        string CharErrBin = Convert.ToString(Convert.ToInt32(CharErr), 2).PadLeft(4, '0');
                         WifiErr = Convert.ToInt32(CharErrBin.Substring(CharErrBin.Length - 1, 1));
                         FlashErr = Convert.ToInt32(CharErrBin.Substring(CharErrBin.Length - 2, 1));
                         RTCErr = Convert.ToInt32(CharErrBin.Substring(CharErrBin.Length - 3, 1));

@@ -22,13 +22,13 @@ namespace RALMEREL
             int Command_Frame_Lenth = 0;
             int Response_Frame_Lenth = 0;
 
-            Command_Frame_Lenth = Convert.ToInt32(Command_frame[3]) * 256 * 256 +
-                            Convert.ToInt32(Command_frame[2]) * 256 +
-                            Convert.ToInt32(Command_frame[1]);
+            Command_Frame_Lenth = Command_frame[3] * 256 * 256 +
+                            Command_frame[2] * 256 +
+                            Command_frame[1];
 
-            Response_Frame_Lenth = Convert.ToInt32(Response_frame[4]) * 256 * 256 +
-                                   Convert.ToInt32(Response_frame[3]) * 256 +
-                                   Convert.ToInt32(Response_frame[2]);
+            Response_Frame_Lenth = Response_frame[4] * 256 * 256 +
+                                   Response_frame[3] * 256 +
+                                   Response_frame[2];
 
             // Worked example: if the response length bytes are 0x10 0x00 0x00, the frame length is
             // 16. With constant_response_len = 10, the data is 6 bytes.
@@ -81,8 +81,8 @@ namespace RALMEREL
 
             // Only two length bytes are read here, while get_Receive_Data reads three. Frames of
             // 64 KB or more would disagree between the two.
-            int Response_Frame_Lenth = Convert.ToInt32(Response_frame[3]) * 256 +
-                                       Convert.ToInt32(Response_frame[2]);
+            int Response_Frame_Lenth = Response_frame[3] * 256 +
+                                       Response_frame[2];
 
             if (Command_frame[frame_header_offset] == Response_frame[frame_header_offset + 1]) //Header
             {
@@ -796,7 +796,7 @@ namespace RALMEREL
                     int month = Convert.ToInt32(voltage_date.Substring(4, 2), 16);
                     int day = Convert.ToInt32(voltage_date.Substring(6, 2), 16);
 
-                    voltage_date = Convert.ToString(year) + "/" + Convert.ToString(month.ToString("00")) + "/" + Convert.ToString(day.ToString("00"));
+                    voltage_date = Convert.ToString(year) + "/" + month.ToString("00") + "/" + day.ToString("00");
                 }
                 catch
                 {
@@ -813,7 +813,7 @@ namespace RALMEREL
                     int min = Convert.ToInt32(voltage_time.Substring(2, 2), 16);
                     int sec = Convert.ToInt32(voltage_time.Substring(4, 2), 16);
 
-                    voltage_time = Convert.ToString(hour.ToString("00")) + ":" + Convert.ToString(min.ToString("00")) + ":" + Convert.ToString(sec.ToString("00"));
+                    voltage_time = hour.ToString("00") + ":" + min.ToString("00") + ":" + sec.ToString("00");
                 }
                 catch { }
             }
@@ -837,7 +837,7 @@ namespace RALMEREL
                 int year = Convert.ToInt32(DateUser.Substring(0, 4), 16);
                 int month = Convert.ToInt32(DateUser.Substring(4, 2), 16);
                 int day = Convert.ToInt32(DateUser.Substring(6, 2), 16);
-                DateUser = Convert.ToString(year) + "/" + Convert.ToString(month.ToString("00")) + "/" + Convert.ToString(day.ToString("00"));
+                DateUser = Convert.ToString(year) + "/" + month.ToString("00") + "/" + day.ToString("00");
 
                 for (int i = 27; i <= 32; i++)
                 {
@@ -846,7 +846,7 @@ namespace RALMEREL
                 int hour = Convert.ToInt32(TimeUser.Substring(0, 2), 16);
                 int min = Convert.ToInt32(TimeUser.Substring(2, 2), 16);
                 int sec = Convert.ToInt32(TimeUser.Substring(4, 2), 16);
-                TimeUser = Convert.ToString(hour.ToString("00")) + ":" + Convert.ToString(min.ToString("00")) + ":" + Convert.ToString(sec.ToString("00"));
+                TimeUser = hour.ToString("00") + ":" + min.ToString("00") + ":" + sec.ToString("00");
 
                 for (int i = 38; i <= 45; i++)
                 {
@@ -855,7 +855,7 @@ namespace RALMEREL
                 year = Convert.ToInt32(DateAPF.Substring(0, 4), 16);
                 month = Convert.ToInt32(DateAPF.Substring(4, 2), 16);
                 day = Convert.ToInt32(DateAPF.Substring(6, 2), 16);
-                DateAPF = Convert.ToString(year) + "/" + Convert.ToString(month.ToString("00")) + "/" + Convert.ToString(day.ToString("00"));
+                DateAPF = Convert.ToString(year) + "/" + month.ToString("00") + "/" + day.ToString("00");
 
                 for (int i = 46; i <= 51; i++)
                 {
@@ -864,7 +864,7 @@ namespace RALMEREL
                 hour = Convert.ToInt32(TimeAPF.Substring(0, 2), 16);
                 min = Convert.ToInt32(TimeAPF.Substring(2, 2), 16);
                 sec = Convert.ToInt32(TimeAPF.Substring(4, 2), 16);
-                TimeAPF = Convert.ToString(hour.ToString("00")) + ":" + Convert.ToString(min.ToString("00")) + ":" + Convert.ToString(sec.ToString("00"));
+                TimeAPF = hour.ToString("00") + ":" + min.ToString("00") + ":" + sec.ToString("00");
 
                 for (int i = 57; i <= 64; i++)
                 {
@@ -873,7 +873,7 @@ namespace RALMEREL
                 year = Convert.ToInt32(DateLP.Substring(0, 4), 16);
                 month = Convert.ToInt32(DateLP.Substring(4, 2), 16);
                 day = Convert.ToInt32(DateLP.Substring(6, 2), 16);
-                DateLP = Convert.ToString(year) + "/" + Convert.ToString(month.ToString("00")) + "/" + Convert.ToString(day.ToString("00"));
+                DateLP = Convert.ToString(year) + "/" + month.ToString("00") + "/" + day.ToString("00");
 
                 for (int i = 65; i <= 70; i++)
                 {
@@ -882,7 +882,7 @@ namespace RALMEREL
                 hour = Convert.ToInt32(TimeLP.Substring(0, 2), 16);
                 min = Convert.ToInt32(TimeLP.Substring(2, 2), 16);
                 sec = Convert.ToInt32(TimeLP.Substring(4, 2), 16);
-                TimeLP = Convert.ToString(hour.ToString("00")) + ":" + Convert.ToString(min.ToString("00")) + ":" + Convert.ToString(sec.ToString("00"));
+                TimeLP = hour.ToString("00") + ":" + min.ToString("00") + ":" + sec.ToString("00");
 
                 TypeOfPowerOff = Strings.Chr(Datas[90]).ToString();
             }
@@ -907,7 +907,7 @@ namespace RALMEREL
                     int year = Convert.ToInt32(DateUser.Substring(0, 4), 16);
                     int month = Convert.ToInt32(DateUser.Substring(4, 2), 16);
                     int day = Convert.ToInt32(DateUser.Substring(6, 2), 16);
-                    DateUser = Convert.ToString(year) + "/" + Convert.ToString(month.ToString("00")) + "/" + Convert.ToString(day.ToString("00"));
+                    DateUser = Convert.ToString(year) + "/" + month.ToString("00") + "/" + day.ToString("00");
                 }
                 catch { }
                 try
@@ -919,7 +919,7 @@ namespace RALMEREL
                     int hour = Convert.ToInt32(TimeUser.Substring(0, 2), 16);
                     int min = Convert.ToInt32(TimeUser.Substring(2, 2), 16);
                     int sec = Convert.ToInt32(TimeUser.Substring(4, 2), 16);
-                    TimeUser = Convert.ToString(hour.ToString("00")) + ":" + Convert.ToString(min.ToString("00")) + ":" + Convert.ToString(sec.ToString("00"));
+                    TimeUser = hour.ToString("00") + ":" + min.ToString("00") + ":" + sec.ToString("00");
                 }
                 catch { }
                 try
@@ -931,7 +931,7 @@ namespace RALMEREL
                     int year = Convert.ToInt32(DateAPF.Substring(0, 4), 16);
                     int month = Convert.ToInt32(DateAPF.Substring(4, 2), 16);
                     int day = Convert.ToInt32(DateAPF.Substring(6, 2), 16);
-                    DateAPF = Convert.ToString(year) + "/" + Convert.ToString(month.ToString("00")) + "/" + Convert.ToString(day.ToString("00"));
+                    DateAPF = Convert.ToString(year) + "/" + month.ToString("00") + "/" + day.ToString("00");
                 }
                 catch { }
                 try
@@ -943,7 +943,7 @@ namespace RALMEREL
                     int hour = Convert.ToInt32(TimeAPF.Substring(0, 2), 16);
                     int min = Convert.ToInt32(TimeAPF.Substring(2, 2), 16);
                     int sec = Convert.ToInt32(TimeAPF.Substring(4, 2), 16);
-                    TimeAPF = Convert.ToString(hour.ToString("00")) + ":" + Convert.ToString(min.ToString("00")) + ":" + Convert.ToString(sec.ToString("00"));
+                    TimeAPF = hour.ToString("00") + ":" + min.ToString("00") + ":" + sec.ToString("00");
                 }
                 catch { }
                 try
@@ -955,7 +955,7 @@ namespace RALMEREL
                     int year = Convert.ToInt32(DateLP.Substring(0, 4), 16);
                     int month = Convert.ToInt32(DateLP.Substring(4, 2), 16);
                     int day = Convert.ToInt32(DateLP.Substring(6, 2), 16);
-                    DateLP = Convert.ToString(year) + "/" + Convert.ToString(month.ToString("00")) + "/" + Convert.ToString(day.ToString("00"));
+                    DateLP = Convert.ToString(year) + "/" + month.ToString("00") + "/" + day.ToString("00");
                 }
                 catch { }
                 try
@@ -967,7 +967,7 @@ namespace RALMEREL
                     int hour = Convert.ToInt32(TimeLP.Substring(0, 2), 16);
                     int min = Convert.ToInt32(TimeLP.Substring(2, 2), 16);
                     int sec = Convert.ToInt32(TimeLP.Substring(4, 2), 16);
-                    TimeLP = Convert.ToString(hour.ToString("00")) + ":" + Convert.ToString(min.ToString("00")) + ":" + Convert.ToString(sec.ToString("00"));
+                    TimeLP = hour.ToString("00") + ":" + min.ToString("00") + ":" + sec.ToString("00");
                 }
                 catch { }
                 try

@@ -690,7 +690,7 @@ namespace RALMEREL
                             if (destinationArray[Info_index] == 0)
                             {
                                 // The contrast value is the byte right after the status byte.
-                                Contrast = Convert.ToInt32(destinationArray[this.frame_data_offset + 1 + 1]);
+                                Contrast = destinationArray[this.frame_data_offset + 1 + 1];
                                 return;
                             }
                             ErrNom = WelvaNor.Error_Response.Err_Execute;
@@ -734,8 +734,8 @@ namespace RALMEREL
                     {
                         if (this.check_Data_Receive_Validate(buffer1, destinationArray, ref received))
                         {
-                            int Len_index = Convert.ToInt32(destinationArray[3]);//receiveFrameLength
-                            int FC_index = Convert.ToInt32(destinationArray[2]);//receiveFU
+                            int Len_index = destinationArray[3];//receiveFrameLength
+                            int FC_index = destinationArray[2];//receiveFU
                             int Info_index = this.frame_data_offset + 1;
                             byte[] receive_Data = this.get_Receive_Data(buffer1, destinationArray);
                             // On a nonzero status the first payload byte becomes ErrNom, so the

@@ -148,7 +148,7 @@ namespace RALMEREL
                 {
                     if ((myStream = openFileDialog1.OpenFile()) != null)
                     {
-                        file = openFileDialog1.FileName.ToString();
+                        file = openFileDialog1.FileName;
                         data = File.ReadAllBytes(file);
 
                         int length = data.Length;
@@ -648,7 +648,7 @@ namespace RALMEREL
             txtTimeAPF.Text = APFTime;
             txtDateLowPower.Text = LowPowerDate;
             txtTimeLowPower.Text = LowPowerTime;
-            txtTypeOfPowerOff.Text = TypeOfPowerOff.ToString();
+            txtTypeOfPowerOff.Text = TypeOfPowerOff;
             txtPowerOffStatusErr.Text = Err.ToString();
 
             if (Err == WelvaNor.Error_Response.ErrNone)

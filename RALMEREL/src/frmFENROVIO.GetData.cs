@@ -99,7 +99,7 @@ namespace RALMEREL
                         this.Invoke(new Action(() =>
                             MessageBox.Show(
                                 "Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" +
-                                strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" +
+                                strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" +
                                 "ایجاد شد")));
 
                         var fileName = path;
@@ -114,7 +114,7 @@ namespace RALMEREL
                         // Choosing No leaves the existing file as it is and does not open
                         // Explorer.
                         if (MessageBox.Show(
-                            @"فایلی با نام" + "\r\n" + strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" +
+                            @"فایلی با نام" + "\r\n" + strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" +
                             AppRFile + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                             MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -128,7 +128,7 @@ namespace RALMEREL
                             swRFile.Close();
                             MessageBox.Show(
                                 "Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" +
-                                strSelectedField.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" +
+                                strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" +
                                 "ایجاد شد");
                             var fileName = path;
                             string argument = "/select, \"" + fileName + "\"";

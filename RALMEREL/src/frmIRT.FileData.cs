@@ -311,11 +311,11 @@ namespace RALMEREL
                 StreamWriter sw = new StreamWriter(pathString, false, Encoding.GetEncoding("ISO-8859-1")); //write the content into the file
                 sw.Write(ret_data);
                 sw.Close();
-                MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + textname.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + workPath + "\r\n" + "ایجاد شد");
+                MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + textname.Trim() + "\r\n" + "در مسیر" + "\r\n" + workPath + "\r\n" + "ایجاد شد");
             }
             else
             {
-                if (MessageBox.Show("فایلی با نام" + "\r\n" + textname.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + workPath + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                if (MessageBox.Show("فایلی با نام" + "\r\n" + textname.Trim() + "\r\n" + "در مسیر" + "\r\n" + workPath + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                 {
                     if (File.Exists(pathString))
                     {

@@ -541,7 +541,7 @@ namespace RALMEREL
                 {
                     if ((myStream = openFileDialog1.OpenFile()) != null)
                     {
-                        strfilename = openFileDialog1.FileName.ToString();
+                        strfilename = openFileDialog1.FileName;
                         mydata = File.ReadAllBytes(strfilename);
                         string[] split_filename = strfilename.Split('\\');
                     }
@@ -665,20 +665,20 @@ namespace RALMEREL
                 {
                     return;
                 }
-                 MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + file_name.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "ایجاد شد");
+                 MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + file_name.Trim() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "ایجاد شد");
                  string args = fullpath;
                  string argument = "/select, \"" + args + "\"";
                  System.Diagnostics.Process.Start("explorer.exe", argument);
             }
             else
             {
-                if (MessageBox.Show("فایلی با نام" + "\r\n" + file_name.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                if (MessageBox.Show("فایلی با نام" + "\r\n" + file_name.Trim() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                 {
                     if (Read_data(file_name, fullpath) == false)
                     {
                         return;
                     }
-                    MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + file_name.Trim().ToString() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "ایجاد شد");
+                    MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + file_name.Trim() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "ایجاد شد");
                     string args = fullpath;
                     string argument = "/select, \"" + args + "\"";
                     System.Diagnostics.Process.Start("explorer.exe", argument);

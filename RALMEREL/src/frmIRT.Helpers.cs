@@ -39,7 +39,7 @@ namespace RALMEREL
             // The device erase type is 1-based while SelectedIndex is 0-based, so the first combo
             // entry maps to type 1. With no item selected SelectedIndex is -1 and the type becomes
             // 0.
-            int eraseType = Convert.ToInt32(cmbEraseType.SelectedIndex + 1);
+            int eraseType = cmbEraseType.SelectedIndex + 1;
             // Erasing flash can take much longer than a normal command, hence the 20 s write and
             // 100 s read timeouts.
             WelvaNor objWelvaNor = new WelvaNor() { WriteTimeOut = 20000, ReadTimeOut = 100000 };
@@ -132,7 +132,7 @@ namespace RALMEREL
                 {
                     if ((objStreamIn = openFileDialog1.OpenFile()) != null)
                     {
-                        fileName = openFileDialog1.FileName.ToString();
+                        fileName = openFileDialog1.FileName;
                         appName = Path.GetFileNameWithoutExtension(fileName);
                         data = System.IO.File.ReadAllBytes(fileName);
                     }
@@ -375,7 +375,7 @@ namespace RALMEREL
 
                         if ((objStreamIn = openFileDialog1.OpenFile()) != null)
                         {
-                            selectedFilePath = openFileDialog1.FileName.ToString();
+                            selectedFilePath = openFileDialog1.FileName;
                         }
                     }
                     catch (Exception ex)
@@ -418,7 +418,7 @@ namespace RALMEREL
 
                     // An existing copy is replaced only when the user agrees; answering No cancels
                     // the whole verification, so an old copy is never compared without consent.
-                    if (MessageBox.Show("فایلی با نام\r\n" + selectedFile.Trim().ToString() + "\r\nدر مسیر\r\n" + pathFolder_Verfiy + "\r\nوجود دارد\r\nآیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                    if (MessageBox.Show("فایلی با نام\r\n" + selectedFile.Trim() + "\r\nدر مسیر\r\n" + pathFolder_Verfiy + "\r\nوجود دارد\r\nآیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                     {
                         bool b = Read_data(selectedFile, fullPath_verify);
                         if (b == false)

@@ -374,7 +374,7 @@ namespace RALMEREL
 			int row_index = 0;
             // Rows are sorted by grid index so the export follows grid order, not the order in
             // which rows were clicked. The grid's new-row placeholder is left out.
-            List<DataGridViewRow> selectedRows = System.Linq.Enumerable.ToList<DataGridViewRow>(System.Linq.Enumerable.OrderBy<DataGridViewRow, int>(System.Linq.Enumerable.Where<DataGridViewRow>(System.Linq.Enumerable.Cast<DataGridViewRow>(DgvMaster.SelectedRows), row => !row.IsNewRow), row => row.Index));
+            List<DataGridViewRow> selectedRows = DgvMaster.SelectedRows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).OrderBy(row => row.Index).ToList();
 			foreach (DataGridViewRow item in selectedRows)
 			{
 				int intRowIndex = item.Index;

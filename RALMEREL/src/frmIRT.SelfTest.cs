@@ -510,7 +510,7 @@ private bool Delete_All_Files(object sender, EventArgs e)
             armC.ErrorsOffStatus(device, fileName, fileSize, ref errChar, ref errDate, ref errTime, ref errors, ref blueLedErr, ref fileErr, ref RTCErr, ref lowPowerErr);
             txtErrDate.Text = errDate;
 			txtErrTime.Text = errTime;
-			txtErrChar.Text = errChar.ToString();
+			txtErrChar.Text = errChar;
 			txtErrorsErr.Text = errors.ToString();
 			txtBlueErr.Text = blueLedErr.ToString();
 			txtFileErr.Text = fileErr.ToString();
