@@ -629,10 +629,8 @@ namespace IRT_Report
                     {
                         g_from_index = 1;
                     }
-                    DataTable dt = new DataTable();
-
                     // Builds the grid table from the reports, numbering them from g_from_index.
-                    dt = IRT.GetmasterDataTable(rep, g_from_index);
+                    DataTable dt = IRT.GetmasterDataTable(rep, g_from_index);
                     DgvMaster.DataSource = dt;
 
 
@@ -822,9 +820,7 @@ namespace IRT_Report
                         {
                             g_from_index = 1;
                         }
-                        DataTable dt = new DataTable();
-
-                        dt = IRT.GetmasterDataTable(rep, g_from_index);
+                        DataTable dt = IRT.GetmasterDataTable(rep, g_from_index);
                         DgvMaster.DataSource = dt;
 
 
@@ -873,10 +869,7 @@ namespace IRT_Report
 
             WelvaNor IRT = new WelvaNor();
 
-            DataTable[] reportTables = new DataTable[rep.Length];
-            // The array allocated above is replaced by the one returned, which holds one table per
-            // report in rep order.
-            reportTables = IRT.GetReportDataTables(rep);
+            DataTable[] reportTables = IRT.GetReportDataTables(rep);
 
             if (DgvMaster.SelectedRows.Count < 1)
             {
@@ -952,7 +945,6 @@ namespace IRT_Report
                 MessageBox.Show("سطری انتخاب نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            int selectedcount = DgvMaster.SelectedRows.Count;
             int i = 0;
             var rows = DgvMaster.SelectedRows
                    .Cast<DataGridViewRow>()
@@ -1203,9 +1195,7 @@ namespace IRT_Report
 
             WelvaNor IRT = new WelvaNor();
 
-            DataTable[] reportTables = new DataTable[rep.Length];
-
-            reportTables = IRT.GetReportDataTables(rep);
+            DataTable[] reportTables = IRT.GetReportDataTables(rep);
 
             saveFileDialog1.FileName = "IRT_Report_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
             saveFileDialog1.Filter = "Excel files (*.xlsx)|*.xlsx";
@@ -1377,9 +1367,7 @@ namespace IRT_Report
                     {
                         g_from_index = 1;
                     }
-                    DataTable dt = new DataTable();
-
-                    dt = IRT.GetmasterDataTable(rep, g_from_index);
+                    DataTable dt = IRT.GetmasterDataTable(rep, g_from_index);
                     DgvMaster.DataSource = dt;
 
 
@@ -1433,7 +1421,6 @@ namespace IRT_Report
             DialogResult dialogResult = MessageBox.Show("آیا می خواهید گزارش های انتخابی حذف شوند؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             if (dialogResult != DialogResult.Yes)
                 return;
-            int selectedcount = DgvMaster.SelectedRows.Count;
 
             var rows = DgvMaster.SelectedRows
                    .Cast<DataGridViewRow>()
@@ -1507,9 +1494,7 @@ namespace IRT_Report
                 byte[] data = new byte[244];
                 rep[i] = IRT.getreport_type(data, i);
             }
-            DataTable[] reportTables = new DataTable[1];
-            
-            reportTables = IRT.GetReportDataTables_test();
+            DataTable[] reportTables = IRT.GetReportDataTables_test();
 
             saveFileDialog1.FileName = "IRT_Report_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
             saveFileDialog1.Filter = "Excel files (*.xlsx)|*.xlsx";
@@ -1543,9 +1528,7 @@ namespace IRT_Report
                 byte[] data = new byte[244];
                 rep[i] = IRT.getreport_type(data, i);
             }
-            DataTable[] reportTables = new DataTable[1];
-
-            reportTables = IRT.GetReportDataTables_test();
+            DataTable[] reportTables = IRT.GetReportDataTables_test();
 
             saveFileDialog1.FileName = "IRT_Report_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
             saveFileDialog1.Filter = "Excel files (*.xlsx)|*.xlsx";
@@ -1670,7 +1653,6 @@ namespace IRT_Report
             int error1 = 0;
             string DeviceModel = "";
 
-            int selectedcount = DgvMaster.SelectedRows.Count;
 
             // Ascending row order matters for the index arithmetic below.
             var rows = DgvMaster.SelectedRows
@@ -1728,7 +1710,6 @@ namespace IRT_Report
             try
             {
             WelvaNor IRT = new WelvaNor();
-            DataTable dt = new DataTable();
             var records = new List<IRT_Report>();
             
             foreach (WelvaNor.report_type rp in rep)
@@ -1766,7 +1747,6 @@ namespace IRT_Report
 
 
                 string url = System.Configuration.ConfigurationManager.AppSettings["ReportServiceUrl"] ?? @"http://ws.report-service.example/RestService/RestServiceImpl.svc/insert_IRT_Report/new";
-                var postData = json;
 
             HttpClient client = new HttpClient();
             client.BaseAddress = new Uri(url);
@@ -1775,7 +1755,7 @@ namespace IRT_Report
             client.DefaultRequestHeaders.Accept.Add(
             new MediaTypeWithQualityHeaderValue("application/json"));
             // The body is sent as UTF-8 JSON.
-            HttpContent content = new StringContent(postData, Encoding.UTF8, "application/json");
+            HttpContent content = new StringContent(json, Encoding.UTF8, "application/json");
 
             // .Result blocks this worker thread until the response arrives, while the UI thread
             // stays free.
@@ -1903,9 +1883,7 @@ namespace IRT_Report
             }
             rep = joined;
             WelvaNor IRT = new WelvaNor();
-            DataTable dt = new DataTable();
-
-            dt = IRT.GetmasterDataTable(rep, 1);
+            DataTable dt = IRT.GetmasterDataTable(rep, 1);
             DgvMaster.DataSource= dt;
 
             if (DgvMaster != null)

@@ -146,11 +146,10 @@ namespace RALMEREL
                 outFile.Write(strData);
                 outFile.Close();
                 MessageBox.Show("Read Data Successfully\r\n" + "فایلی با نام\r\n" + FileName + "\r\nدر مسیر\r\n" + FilePath + "\r\nایجاد شد");
-                var argument = fileFullPath;
                 // The /select switch makes Explorer open the folder with the new file highlighted.
                 // The quotes keep paths with spaces, like the " from " in the name, as one
                 // argument.
-                argument = "/select, \"" + argument + "\"";
+                string argument = "/select, \"" + fileFullPath + "\"";
                 System.Diagnostics.Process.Start("explorer.exe", argument);
 
             }
@@ -342,8 +341,6 @@ namespace RALMEREL
                 // below are at fixed offsets. 2024-03-05 14:07:09 gives "20240305140709", year
                 // "2024", month "03", hour "14".
                 fullDate = dateValue.ToString("yyyyMMddHHmmss");
-                string strD = fullDate.Substring(0, 8);
-                string strT = fullDate.Substring(8, 6);
                 txtY.Text = fullDate.Substring(0, 4);
                 txtMo.Text = fullDate.Substring(4, 2);
                 txtD.Text = fullDate.Substring(6, 2);
@@ -361,8 +358,6 @@ namespace RALMEREL
                 DateTime dateValue = DateTime.Now;
                 string fullDate;
                 fullDate = dateValue.ToString("yyyyMMddHHmmss");
-                string strD = fullDate.Substring(0, 8);
-                string strT = fullDate.Substring(8, 6);
 
                 txtH.Text = fullDate.Substring(8, 2);
                 txtM.Text = fullDate.Substring(10, 2);
@@ -374,8 +369,6 @@ namespace RALMEREL
                 DateTime dateValue = DateTime.Now;
                 string fullDate;
                 fullDate = dateValue.ToString("yyyyMMddHHmmss");
-                string strD = fullDate.Substring(0, 8);
-                string strT = fullDate.Substring(8, 6);
                 txtY.Text = fullDate.Substring(0, 4);
                 txtMo.Text = fullDate.Substring(4, 2);
                 txtD.Text = fullDate.Substring(6, 2);

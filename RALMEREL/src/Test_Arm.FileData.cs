@@ -198,11 +198,10 @@ namespace RALMEREL
                                 "\r\nدر مسیر\r\n" +
                                 FnPath + "\r\nایجاد شد");
                 //------------------------------------------------
-                string argument = FilePath;
                 // Explorer's "/select," switch opens the folder with the file highlighted; the
                 // quotes keep a path with spaces together as one argument.
-                string argument1 = "/select, \"" + argument + "\"";
-                Process.Start("explorer.exe", argument1);
+                string argument = "/select, \"" + FilePath + "\"";
+                Process.Start("explorer.exe", argument);
             }
             else
             {
@@ -220,9 +219,8 @@ namespace RALMEREL
                                 "\r\nدر مسیر\r\n" +
                                 FnPath + "\r\nایجاد شد");
                 //-------------------------------------------------------------
-                string argument = FilePath;
-                string argument1 = "/select, \"" + argument + "\"";
-                Process.Start("explorer.exe", argument1);
+                string argument = "/select, \"" + FilePath + "\"";
+                Process.Start("explorer.exe", argument);
             }
         }
 

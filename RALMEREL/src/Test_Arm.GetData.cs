@@ -117,10 +117,9 @@ namespace RALMEREL
                             MessageBox.Show("Read Data Successfully\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
                         }));
 
-                        var filePath = path1;
                         // Explorer's /select switch opens the containing folder with the file
                         // highlighted, and the quotes keep a path with spaces in one piece.
-                        string argument = "/select, \"" + filePath + "\"";
+                        string argument = "/select, \"" + path1 + "\"";
                         Process.Start("explorer.exe", argument);
                     }
                     else if (MessageBox.Show("فایلی با نام" + "\r\n" + strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "وجود دارد" + "\r\n" + "آیا روی فایل موجود بازنویسی شود؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -134,8 +133,7 @@ namespace RALMEREL
                         sw2.Close();
                         MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" + "ایجاد شد");
 
-                        var filePath = path1;
-                        string argument = "/select, \"" + filePath + "\"";
+                        string argument = "/select, \"" + path1 + "\"";
                         Process.Start("explorer.exe", argument);
 
 

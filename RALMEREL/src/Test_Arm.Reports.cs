@@ -822,8 +822,7 @@ namespace RALMEREL
             // A current row that rep does not back has no report to detail.
             if (DgvMaster.CurrentRow == null || rep == null || DgvMaster.CurrentRow.Index > rep.Length - 1) return;
             WelvaNor IRTC = new WelvaNor();
-            DataTable table= new DataTable();
-            table = IRTC.GetdetailDataTable(rep[DgvMaster.CurrentRow.Index]);
+            DataTable table = IRTC.GetdetailDataTable(rep[DgvMaster.CurrentRow.Index]);
 
             Dgvdetail.DataSource = table;
             Dgvdetail.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);

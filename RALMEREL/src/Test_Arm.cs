@@ -190,19 +190,17 @@ namespace RALMEREL
             {
                 txtDeviceModel.Text = DeviceModel;
                 {
-                    var withBlock = this.txtCharDeviceModel;
-                    string str = DeviceModel;
                     // Worked example: model "AB" gives bytes 65 and 66. AppendText builds
                     // "65,66,", and the trailing comma is removed below to leave "65,66".
-                    byte[] charArray = Encoding.ASCII.GetBytes(str);
+                    byte[] charArray = Encoding.ASCII.GetBytes(DeviceModel);
                     foreach (byte ch in charArray)
                     {
-                        withBlock.AppendText(ch.ToString() + ',');
+                        txtCharDeviceModel.AppendText(ch.ToString() + ',');
                     }
 
                     // Guard against an empty model: the box is then still empty, and Remove(Length
                     // - 1, 1) would throw ArgumentOutOfRangeException on a start index of -1.
-                    if (!string.IsNullOrWhiteSpace(str))
+                    if (!string.IsNullOrWhiteSpace(DeviceModel))
                     {
                         txtCharDeviceModel.Text = txtCharDeviceModel.Text.Remove(txtCharDeviceModel.Text.Length - 1, 1);
                     }
@@ -281,8 +279,6 @@ namespace RALMEREL
             // the 24-hour hour, 10-11 the minute and 12-13 the second. The Substring offsets below
             // rely on this layout.
             stamp = now.ToString("yyyyMMddHHmmss");
-            string Fadate = stamp.Substring(0, 8);
-            string fatime = stamp.Substring(8, 6);
             this.txtY.Text = stamp.Substring(0, 4);
             this.txtMo.Text = stamp.Substring(4, 2);
             this.txtD.Text = stamp.Substring(6, 2);

@@ -1465,11 +1465,10 @@ namespace RALMEREL
 
             byte[] Prepeared_Frame = Prepear_frame_part(framelen, Command);
 
-            int i = program_address;           
-            Prepeared_Frame[this.frame_data_offset] = System.Convert.ToByte(i % 256);
-            Prepeared_Frame[this.frame_data_offset + 1] = System.Convert.ToByte((i / 256) % 256);
+            Prepeared_Frame[this.frame_data_offset] = System.Convert.ToByte(program_address % 256);
+            Prepeared_Frame[this.frame_data_offset + 1] = System.Convert.ToByte((program_address / 256) % 256);
             // The top byte must fit in one byte, so the address has to be below 0x1000000.
-            Prepeared_Frame[this.frame_data_offset + 2] = System.Convert.ToByte((i / 65536));
+            Prepeared_Frame[this.frame_data_offset + 2] = System.Convert.ToByte((program_address / 65536));
             Prepeared_Frame[this.frame_data_offset + 3] = this.calculate_checksum(Prepeared_Frame);
             Prepeared_Frame[this.frame_data_offset + 4] = this.Terminator_H11;
 

@@ -48,25 +48,22 @@ namespace RALMEREL
             //DATA_Byte1_____  File_num
             Command_frame[frame_data_offset] = Convert.ToByte(FileNo);
             //Byte2, Byte3, Byte4,Byte5_____ start Address R
-            temp = start_offset;
             // Start offset goes out little-endian in three bytes. Example: 70000 = 0x011170 gives
             // 0x70, 0x11, 0x01. Convert.ToByte throws OverflowException if the top part exceeds
             // 255, so start_offset must stay below 16777216, and negative values also throw.
-            Command_frame[frame_data_offset + 1] = Convert.ToByte((temp) % 0x100);
-            Command_frame[frame_data_offset + 2] = Convert.ToByte((temp / 0x100) % 0x100);
-            Command_frame[frame_data_offset + 3] = Convert.ToByte(temp / 0x10000);
+            Command_frame[frame_data_offset + 1] = Convert.ToByte(start_offset % 0x100);
+            Command_frame[frame_data_offset + 2] = Convert.ToByte((start_offset / 0x100) % 0x100);
+            Command_frame[frame_data_offset + 3] = Convert.ToByte(start_offset / 0x10000);
             //Byte6, Byte7___________ file size
-            temp = num_of_bytes;
             // Byte count goes out as two little-endian bytes, so num_of_bytes must be in 0..65535
             // or Convert.ToByte throws. Example: 1000 gives 0xE8, 0x03.
-            Command_frame[frame_data_offset + 4] = Convert.ToByte(temp % 0x100);
-            Command_frame[frame_data_offset + 5] = Convert.ToByte(temp / 0x100);
+            Command_frame[frame_data_offset + 4] = Convert.ToByte(num_of_bytes % 0x100);
+            Command_frame[frame_data_offset + 5] = Convert.ToByte(num_of_bytes / 0x100);
             //Byte7____________ CheckSum
-            temp2 = calculate_checksum(Command_frame);
             // The checksum must be written only after every data byte is in place, because
             // calculate_checksum XORs everything from the node id up to the last two bytes, and
             // these two slots are excluded.
-            Command_frame[frame_data_offset + 6] = temp2;
+            Command_frame[frame_data_offset + 6] = calculate_checksum(Command_frame);
 
             // The terminator occupies the last byte of the frame; the checksum range stops before
             // it.
@@ -158,17 +155,14 @@ namespace RALMEREL
             //DATA_Byte1_____  File_num
             Command_frame[frame_data_offset] = Convert.ToByte(FileNo);
             //Byte2, Byte3, Byte4,Byte5_____ start Address R
-            temp = start_offset;
-            Command_frame[frame_data_offset + 1] = Convert.ToByte((temp) % 0x100);
-            Command_frame[frame_data_offset + 2] = Convert.ToByte((temp / 0x100) % 0x100);
-            Command_frame[frame_data_offset + 3] = Convert.ToByte(temp / 0x10000);
+            Command_frame[frame_data_offset + 1] = Convert.ToByte(start_offset % 0x100);
+            Command_frame[frame_data_offset + 2] = Convert.ToByte((start_offset / 0x100) % 0x100);
+            Command_frame[frame_data_offset + 3] = Convert.ToByte(start_offset / 0x10000);
             //Byte6, Byte7___________ file size
-            temp = num_of_bytes;
-            Command_frame[frame_data_offset + 4] = Convert.ToByte(temp % 0x100);
-            Command_frame[frame_data_offset + 5] = Convert.ToByte(temp / 0x100);
+            Command_frame[frame_data_offset + 4] = Convert.ToByte(num_of_bytes % 0x100);
+            Command_frame[frame_data_offset + 5] = Convert.ToByte(num_of_bytes / 0x100);
             //Byte7____________ CheckSum
-            temp2 = calculate_checksum(Command_frame);
-            Command_frame[frame_data_offset + 6] = temp2;
+            Command_frame[frame_data_offset + 6] = calculate_checksum(Command_frame);
 
             Command_frame[frame_data_offset + 7] = Terminator_H11;//255;
 
@@ -249,17 +243,14 @@ namespace RALMEREL
             //DATA_Byte1_____  File_num
             Command_frame[frame_data_offset] = Convert.ToByte(FileNo);
             //Byte2, Byte3, Byte4,Byte5_____ start Address R
-            temp = start_offset;
-            Command_frame[frame_data_offset + 1] = Convert.ToByte((temp) % 0x100);
-            Command_frame[frame_data_offset + 2] = Convert.ToByte((temp / 0x100) % 0x100);
-            Command_frame[frame_data_offset + 3] = Convert.ToByte(temp / 0x10000);
+            Command_frame[frame_data_offset + 1] = Convert.ToByte(start_offset % 0x100);
+            Command_frame[frame_data_offset + 2] = Convert.ToByte((start_offset / 0x100) % 0x100);
+            Command_frame[frame_data_offset + 3] = Convert.ToByte(start_offset / 0x10000);
             //Byte6, Byte7___________ file size
-            temp = num_of_bytes;
-            Command_frame[frame_data_offset + 4] = Convert.ToByte(temp % 0x100);
-            Command_frame[frame_data_offset + 5] = Convert.ToByte(temp / 0x100);
+            Command_frame[frame_data_offset + 4] = Convert.ToByte(num_of_bytes % 0x100);
+            Command_frame[frame_data_offset + 5] = Convert.ToByte(num_of_bytes / 0x100);
             //Byte7____________ CheckSum
-            temp2 = calculate_checksum(Command_frame);
-            Command_frame[frame_data_offset + 6] = temp2;
+            Command_frame[frame_data_offset + 6] = calculate_checksum(Command_frame);
 
             Command_frame[frame_data_offset + 7] = Terminator_H11;//255;
 
@@ -342,8 +333,7 @@ namespace RALMEREL
             Command_frame[frame_data_offset + 5] = Convert.ToByte(temp / 0x100);
 
             // check sum
-            temp2 = calculate_checksum(Command_frame);
-            Command_frame[frame_data_offset + 6] = temp2;
+            Command_frame[frame_data_offset + 6] = calculate_checksum(Command_frame);
 
             Command_frame[frame_data_offset + 7] = Terminator_H11;
 
@@ -567,8 +557,7 @@ namespace RALMEREL
                 Command_frame[frame_data_offset + 6 + k] = FileContent[k];
 
             //Byte7____________ CheckSum
-            temp2 = calculate_checksum(Command_frame);
-            Command_frame[frame_data_offset + 6 + k] = temp2;
+            Command_frame[frame_data_offset + 6 + k] = calculate_checksum(Command_frame);
 
             Command_frame[frame_data_offset + 7 + k] = Terminator_H11;//255;
             //writing the data to mtp................

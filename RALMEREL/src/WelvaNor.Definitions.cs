@@ -95,11 +95,7 @@ using System.Globalization;
         #region Date conversion
         public string  gregorianToShamsi(string input)
         {
-            string date = input;
-
-
-
-            DateTime myDate = DateTime.Parse(date);
+            DateTime myDate = DateTime.Parse(input);
             PersianCalendar pc = new PersianCalendar();
 
             return string.Format("{0}/{1}/{2}", pc.GetYear(myDate), pc.GetMonth(myDate).ToString().PadLeft(2, '0'), pc.GetDayOfMonth(myDate).ToString().PadLeft(2, '0'));
@@ -131,10 +127,7 @@ using System.Globalization;
 
         public string  ToShamsi(string input)
         {
-            string date = input;
-
-
-            DateTime myDate = DateTime.Parse(date);
+            DateTime myDate = DateTime.Parse(input);
             PersianCalendar pc = new PersianCalendar();
 
             return string.Format("{0}/{1}/{2}", pc.GetYear(myDate), pc.GetMonth(myDate), pc.GetDayOfMonth(myDate));

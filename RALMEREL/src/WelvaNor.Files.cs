@@ -113,10 +113,9 @@ namespace RALMEREL
             // The maximum size is sent as three little-endian bytes, so it must be between 0 and
             // 16777215. Convert.ToByte throws for larger or negative values; for example, 70000 is
             // sent as 0x70, 0x11, 0x01.
-            int iFileMaxSize = FileMaxSize;
-            bSendData[frame_data_offset + j] = Convert.ToByte((iFileMaxSize) % 256);
-            bSendData[frame_data_offset + j + 1] = Convert.ToByte((iFileMaxSize / 256) % 256);
-            bSendData[frame_data_offset + j + 2] = Convert.ToByte(iFileMaxSize / 65536);
+            bSendData[frame_data_offset + j] = Convert.ToByte(FileMaxSize % 256);
+            bSendData[frame_data_offset + j + 1] = Convert.ToByte((FileMaxSize / 256) % 256);
+            bSendData[frame_data_offset + j + 2] = Convert.ToByte(FileMaxSize / 65536);
             // The checksum is computed over the frame after all data bytes are set, so it must
             // stay the last field written before the terminator.
             bSendData[frame_data_offset + j + 3] = calculate_checksum(bSendData);
@@ -129,8 +128,6 @@ namespace RALMEREL
                 {
                     if (check_Data_Receive_Validate(bSendData, RData, ref ErrUsb))
                     {
-                        Int32 MSB = Convert.ToInt32(RData[3]);
-                        Int32 LSB = Convert.ToInt32(RData[2]);
                         int DataIndex = frame_data_offset + 1;
                         byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                         // A nonzero status byte means the device refused the command, and the
@@ -404,8 +401,6 @@ namespace RALMEREL
                 {
                     if (check_Data_Receive_Validate(bSendData, RData, ref ErrUsb))
                     {
-                        Int32 MSB = Convert.ToInt32(RData[3]);
-                        Int32 LSB = Convert.ToInt32(RData[2]);
                         int DataIndex = frame_data_offset + 1;
                         byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                         if (RData[DataIndex] != 0x00)
@@ -471,8 +466,6 @@ namespace RALMEREL
                 {
                     if (check_Data_Receive_Validate(bSendData, RData, ref ErrUsb))
                     {
-                        Int32 MSB = Convert.ToInt32(RData[3]);
-                        Int32 LSB = Convert.ToInt32(RData[2]);
                         int DataIndex = frame_data_offset + 1;
                         byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                         if (RData[DataIndex] != 0x00)
@@ -523,8 +516,6 @@ namespace RALMEREL
                 {
                     if (check_Data_Receive_Validate(bSendData, RData, ref ErrUsb))
                     {
-                        Int32 MSB = Convert.ToInt32(RData[3]);
-                        Int32 LSB = Convert.ToInt32(RData[2]);
                         int DataIndex = frame_data_offset + 1;
                         byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                         if (RData[DataIndex] != 0x00)
@@ -582,8 +573,6 @@ namespace RALMEREL
                 {
                     if (check_Data_Receive_Validate(bSendData, RData, ref ErrUsb))
                     {
-                        Int32 MSB = Convert.ToInt32(RData[3]);
-                        Int32 LSB = Convert.ToInt32(RData[2]);
                         int DataIndex = frame_data_offset + 1;
                         byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                         if (RData[DataIndex] == 0x00)
@@ -650,8 +639,6 @@ namespace RALMEREL
                 {
                     if (check_Data_Receive_Validate(bSendData, RData, ref ErrUsb))
                     {
-                        Int32 MSB = Convert.ToInt32(RData[3]);
-                        Int32 LSB = Convert.ToInt32(RData[2]);
                         int DataIndex = frame_data_offset + 1;
                         byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                         if (RData[DataIndex] == 0x00)
@@ -717,8 +704,6 @@ namespace RALMEREL
                 {
                     if (check_Data_Receive_Validate(bSendData, RData, ref ErrUsb))
                     {
-                        Int32 MSB = Convert.ToInt32(RData[3]);
-                        Int32 LSB = Convert.ToInt32(RData[2]);
                         int DataIndex = frame_data_offset + 1;
                         byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                         if (RData[DataIndex] == 0x00)
@@ -778,8 +763,6 @@ namespace RALMEREL
                 byte[] RData = Read_Usb_Received_File(ref ErrUsb, fileSize);
                 if (ErrUsb == Error_Response.ErrNone)
                 {
-                    Int32 MSB = Convert.ToInt32(RData[3]);
-                    Int32 LSB = Convert.ToInt32(RData[2]);
                     int DataIndex = frame_data_offset + 1;
                     byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                     if (RData[DataIndex] == 0x00)
@@ -841,8 +824,6 @@ namespace RALMEREL
                 byte[] RData = Read_Usb_Received_File(ref ErrUsb, fileSize, ref from, ref total, ref progbar);
                 if (ErrUsb == Error_Response.ErrNone)
                 {
-                    Int32 MSB = Convert.ToInt32(RData[3]);
-                    Int32 LSB = Convert.ToInt32(RData[2]);
                     int DataIndex = frame_data_offset + 1;
                     byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                     if (RData[DataIndex] == 0x00)
@@ -900,8 +881,6 @@ namespace RALMEREL
                 byte[] RData = Read_Usb_Received_File(ref ErrUsb, fileSize, ref progbar);
                 if (ErrUsb == Error_Response.ErrNone)
                 {
-                    Int32 MSB = Convert.ToInt32(RData[3]);
-                    Int32 LSB = Convert.ToInt32(RData[2]);
                     int DataIndex = frame_data_offset + 1;
                     byte[] Receive_Data = get_Receive_Data(bSendData, RData);
                     if (RData[DataIndex] == 0x00)

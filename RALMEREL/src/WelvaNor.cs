@@ -72,8 +72,7 @@ namespace RALMEREL
                             {
                                 // Report i begins at byte i * 132 of the payload. The third report
                                 // (i = 2) starts at byte 264.
-                                byte[] array = new byte[132];
-                                array = receive_Data.Skip(i * 132).Take(132).ToArray();
+                                byte[] array = receive_Data.Skip(i * 132).Take(132).ToArray();
                                 rep[i] = this.getreport_type(array, i);
                             }
                             return;
@@ -734,8 +733,6 @@ namespace RALMEREL
                     {
                         if (this.check_Data_Receive_Validate(buffer1, destinationArray, ref received))
                         {
-                            int Len_index = destinationArray[3];//receiveFrameLength
-                            int FC_index = destinationArray[2];//receiveFU
                             int Info_index = this.frame_data_offset + 1;
                             byte[] receive_Data = this.get_Receive_Data(buffer1, destinationArray);
                             // On a nonzero status the first payload byte becomes ErrNom, so the

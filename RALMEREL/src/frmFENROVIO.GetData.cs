@@ -102,10 +102,9 @@ namespace RALMEREL
                                 strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" +
                                 "ایجاد شد")));
 
-                        var fileName = path;
                         // The path is quoted so a folder with spaces stays one argument. /select
                         // opens the folder with the file highlighted.
-                        string argument = "/select, \"" + fileName + "\"";
+                        string argument = "/select, \"" + path + "\"";
 
                         System.Diagnostics.Process.Start("explorer.exe", argument);
                     }
@@ -130,8 +129,7 @@ namespace RALMEREL
                                 "Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" +
                                 strSelectedField.Trim() + "\r\n" + "در مسیر" + "\r\n" + AppRFile + "\r\n" +
                                 "ایجاد شد");
-                            var fileName = path;
-                            string argument = "/select, \"" + fileName + "\"";
+                            string argument = "/select, \"" + path + "\"";
 
                             System.Diagnostics.Process.Start("explorer.exe", argument);
                         }

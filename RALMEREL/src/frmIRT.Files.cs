@@ -666,8 +666,7 @@ namespace RALMEREL
                     return;
                 }
                  MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + file_name.Trim() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "ایجاد شد");
-                 string args = fullpath;
-                 string argument = "/select, \"" + args + "\"";
+                 string argument = "/select, \"" + fullpath + "\"";
                  System.Diagnostics.Process.Start("explorer.exe", argument);
             }
             else
@@ -679,8 +678,7 @@ namespace RALMEREL
                         return;
                     }
                     MessageBox.Show("Read Data Successfully" + "\r\n" + "فایلی با نام" + "\r\n" + file_name.Trim() + "\r\n" + "در مسیر" + "\r\n" + currentpath + "\r\n" + "ایجاد شد");
-                    string args = fullpath;
-                    string argument = "/select, \"" + args + "\"";
+                    string argument = "/select, \"" + fullpath + "\"";
                     System.Diagnostics.Process.Start("explorer.exe", argument);
                 }
             }

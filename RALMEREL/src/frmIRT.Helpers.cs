@@ -86,8 +86,6 @@ namespace RALMEREL
             // instant, so the fields cannot straddle a second or midnight. Example: 2024-03-15
             // 09:30:05 gives "20240315093005", split into 2024, 03, 15, 09, 30, 05.
             stamp = t.ToString("yyyyMMddHHmmss");
-            string sdate = stamp.Substring(0, 8);
-            string stime = stamp.Substring(8, 6);
 
             txtY.Text = stamp.Substring(0, 4);
             txtMo.Text = stamp.Substring(4, 2);

@@ -45,10 +45,9 @@ namespace RALMEREL
                 return; 
             }
             WelvaNor m_obj = new WelvaNor();
-            DataTable Tbl = new DataTable();
             // A new detail table is built on each selection change, always from the report at the
             // current row's index in rep.
-            Tbl = m_obj.GetdetailDataTable(rep[DgvMaster.CurrentRow.Index]);
+            DataTable Tbl = m_obj.GetdetailDataTable(rep[DgvMaster.CurrentRow.Index]);
 
             Dgvdetail.DataSource = Tbl;
             Dgvdetail.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);

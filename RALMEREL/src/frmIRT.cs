@@ -401,13 +401,12 @@ namespace RALMEREL
             if (ercode == WelvaNor.Error_Response.ErrNone)
             {
                 txtDeviceModel.Text = data;
-                string sta = data;
-                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(sta);
+                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(data);
                 foreach (var item in bytes)
                 {
                     txtCharDeviceModel.AppendText(item.ToString() + ',');
                 }
-                if(!string.IsNullOrWhiteSpace(sta))
+                if(!string.IsNullOrWhiteSpace(data))
                 {
                 txtCharDeviceModel.Text = txtCharDeviceModel.Text.Remove(txtCharDeviceModel.Text.Length - 1, 1);
                 }
