@@ -677,9 +677,7 @@ namespace RALMEREL
                     SetStatus(lblTotal, "");
                     System.Threading.Thread.Sleep(50);
                     cmd.WriteFileBulk(device, fileName, byteData, ref ErrorCode, ref lblFrom, ref lblTotal, ref progressBar1);
-                    // The bulk write is checked against zero, not against a named code, so any
-                    // nonzero result counts as failure.
-                    if (ErrorCode != 0)
+                    if (ErrorCode != WelvaNor.Error_Response.ErrNone)
                     {
 
                         MessageBox.Show(ErrorCode.ToString() + " " + Environment.NewLine + "خطا در نوشتن فایل تستی=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -19,7 +19,7 @@ namespace RALMEREL
         {
             // Both outputs are reset first so a caller never sees data or an error left over from
             // an earlier call.
-            ErrNom = 0; RValue = null;
+            ErrNom = Error_Response.ErrNone; RValue = null;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -32,7 +32,7 @@ namespace RALMEREL
             if (string.IsNullOrWhiteSpace(FileName)) { ErrNom = Error_File.InvalidFileName_Empty; return; }
 
             //01_ Frame_Data
-            if (FileName.Length <= 19) FileName = FileName.PadRight(19, ' '); //pad by space char...
+            if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len, ' '); //pad by space char...
             else
             { ErrNom = Error_File.InvalidFileName_Len; return; }
 
@@ -129,7 +129,7 @@ namespace RALMEREL
         /// </summary>
         public void ReadFile(HidDevice device, string FileName, int FileNo, int start_offset, int num_of_bytes, ref byte[] RValue, ref int ErrNom, ref ProgressBar progbar)
         {
-            ErrNom = 0; RValue = null;
+            ErrNom = Error_Response.ErrNone; RValue = null;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -141,7 +141,7 @@ namespace RALMEREL
             if (string.IsNullOrWhiteSpace(FileName)) { ErrNom = Error_File.InvalidFileName_Empty; return; }
 
             //01_ Frame_Data
-            if (FileName.Length <= 19) FileName = FileName.PadRight(19, ' '); //pad by space char...
+            if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len, ' '); //pad by space char...
             else
             { ErrNom = Error_File.InvalidFileName_Len; return; }
 
@@ -217,7 +217,7 @@ namespace RALMEREL
         //normal file read without showing progress
         public void ReadFile(HidDevice device, string FileName, int FileNo, int start_offset, int num_of_bytes, ref byte[] RValue, ref int ErrNom)
         {
-            ErrNom = 0; RValue = null;
+            ErrNom = Error_Response.ErrNone; RValue = null;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -229,7 +229,7 @@ namespace RALMEREL
             if (string.IsNullOrWhiteSpace(FileName)) { ErrNom = Error_File.InvalidFileName_Empty; return; }
 
             //01_ Frame_Data
-            if (FileName.Length <= 19) FileName = FileName.PadRight(19, ' '); //pad by space char...
+            if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len, ' '); //pad by space char...
             else
             { ErrNom = Error_File.InvalidFileName_Len; return; }
 
@@ -305,7 +305,7 @@ namespace RALMEREL
         {
             // Reads part of one data-flash page. Unlike the file commands, the reply is not run
             // through check_Data_Receive_Validate, so only the status byte decides success.
-            ErrNom = 0; RValue = null;
+            ErrNom = Error_Response.ErrNone; RValue = null;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -377,7 +377,7 @@ namespace RALMEREL
         //Erase Data flash up to 512K data flash
         public void Erase_Dflash(HidDevice device, int erase_type, int Number, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -449,7 +449,7 @@ namespace RALMEREL
         //Format IRT DataFlash
         public void Format_Dflash(HidDevice device, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -515,7 +515,7 @@ namespace RALMEREL
         public void WriteDFlashPage(HidDevice device, int PageNum, int RdOffset, int RdNumOfBytes, byte[] FileContent, ref int ErrNom)
         {
             int temp; byte temp2;
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -596,7 +596,7 @@ namespace RALMEREL
         //open the file.....
         public void Open_File(HidDevice device, string FileName, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -607,8 +607,8 @@ namespace RALMEREL
 
             // Names over 19 characters are refused rather than cut short, so the device never sees
             // a truncated name.
-            if (FileName.Length <= 19)
-                FileName = FileName.PadRight(19, ' '); //pad by space char...
+            if (FileName.Length <= F_Len)
+                FileName = FileName.PadRight(F_Len, ' '); //pad by space char...
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -616,8 +616,7 @@ namespace RALMEREL
             }
 
             int command_Id = 60113;
-            // F_Len bytes of name are copied. That count must not exceed the padded length of 19,
-            // or FileName[k] throws IndexOutOfRangeException.
+            // The padded name, F_Len bytes, is the only data in the frame.
             int command_frame_len = constant_command_frame_len + F_Len;
             byte[] Command_frame = Prepear_frame_part(command_frame_len, command_Id);
 
@@ -677,7 +676,7 @@ namespace RALMEREL
         //closing all files.....(test...)
         public void Close_All_Files(HidDevice device, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -740,7 +739,7 @@ namespace RALMEREL
         //reading the first empty Sector,(test...)
         public void Read_First_Empty_Sector(HidDevice device, ref int Num_empty_Sec, ref int Sec_Address, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -1006,7 +1005,7 @@ namespace RALMEREL
         public void ReadUsb_BufferSize(HidDevice device, ref int BufferSize, ref int ErrNom)
         {
             BufferSize = 0;
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
 
             int command_Id = 60115;
             int command_frame_len = constant_command_frame_len;
@@ -1063,7 +1062,7 @@ namespace RALMEREL
         public void ReadDFlashSize(HidDevice device, ref int FlashSize, ref int ErrNom)
         {
             FlashSize = 0;
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);
@@ -1117,7 +1116,7 @@ namespace RALMEREL
         // read unique ID
         public void ReadUniqueID(HidDevice device, byte security1, byte security2, byte security3, byte security4, byte security5, ref string Id, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
 
             //check if the device connection is corrected...................
             Check_Device_Connection(device, ref ErrNom);

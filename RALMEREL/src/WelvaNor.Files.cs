@@ -87,7 +87,7 @@ namespace RALMEREL
         }
         public void Create_File(HidSharp.HidDevice device, string FileName, int FileMaxSize, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -95,7 +95,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -351,7 +351,7 @@ namespace RALMEREL
 
         public void Rename_File(HidSharp.HidDevice device, string FileName, string New_FileName, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -359,7 +359,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -370,7 +370,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (New_FileName.Length <= 19) New_FileName = New_FileName.PadRight(19);
+            else if (New_FileName.Length <= F_Len) New_FileName = New_FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -420,7 +420,7 @@ namespace RALMEREL
 
         public void Delete_File(HidSharp.HidDevice device, string FileName, bool DeletePhysically, int FileSize, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -428,7 +428,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -484,7 +484,7 @@ namespace RALMEREL
         }
         public void Empty_File(HidSharp.HidDevice device, string FileName, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -492,7 +492,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -534,7 +534,7 @@ namespace RALMEREL
         }
         public void WriteFileBulk(HidSharp.HidDevice device, string FileName, byte[] FileContent, ref int ErrNom)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -542,7 +542,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -603,7 +603,7 @@ namespace RALMEREL
         /// </summary>
         public void WriteFileBulk(HidSharp.HidDevice device, string FileName, byte[] FileContent, ref int ErrNom,ref long from, ref long total)
         {
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -611,7 +611,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -668,7 +668,7 @@ namespace RALMEREL
         public void WriteFileBulk(HidSharp.HidDevice device, string FileName, byte[] FileContent, ref int ErrNom, ref Label from, ref Label total, ref ProgressBar progbar)
         {
             progbar.Value = 0;
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -676,7 +676,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -728,7 +728,7 @@ namespace RALMEREL
         public void ReadFileBulk(HidSharp.HidDevice device, string FileName, long fileSize, ref Byte[] RValue, ref int ErrNom)
         {
             RValue = null;
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -736,7 +736,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -793,7 +793,7 @@ namespace RALMEREL
         public void ReadFileBulk(HidSharp.HidDevice device, string FileName, long fileSize, ref Byte[] RValue, ref int ErrNom, ref Label from, ref Label total, ref ProgressBar progbar)
         {
             RValue = null;
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -801,7 +801,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;
@@ -849,7 +849,7 @@ namespace RALMEREL
         public void ReadFileBulk(HidSharp.HidDevice device, string FileName, long fileSize, ref Byte[] RValue, ref int ErrNom, ref ProgressBar progbar)
         {
             RValue = null;
-            ErrNom = 0;
+            ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return;
             if (String.IsNullOrWhiteSpace(FileName))
@@ -857,7 +857,7 @@ namespace RALMEREL
                 ErrNom = Error_File.InvalidFileName_Empty;
                 return;
             }
-            else if (FileName.Length <= 19) FileName = FileName.PadRight(19);
+            else if (FileName.Length <= F_Len) FileName = FileName.PadRight(F_Len);
             else
             {
                 ErrNom = Error_File.InvalidFileName_Len;

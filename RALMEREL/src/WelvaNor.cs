@@ -55,7 +55,7 @@ namespace RALMEREL
                     int totalReports = (toNumber - fromNumber) + 1;
                     // Each report takes 132 bytes in the reply, plus 10 bytes of framing. Reports
                     // 1 to 5 expect 132 * 5 + 10 = 670 bytes.
-                    byte[] destinationArray = this.Read_Usb_Received_Bulk(ref ErrNom, (132 * totalReports) + 9 + 1);
+                    byte[] destinationArray = this.Read_Usb_Received_Bulk(ref ErrNom, (132 * totalReports) + this.constant_response_len);
 
                     // The reply is validated against the sent frame before any byte of it is read.
                     if ((ErrNom == WelvaNor.Error_Response.ErrNone) && this.check_Data_Receive_Validate(buffer1, destinationArray, ref ErrNom))
@@ -1013,8 +1013,8 @@ namespace RALMEREL
                                 // The start address is 24 bits, low byte first, in bytes 36 to 38.
                                 // For example, 0x00, 0x10, 0x02 gives 0x021000. The status is in
                                 // byte 39 and the checksum in byte 40.
-                                StartAdd = receive_Data[36] + (receive_Data[0x25] * 0x100) + (receive_Data[0x26] * 0x10000);
-                                Status = (char)receive_Data[0x27];
+                                StartAdd = receive_Data[36] + (receive_Data[37] * 0x100) + (receive_Data[38] * 0x10000);
+                                Status = (char)receive_Data[39];
                                 CheckSum = receive_Data[40];
 
                                 return;

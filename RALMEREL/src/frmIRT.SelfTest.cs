@@ -256,7 +256,7 @@ private bool create_File(  string fileName, int size,bool write_To_File,object s
                 // during the transfer. The whole reference file is sent in one call.
                 armC.WriteFileBulk(device, fileName, txtBytes, ref errNum, ref lblFrom, ref lblTotal, ref progressBar1);
                 // Any nonzero code counts as a write failure here, not just the named codes.
-                if (errNum != 0)
+                if (errNum != WelvaNor.Error_Response.ErrNone)
                 {
                 System.Windows.Forms.MessageBox.Show( errNum + " " + System.Environment.NewLine + "خطا در نوشتن فایل تستی=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                                      MessageBoxOptions.RightAlign);
