@@ -948,12 +948,6 @@ namespace RALMEREL
         {
             int errNum = 0;
 
-            DateTime dt = DateTime.Now;
-            string commandNow = null;
-            commandNow = dt.ToString("yyyyMMddHHmmss");
-            string commandNow_Date = commandNow.Substring(0, 8);
-            string commandNow_Time = commandNow.Substring(8, 6);
-
             // Length is checked before blankness, so an empty year box gets the four-digit message
             // rather than the blank-field message.
             if (txtY.Text.Length != 4)

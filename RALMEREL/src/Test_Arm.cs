@@ -189,21 +189,19 @@ namespace RALMEREL
             if ((err == WelvaNor.Error_Response.ErrNone))
             {
                 txtDeviceModel.Text = DeviceModel;
+                // Worked example: model "AB" gives bytes 65 and 66. AppendText builds
+                // "65,66,", and the trailing comma is removed below to leave "65,66".
+                byte[] charArray = Encoding.ASCII.GetBytes(DeviceModel);
+                foreach (byte ch in charArray)
                 {
-                    // Worked example: model "AB" gives bytes 65 and 66. AppendText builds
-                    // "65,66,", and the trailing comma is removed below to leave "65,66".
-                    byte[] charArray = Encoding.ASCII.GetBytes(DeviceModel);
-                    foreach (byte ch in charArray)
-                    {
-                        txtCharDeviceModel.AppendText(ch.ToString() + ',');
-                    }
+                    txtCharDeviceModel.AppendText(ch.ToString() + ',');
+                }
 
-                    // Guard against an empty model: the box is then still empty, and Remove(Length
-                    // - 1, 1) would throw ArgumentOutOfRangeException on a start index of -1.
-                    if (!string.IsNullOrWhiteSpace(DeviceModel))
-                    {
-                        txtCharDeviceModel.Text = txtCharDeviceModel.Text.Remove(txtCharDeviceModel.Text.Length - 1, 1);
-                    }
+                // Guard against an empty model: the box is then still empty, and Remove(Length
+                // - 1, 1) would throw ArgumentOutOfRangeException on a start index of -1.
+                if (!string.IsNullOrWhiteSpace(DeviceModel))
+                {
+                    txtCharDeviceModel.Text = txtCharDeviceModel.Text.Remove(txtCharDeviceModel.Text.Length - 1, 1);
                 }
             }
             // Checked after the success branch. Any other nonzero code only shows the number in

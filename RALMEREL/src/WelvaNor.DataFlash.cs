@@ -41,7 +41,6 @@ namespace RALMEREL
             // terminator, so the data area is sized with the extra 6.
             int command_Id = 60112;
             int command_frame_len = constant_command_frame_len + 6;
-            int temp; byte temp2;
             byte[] Command_frame = Prepear_frame_part(command_frame_len, command_Id);
 
 
@@ -148,7 +147,6 @@ namespace RALMEREL
 
             int command_Id = 60112;
             int command_frame_len = constant_command_frame_len + 6;
-            int temp; byte temp2;
             byte[] Command_frame = Prepear_frame_part(command_frame_len, command_Id);
 
 
@@ -236,7 +234,6 @@ namespace RALMEREL
 
             int command_Id = 60112;
             int command_frame_len = constant_command_frame_len + 6;
-            int temp; byte temp2;
             byte[] Command_frame = Prepear_frame_part(command_frame_len, command_Id);
 
 
@@ -314,7 +311,7 @@ namespace RALMEREL
             // Page, offset and length each take two bytes, which gives the 6 extra data bytes.
             int command_Id = 10120;
             int command_frame_len = constant_command_frame_len + 6;
-            int temp; byte temp2;
+            int temp;
             byte[] Command_frame = Prepear_frame_part(command_frame_len, command_Id);
 
             // Convert.ToInt16 throws OverflowException above 32767, so each of the three values is
@@ -514,7 +511,7 @@ namespace RALMEREL
         //Write_DataFlash_Single_Page 
         public void WriteDFlashPage(HidDevice device, int PageNum, int RdOffset, int RdNumOfBytes, byte[] FileContent, ref int ErrNom)
         {
-            int temp; byte temp2;
+            int temp;
             ErrNom = Error_Response.ErrNone;
 
             //check if the device connection is corrected...................

@@ -155,13 +155,6 @@ namespace RALMEREL
 		{
 
 			int Error_Code = 0;
-			DateTime ts = System.DateTime.Now;
-			string date_time_now = null;
-			// The 14-character stamp splits into an 8-character date part at offset 0 and a
-			// 6-character time part at offset 8.
-			date_time_now = ts.ToString("yyyyMMddHHmmss");
-			string str_date_now = (date_time_now.Substring(0, 8));
-			string str_time_now = (date_time_now.Substring(8, 6));
 
 
 
