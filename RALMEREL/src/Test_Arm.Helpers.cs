@@ -22,15 +22,15 @@ namespace RALMEREL
 
         private void ConnectToH11()
         {
-            int Error_Response = 0;
+            int errNum = 0;
             WelvaNor fenrovio = new WelvaNor();
             fenrovio.ReadTimeOut = System.Convert.ToInt32(txtReadTimeOut_ms.Text);
             fenrovio.WriteTimeOut = System.Convert.ToInt32(txtWriteTimeout_ms.Text);
-            fenrovio.ConnectToH11(device, ref Error_Response);
-            txtErrConnectToH10.Text = Error_Response.ToString();
-            if ((Error_Response == WelvaNor.Error_Response.ErrNone))
+            fenrovio.ConnectToH11(device, ref errNum);
+            txtErrConnectToH10.Text = errNum.ToString();
+            if ((errNum == WelvaNor.Error_Response.ErrNone))
             {
-                txtErrConnectToH10.Text = Error_Response.ToString();
+                txtErrConnectToH10.Text = errNum.ToString();
                 lblConnection.Text = "Connected !";
                 lblConnection.ForeColor = System.Drawing.Color.Green;
             }
@@ -59,7 +59,7 @@ namespace RALMEREL
 
             for (int i = 0; i < 3; i++)
             {
-                int Error_Response = 0;
+                int errNum = 0;
                 string File_Name = "";
                 string Date1 = "";
                 string Time1 = "";
@@ -68,19 +68,19 @@ namespace RALMEREL
                 char Status = ' ';
                 int Check_Sum = 0;
                 WelvaNor fenrovio = new WelvaNor();
-                fenrovio.ReadUserProgramsSpecification(device, Convert.ToByte(i + 1), ref File_Name, ref File_size, ref Date1, ref Time1, ref Start_ADD, ref Status, ref Check_Sum, ref Error_Response);
+                fenrovio.ReadUserProgramsSpecification(device, Convert.ToByte(i + 1), ref File_Name, ref File_size, ref Date1, ref Time1, ref Start_ADD, ref Status, ref Check_Sum, ref errNum);
 
-                if ((Error_Response == WelvaNor.Error_Response.ERROR_DeviceSelected))
+                if ((errNum == WelvaNor.Error_Response.ERROR_DeviceSelected))
                 {
-                    MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + Error_Response.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + errNum.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
-                else if ((Error_Response == WelvaNor.Error_Response.Err_Stream_Write))
+                else if ((errNum == WelvaNor.Error_Response.Err_Stream_Write))
                 {
-                    Msb_ErrConnection(Error_Response);
+                    Msb_ErrConnection(errNum);
                     return;
                 }
-                else if ((Error_Response == WelvaNor.Error_Response.ErrNone))
+                else if ((errNum == WelvaNor.Error_Response.ErrNone))
                 {
                     dt.Rows.Add();
                     dt.Rows[dt.Rows.Count - 1]["No"] = (i + 1);
@@ -99,7 +99,7 @@ namespace RALMEREL
                 }
                 else
                 {
-                    MessageBox.Show(Error_Response.ToString() + "کد خطا " + System.Environment.NewLine + "برنامه شماره :" + (i + 1).ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MessageBox.Show(errNum.ToString() + "کد خطا " + System.Environment.NewLine + "برنامه شماره :" + (i + 1).ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     dt.Rows.Clear();
                     dgvProgramms.DataSource = dt;
                     return;
@@ -386,7 +386,7 @@ namespace RALMEREL
             string file_name = "status.txt";
 
             string Voltage = "";
-            int Error_Response = 0;
+            int errNum = 0;
             WelvaNor fenrovio = new WelvaNor();
             fenrovio.WriteTimeOut = Convert.ToInt32(txtWriteTimeout_ms.Text);
             SetStatus(tvtErrVoltage, "");
@@ -410,56 +410,56 @@ namespace RALMEREL
 
             if ((File_Existence == false))
             {
-                MessageBox.Show("خطا در یافتن فایل اطلاعات ولتاژ   " + file_name + System.Environment.NewLine + " کد خطا :" + Error_Response.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("خطا در یافتن فایل اطلاعات ولتاژ   " + file_name + System.Environment.NewLine + " کد خطا :" + errNum.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
 
             if ((File_siz == 0))
             {
-                MessageBox.Show("اطلاعات ولتاژ در فایل موجود نمی باشد " + System.Environment.NewLine + " کد خطا :" + Error_Response.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("اطلاعات ولتاژ در فایل موجود نمی باشد " + System.Environment.NewLine + " کد خطا :" + errNum.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
 
-            fenrovio.Read_Voltage(device, file_name, File_siz, ref Voltage, ref Error_Response);
+            fenrovio.Read_Voltage(device, file_name, File_siz, ref Voltage, ref errNum);
             txtVoltage.Text = Voltage;
-            tvtErrVoltage.Text = Error_Response.ToString();
-            if ((Error_Response == WelvaNor.Error_Response.ErrNone))
+            tvtErrVoltage.Text = errNum.ToString();
+            if ((errNum == WelvaNor.Error_Response.ErrNone))
             {
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_Response.ERROR_DeviceSelected))
+            else if ((errNum == WelvaNor.Error_Response.ERROR_DeviceSelected))
             {
-                MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + Error_Response.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + errNum.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_Response.Err_Stream_Write))
+            else if ((errNum == WelvaNor.Error_Response.Err_Stream_Write))
             {
-                Msb_ErrConnection(Error_Response);
+                Msb_ErrConnection(errNum);
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN))
+            else if ((errNum == WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN))
             {
                 MessageBox.Show("خطا در باز شدن فایل. دوباره سعی شود");
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_File.ERROR_READ_DFLASH))
+            else if ((errNum == WelvaNor.Error_File.ERROR_READ_DFLASH))
             {
                 MessageBox.Show("خطا در خواندن کلاستر");
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_File.ERROR_EOF_OCCURED))
+            else if ((errNum == WelvaNor.Error_File.ERROR_EOF_OCCURED))
             {
                 MessageBox.Show("EOF before retching to end of file");
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_Response.ERROR_PARAMETER))
+            else if ((errNum == WelvaNor.Error_Response.ERROR_PARAMETER))
             {
                 MessageBox.Show("خطا در مقدار پارامترهای ورودی");
                 return;
             }
             else
             {
-                MessageBox.Show(Error_Response.ToString() + " " + System.Environment.NewLine + "خطا در خواندن فایل=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show(errNum.ToString() + " " + System.Environment.NewLine + "خطا در خواندن فایل=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
         }
@@ -475,7 +475,7 @@ namespace RALMEREL
             System.Int32 PageNumber = Convert.ToInt32(txtRdPageNo.Text);
             int ByteOffset = Convert.ToInt32(txtRdPageOffset.Text);
             int NumOfBytes = Convert.ToInt32(txtRdPageNumOfBytes.Text);
-            int Error_Response = 0;
+            int errNum = 0;
             WelvaNor fenrovio = new WelvaNor();
             System.IO.Stream myStream = null;
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
@@ -523,50 +523,50 @@ namespace RALMEREL
             }
 
             fenrovio.WriteTimeOut = Convert.ToInt32(txtWriteTimeout_ms.Text);
-            fenrovio.WriteDFlashPage(device, PageNumber, ByteOffset, NumOfBytes, data, ref Error_Response);
-            if ((Error_Response == WelvaNor.Error_Response.ERROR_DeviceSelected))
+            fenrovio.WriteDFlashPage(device, PageNumber, ByteOffset, NumOfBytes, data, ref errNum);
+            if ((errNum == WelvaNor.Error_Response.ERROR_DeviceSelected))
             {
-                MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + Error_Response.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + errNum.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_Response.Err_Stream_Write))
+            else if ((errNum == WelvaNor.Error_Response.Err_Stream_Write))
             {
-                Msb_ErrConnection(Error_Response);
+                Msb_ErrConnection(errNum);
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_Response.Err_FileSize_IsLess))
+            else if ((errNum == WelvaNor.Error_Response.Err_FileSize_IsLess))
             {
-                MessageBox.Show("!! تعداد بایت ها نباید از اندازه فایل بزرگتر باشد " + System.Environment.NewLine + " کد خطا :" + Error_Response.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("!! تعداد بایت ها نباید از اندازه فایل بزرگتر باشد " + System.Environment.NewLine + " کد خطا :" + errNum.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_Response.ErrNone))
+            else if ((errNum == WelvaNor.Error_Response.ErrNone))
             {
                 MessageBox.Show("عملیات با موفقیت انجام شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN))
+            else if ((errNum == WelvaNor.Error_File.ERROR_FILE_ISNOT_OPEN))
             {
                 MessageBox.Show("خطا در باز شدن فایل. دوباره سعی شود");
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_File.ERROR_READ_DFLASH))
+            else if ((errNum == WelvaNor.Error_File.ERROR_READ_DFLASH))
             {
                 MessageBox.Show("خطا در خواندن کلاستر");
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_File.ERROR_EOF_OCCURED))
+            else if ((errNum == WelvaNor.Error_File.ERROR_EOF_OCCURED))
             {
                 MessageBox.Show("EOF before retching to end of file");
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_Response.ERROR_PARAMETER))
+            else if ((errNum == WelvaNor.Error_Response.ERROR_PARAMETER))
             {
-                MessageBox.Show("خطا در مقدار پارامترهای ورودی" + System.Environment.NewLine + " کد خطا :" + Error_Response.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("خطا در مقدار پارامترهای ورودی" + System.Environment.NewLine + " کد خطا :" + errNum.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
             else
             {
-                MessageBox.Show(Error_Response.ToString() + " " + System.Environment.NewLine + "خطا در خواندن فایل=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show(errNum.ToString() + " " + System.Environment.NewLine + "خطا در خواندن فایل=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
         }
@@ -575,52 +575,52 @@ namespace RALMEREL
         {
             SetStatus(txtDFlashSize, "");
             System.Threading.Thread.Sleep(100);
-            int Error_Response = 0;
+            int errNum = 0;
             int size = 0;
             WelvaNor fenrovio = new WelvaNor();
-            fenrovio.ReadDFlashSize(device, ref size, ref Error_Response);
-            if ((Error_Response == WelvaNor.Error_Response.ErrNone))
+            fenrovio.ReadDFlashSize(device, ref size, ref errNum);
+            if ((errNum == WelvaNor.Error_Response.ErrNone))
             {
                 txtDFlashSize.Text = Convert.ToString(size);
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_Response.ERROR_DeviceSelected))
+            else if ((errNum == WelvaNor.Error_Response.ERROR_DeviceSelected))
             {
-                MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + Error_Response.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + errNum.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
-            else if ((Error_Response == WelvaNor.Error_Response.Err_Stream_Write))
+            else if ((errNum == WelvaNor.Error_Response.Err_Stream_Write))
             {
-                Msb_ErrConnection(Error_Response);
+                Msb_ErrConnection(errNum);
                 return;
             }
             else
             {
-                MessageBox.Show(Error_Response + " " + System.Environment.NewLine + "خطا درخواندن سایز بافر=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show(errNum + " " + System.Environment.NewLine + "خطا درخواندن سایز بافر=کد خطا ", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
         }
 
         private void btnReadDflashID_Click(object sender, EventArgs e)
         {
-            int Error_Response = 0;
+            int errNum = 0;
             string ID = "";
             byte Dflash_Num = Convert.ToByte(txtDflashNo.Text);
             SetStatus(txtDflashID, "");
             SetStatus(txtErrReadDflashID, "");
             System.Threading.Thread.Sleep(50);
             WelvaNor fenrovio = new WelvaNor();
-            fenrovio.Read_DflashID(device, Dflash_Num, ref ID, ref Error_Response);
-            txtErrReadDflashID.Text = Error_Response.ToString();
-            if ((Error_Response == WelvaNor.Error_Response.Err_Stream_Write))
+            fenrovio.Read_DflashID(device, Dflash_Num, ref ID, ref errNum);
+            txtErrReadDflashID.Text = errNum.ToString();
+            if ((errNum == WelvaNor.Error_Response.Err_Stream_Write))
             {
-                Msb_ErrConnection(Error_Response);
+                Msb_ErrConnection(errNum);
                 return;
             }
             txtDflashID.Text = ID;
-            if ((Error_Response == WelvaNor.Error_Response.ERROR_DeviceSelected))
+            if ((errNum == WelvaNor.Error_Response.ERROR_DeviceSelected))
             {
-                MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + Error_Response.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show("دستگاهی انتخاب نشده است" + System.Environment.NewLine + " کد خطا :" + errNum.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
         }

@@ -164,23 +164,23 @@ namespace RALMEREL
             ErrNom = Error_Response.ErrNone;
             Check_Device_Connection(device, ref ErrNom);
             if (ErrNom != Error_Response.ErrNone) return null;
-            byte[] buffer1 = Prepear_frame_part(constant_command_frame_len, FuncCode);
-            buffer1[frame_checksum_offset] = calculate_checksum(buffer1);
-            buffer1[frame_terminator_offset] = Terminator_H11;
-            if (!write_usb(buffer1))
+            byte[] Command_frame = Prepear_frame_part(constant_command_frame_len, FuncCode);
+            Command_frame[frame_checksum_offset] = calculate_checksum(Command_frame);
+            Command_frame[frame_terminator_offset] = Terminator_H11;
+            if (!write_usb(Command_frame))
             {
                 ErrNom = Error_Response.Err_Stream_Write;
                 return null;
             }
-            byte[] destinationArray = Read_Usb_Received(ref ErrNom);
-            if (ErrNom != Error_Response.ErrNone || !check_Data_Receive_Validate(buffer1, destinationArray, ref ErrNom) || ErrNom != Error_Response.ErrNone)
+            byte[] Response_frame = Read_Usb_Received(ref ErrNom);
+            if (ErrNom != Error_Response.ErrNone || !check_Data_Receive_Validate(Command_frame, Response_frame, ref ErrNom) || ErrNom != Error_Response.ErrNone)
                 return null;
-            if (destinationArray[frame_data_offset + 1] != 0)
+            if (Response_frame[frame_data_offset + 1] != 0)
             {
                 ErrNom = Error_Response.Err_Execute;
                 return null;
             }
-            return get_Receive_Data(buffer1, destinationArray);
+            return get_Receive_Data(Command_frame, Response_frame);
         }
 
         /// <summary>

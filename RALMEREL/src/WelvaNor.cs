@@ -35,38 +35,38 @@ namespace RALMEREL
                 // Four data bytes follow the fixed frame part: the start number and then the end
                 // number.
                 int frame_len = this.constant_command_frame_len + 4;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
                 // Each number goes out high byte first. For example, 300 is sent as 0x01, 0x2C.
                 // Convert.ToByte throws OverflowException for numbers above 65535 or below zero,
                 // so both ends must fit in 16 bits.
-                buffer1[this.frame_data_offset] = Convert.ToByte(fromNumber / 0x100);
-                buffer1[this.frame_data_offset + 1] = Convert.ToByte(fromNumber % 0x100);
-                buffer1[this.frame_data_offset + 2] = Convert.ToByte(toNumber / 0x100);
-                buffer1[this.frame_data_offset + 3] = Convert.ToByte(toNumber % 0x100);
+                Command_frame[this.frame_data_offset] = Convert.ToByte(fromNumber / 0x100);
+                Command_frame[this.frame_data_offset + 1] = Convert.ToByte(fromNumber % 0x100);
+                Command_frame[this.frame_data_offset + 2] = Convert.ToByte(toNumber / 0x100);
+                Command_frame[this.frame_data_offset + 3] = Convert.ToByte(toNumber % 0x100);
 
                 // The checksum is computed over the buffer, so all data bytes must be in place
                 // before this line. The terminator goes in the byte right after the checksum.
-                buffer1[this.frame_data_offset + 4] = this.calculate_checksum(buffer1);
-                buffer1[(this.frame_data_offset + 4) + 1] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                Command_frame[this.frame_data_offset + 4] = this.calculate_checksum(Command_frame);
+                Command_frame[(this.frame_data_offset + 4) + 1] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
 
                     // The range is inclusive. Reports 3 to 7 give 5.
                     int totalReports = (toNumber - fromNumber) + 1;
                     // Each report takes 132 bytes in the reply, plus 10 bytes of framing. Reports
                     // 1 to 5 expect 132 * 5 + 10 = 670 bytes.
-                    byte[] destinationArray = this.Read_Usb_Received_Bulk(ref ErrNom, (132 * totalReports) + this.constant_response_len);
+                    byte[] Response_frame = this.Read_Usb_Received_Bulk(ref ErrNom, (132 * totalReports) + this.constant_response_len);
 
                     // The reply is validated against the sent frame before any byte of it is read.
-                    if ((ErrNom == WelvaNor.Error_Response.ErrNone) && this.check_Data_Receive_Validate(buffer1, destinationArray, ref ErrNom))
+                    if ((ErrNom == WelvaNor.Error_Response.ErrNone) && this.check_Data_Receive_Validate(Command_frame, Response_frame, ref ErrNom))
                     {
                         int Info_index = this.frame_data_offset + 1;
                         // The byte after the first data byte is the device's status. Zero means
                         // the command was carried out, and any other value is reported as
                         // Err_Execute.
-                        if (destinationArray[Info_index] == 0)
+                        if (Response_frame[Info_index] == 0)
                         {
-                            byte[] receive_Data = this.get_Receive_Data(buffer1, destinationArray);
+                            byte[] receive_Data = this.get_Receive_Data(Command_frame, Response_frame);
                             rep = new WelvaNor.report_type[totalReports];
                             for (int i = 0; i < totalReports; i++)
                             {
@@ -431,26 +431,26 @@ namespace RALMEREL
             {
                 int FuncCode = 0x2776;
                 int frame_len = this.constant_command_frame_len + 4;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_data_offset] = Convert.ToByte(fromNumber / 0x100);
-                buffer1[this.frame_data_offset + 1] = Convert.ToByte(fromNumber % 0x100);
-                buffer1[this.frame_data_offset + 2] = Convert.ToByte(toNumber / 0x100);
-                buffer1[this.frame_data_offset + 3] = Convert.ToByte(toNumber % 0x100);
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
+                Command_frame[this.frame_data_offset] = Convert.ToByte(fromNumber / 0x100);
+                Command_frame[this.frame_data_offset + 1] = Convert.ToByte(fromNumber % 0x100);
+                Command_frame[this.frame_data_offset + 2] = Convert.ToByte(toNumber / 0x100);
+                Command_frame[this.frame_data_offset + 3] = Convert.ToByte(toNumber % 0x100);
 
-                buffer1[this.frame_data_offset + 4] = this.calculate_checksum(buffer1);
-                buffer1[(this.frame_data_offset + 4) + 1] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                Command_frame[this.frame_data_offset + 4] = this.calculate_checksum(Command_frame);
+                Command_frame[(this.frame_data_offset + 4) + 1] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
                     // Uses the plain read, not the bulk read, so the whole answer must arrive in
                     // what Read_Usb_Received collects.
-                    byte[] destinationArray = this.Read_Usb_Received(ref received);
+                    byte[] Response_frame = this.Read_Usb_Received(ref received);
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
                         int Info_index = this.frame_data_offset + 1;
-                        if (destinationArray[Info_index] == 0)
+                        if (Response_frame[Info_index] == 0)
                         {
-                            byte[] receive_Data = this.get_Receive_Data(buffer1, destinationArray);
+                            byte[] receive_Data = this.get_Receive_Data(Command_frame, Response_frame);
                             // This object is filled but not passed on.
                             USB_report_type usb_report = new USB_report_type();
                             usb_report.array = receive_Data;
@@ -491,29 +491,29 @@ namespace RALMEREL
                 // The frame carries seven data bytes: two for the year, then month, day, hour,
                 // minute and second.
                 int frame_len = this.constant_command_frame_len + 7;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
 
-                buffer1[this.frame_data_offset] = Convert.ToByte(year / 0x100);
-                buffer1[this.frame_data_offset + 1] = Convert.ToByte(year % 0x100);
-                buffer1[this.frame_data_offset + 2] = Convert.ToByte(month);
-                buffer1[this.frame_data_offset + 3] = Convert.ToByte(day);
-                buffer1[this.frame_data_offset + 4] = Convert.ToByte(hour);
-                buffer1[this.frame_data_offset + 5] = Convert.ToByte(minute);
-                buffer1[this.frame_data_offset + 6] = Convert.ToByte(second);
+                Command_frame[this.frame_data_offset] = Convert.ToByte(year / 0x100);
+                Command_frame[this.frame_data_offset + 1] = Convert.ToByte(year % 0x100);
+                Command_frame[this.frame_data_offset + 2] = Convert.ToByte(month);
+                Command_frame[this.frame_data_offset + 3] = Convert.ToByte(day);
+                Command_frame[this.frame_data_offset + 4] = Convert.ToByte(hour);
+                Command_frame[this.frame_data_offset + 5] = Convert.ToByte(minute);
+                Command_frame[this.frame_data_offset + 6] = Convert.ToByte(second);
 
                 // The checksum sits right after the seven data bytes and covers them, so it is
                 // computed last.
-                buffer1[this.frame_data_offset + 7] = this.calculate_checksum(buffer1);
-                buffer1[(this.frame_data_offset + 7) + 1] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                Command_frame[this.frame_data_offset + 7] = this.calculate_checksum(Command_frame);
+                Command_frame[(this.frame_data_offset + 7) + 1] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
-                    byte[] destinationArray = this.Read_Usb_Received(ref received);
+                    byte[] Response_frame = this.Read_Usb_Received(ref received);
 
                     if ((received == WelvaNor.Error_Response.ErrNone))
                     {
                         int Info_index = this.frame_data_offset + 1;
-                        if (destinationArray[Info_index] == 0)
+                        if (Response_frame[Info_index] == 0)
                         {
                             return;
                         }
@@ -546,23 +546,23 @@ namespace RALMEREL
             {
                 int FuncCode = 0x2778;
                 int frame_len = this.constant_command_frame_len + 4;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_data_offset] = Convert.ToByte(fromNumber / 0x100);
-                buffer1[this.frame_data_offset + 1] = Convert.ToByte(fromNumber % 0x100);
-                buffer1[this.frame_data_offset + 2] = Convert.ToByte(toNumber / 0x100);
-                buffer1[this.frame_data_offset + 3] = Convert.ToByte(toNumber % 0x100);
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
+                Command_frame[this.frame_data_offset] = Convert.ToByte(fromNumber / 0x100);
+                Command_frame[this.frame_data_offset + 1] = Convert.ToByte(fromNumber % 0x100);
+                Command_frame[this.frame_data_offset + 2] = Convert.ToByte(toNumber / 0x100);
+                Command_frame[this.frame_data_offset + 3] = Convert.ToByte(toNumber % 0x100);
 
-                buffer1[this.frame_data_offset + 4] = this.calculate_checksum(buffer1);
-                buffer1[(this.frame_data_offset + 4) + 1] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                Command_frame[this.frame_data_offset + 4] = this.calculate_checksum(Command_frame);
+                Command_frame[(this.frame_data_offset + 4) + 1] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
-                    byte[] destinationArray = this.Read_Usb_Received(ref received);
+                    byte[] Response_frame = this.Read_Usb_Received(ref received);
 
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
                         int Info_index = this.frame_data_offset + 1;
-                        if (destinationArray[Info_index] == 0)
+                        if (Response_frame[Info_index] == 0)
                         {
                             return;
                         }
@@ -594,19 +594,19 @@ namespace RALMEREL
             {
                 int FuncCode = 0x2779;
                 int frame_len = this.constant_command_frame_len;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
 
-                buffer1[this.frame_data_offset + 0] = this.calculate_checksum(buffer1);
-                buffer1[(this.frame_data_offset + 0) + 1] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                Command_frame[this.frame_data_offset + 0] = this.calculate_checksum(Command_frame);
+                Command_frame[(this.frame_data_offset + 0) + 1] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
-                    byte[] destinationArray = this.Read_Usb_Received(ref received);
+                    byte[] Response_frame = this.Read_Usb_Received(ref received);
 
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
                         int Info_index = this.frame_data_offset + 1;
-                        if (destinationArray[Info_index] == 0)
+                        if (Response_frame[Info_index] == 0)
                         {
                             return;
                         }
@@ -638,15 +638,15 @@ namespace RALMEREL
             {
                 int FuncCode = 0x2774;
                 int frame_len = this.constant_command_frame_len;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_checksum_offset] = this.calculate_checksum(buffer1);
-                buffer1[this.frame_terminator_offset] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
+                Command_frame[this.frame_checksum_offset] = this.calculate_checksum(Command_frame);
+                Command_frame[this.frame_terminator_offset] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
                     // The size requested is 100 * 50 * 128 = 640000 bytes.
-                    byte[] destinationArray = this.Read_Usb_Received_Limited(ref received, 100 * 50 * 128);
-                    output = destinationArray;
+                    byte[] Response_frame = this.Read_Usb_Received_Limited(ref received, 100 * 50 * 128);
+                    output = Response_frame;
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
                         return;
@@ -674,22 +674,22 @@ namespace RALMEREL
             {
                 int FuncCode = 0x2AFA;
                 int frame_len = this.constant_command_frame_len;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_checksum_offset] = this.calculate_checksum(buffer1);
-                buffer1[this.frame_terminator_offset] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
+                Command_frame[this.frame_checksum_offset] = this.calculate_checksum(Command_frame);
+                Command_frame[this.frame_terminator_offset] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
-                    byte[] destinationArray = this.Read_Usb_Received(ref received);
+                    byte[] Response_frame = this.Read_Usb_Received(ref received);
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
-                        if (this.check_Data_Receive_Validate(buffer1, destinationArray, ref received))
+                        if (this.check_Data_Receive_Validate(Command_frame, Response_frame, ref received))
                         {
                             int Info_index = this.frame_data_offset + 1;
-                            if (destinationArray[Info_index] == 0)
+                            if (Response_frame[Info_index] == 0)
                             {
                                 // The contrast value is the byte right after the status byte.
-                                Contrast = destinationArray[this.frame_data_offset + 1 + 1];
+                                Contrast = Response_frame[this.frame_data_offset + 1 + 1];
                                 return;
                             }
                             ErrNom = WelvaNor.Error_Response.Err_Execute;
@@ -720,24 +720,24 @@ namespace RALMEREL
             {
                 int FuncCode = 0x2AFB;
                 int frame_len = this.constant_command_frame_len + 1;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_data_offset] = Convert.ToByte(Contrast);
-                buffer1[frame_data_offset + 1] = this.calculate_checksum(buffer1);
-                buffer1[(this.frame_data_offset + 1) + 1] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
+                Command_frame[this.frame_data_offset] = Convert.ToByte(Contrast);
+                Command_frame[frame_data_offset + 1] = this.calculate_checksum(Command_frame);
+                Command_frame[(this.frame_data_offset + 1) + 1] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
-                    byte[] destinationArray = this.Read_Usb_Received(ref received);
+                    byte[] Response_frame = this.Read_Usb_Received(ref received);
 
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
-                        if (this.check_Data_Receive_Validate(buffer1, destinationArray, ref received))
+                        if (this.check_Data_Receive_Validate(Command_frame, Response_frame, ref received))
                         {
                             int Info_index = this.frame_data_offset + 1;
-                            byte[] receive_Data = this.get_Receive_Data(buffer1, destinationArray);
+                            byte[] receive_Data = this.get_Receive_Data(Command_frame, Response_frame);
                             // On a nonzero status the first payload byte becomes ErrNom, so the
                             // caller sees the device's own code rather than Err_Execute.
-                            if (destinationArray[Info_index] != 0)
+                            if (Response_frame[Info_index] != 0)
                             {
                                 ErrNom = receive_Data[0];
                                 return;
@@ -774,23 +774,23 @@ namespace RALMEREL
                 // three.
                 byte len = 3;
                 int frame_len = this.constant_command_frame_len + 1;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_data_offset] = dflash_no;
-                buffer1[this.frame_data_offset + 1] = this.calculate_checksum(buffer1);
-                buffer1[this.frame_data_offset + 2] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
+                Command_frame[this.frame_data_offset] = dflash_no;
+                Command_frame[this.frame_data_offset + 1] = this.calculate_checksum(Command_frame);
+                Command_frame[this.frame_data_offset + 2] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
-                    byte[] destinationArray = this.Read_Usb_Received(ref received);
+                    byte[] Response_frame = this.Read_Usb_Received(ref received);
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
-                        if (this.check_Data_Receive_Validate(buffer1, destinationArray, ref received))
+                        if (this.check_Data_Receive_Validate(Command_frame, Response_frame, ref received))
                         {
                             int Info_index = this.frame_data_offset + 1;
-                            if (destinationArray[Info_index] == 0)
+                            if (Response_frame[Info_index] == 0)
                             {
 
-                                byte[] receive_Data = this.get_Receive_Data(buffer1, destinationArray);
+                                byte[] receive_Data = this.get_Receive_Data(Command_frame, Response_frame);
                                 for (int i = 0; i < len; i++)
                                 {
                                     dflashId += receive_Data[i];
@@ -826,18 +826,18 @@ namespace RALMEREL
             {
                 int FuncCode = 0x2776;
                 int frame_len = this.constant_command_frame_len;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_checksum_offset] = this.calculate_checksum(buffer1);
-                buffer1[this.frame_terminator_offset] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
+                Command_frame[this.frame_checksum_offset] = this.calculate_checksum(Command_frame);
+                Command_frame[this.frame_terminator_offset] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
-                    byte[] destinationArray = this.Read_Usb_Received(ref received);
+                    byte[] Response_frame = this.Read_Usb_Received(ref received);
 
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
                         int Info_index = this.frame_data_offset + 1;
-                        if (destinationArray[Info_index] == 0)
+                        if (Response_frame[Info_index] == 0)
                         {
                             ErrNom = WelvaNor.Error_Response.ErrNone;
                             return;
@@ -972,21 +972,21 @@ namespace RALMEREL
                 // The packet counter is reset before the request, so leftovers from a previous
                 // transfer are not counted.
                 this.total_received_packet = 0;
-                byte[] buffer1 = this.Prepear_frame_part(frame_len, FuncCode);
-                buffer1[this.frame_data_offset] = UpNum;
-                buffer1[this.frame_data_offset + 1] = this.calculate_checksum(buffer1);
-                buffer1[this.frame_data_offset + 2] = this.Terminator_H11;
-                if (this.write_usb(buffer1))
+                byte[] Command_frame = this.Prepear_frame_part(frame_len, FuncCode);
+                Command_frame[this.frame_data_offset] = UpNum;
+                Command_frame[this.frame_data_offset + 1] = this.calculate_checksum(Command_frame);
+                Command_frame[this.frame_data_offset + 2] = this.Terminator_H11;
+                if (this.write_usb(Command_frame))
                 {
                     int received = WelvaNor.Error_Response.ErrNone;
-                    byte[] destinationArray = this.Read_Usb_Received(ref received);
+                    byte[] Response_frame = this.Read_Usb_Received(ref received);
                     if (received == WelvaNor.Error_Response.ErrNone)
                     {
-                        if (this.check_Data_Receive_Validate(buffer1, destinationArray, ref received))
+                        if (this.check_Data_Receive_Validate(Command_frame, Response_frame, ref received))
                         {
                             int Info_index = this.frame_data_offset + 1;
-                            byte[] receive_Data = this.get_Receive_Data(buffer1, destinationArray);
-                            if (destinationArray[Info_index] == 0)
+                            byte[] receive_Data = this.get_Receive_Data(Command_frame, Response_frame);
+                            if (Response_frame[Info_index] == 0)
                             {
                                 // Payload bytes 0 to 19 hold the name. Zero bytes are dropped, not
                                 // treated as the end of the name.
