@@ -227,6 +227,8 @@ namespace RALMEREL
             System.Threading.Thread.Sleep(100);
             WelvaNor objWelvaNor = new WelvaNor();
 
+            string deviceName = "";
+            objWelvaNor.select_Device(USB_HID_Name, ref device, ref deviceName, ref P_id, ref V_id);
             objWelvaNor.ConnectToH11(device, 3, ref errorNo);
 
             if (errorNo == WelvaNor.Error_Response.ErrNone)
