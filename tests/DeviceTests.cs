@@ -72,6 +72,7 @@ public class DeviceTests
             var sheet = package.Workbook.Worksheets[1];
             Assert.Equal("Site", sheet.Cells[3, 4].Text);
             Assert.Equal(rep[2].site, sheet.Cells[6, 4].Text);
+            Assert.Equal("3", sheet.Cells[6, 1].Text);
         }
 
         string model = "";

@@ -265,6 +265,8 @@ namespace RALMEREL
 			foreach (DataTable t in mdt)
 				if (t != null)
 					all.Merge(t);
+			for (int i = 0; i < all.Rows.Count; i++)
+				all.Rows[i]["#"] = i + 1;
 			ExportTableToExcel(all, excelFilePath);
 		}
 
