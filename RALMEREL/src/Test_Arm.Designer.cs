@@ -3081,7 +3081,7 @@ namespace RALMEREL
             this.txtRepTo.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.txtRepTo.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
             this.txtRepTo.Location = new System.Drawing.Point(137, 16);
-            this.txtRepTo.MaxLength = 1;
+            this.txtRepTo.MaxLength = 5;
             this.txtRepTo.Name = "txtRepTo";
             this.txtRepTo.ShortcutsEnabled = false;
             this.txtRepTo.Size = new System.Drawing.Size(46, 22);
@@ -3104,7 +3104,7 @@ namespace RALMEREL
             this.txtRepFrom.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.txtRepFrom.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
             this.txtRepFrom.Location = new System.Drawing.Point(53, 16);
-            this.txtRepFrom.MaxLength = 1;
+            this.txtRepFrom.MaxLength = 5;
             this.txtRepFrom.Name = "txtRepFrom";
             this.txtRepFrom.ShortcutsEnabled = false;
             this.txtRepFrom.Size = new System.Drawing.Size(46, 22);
