@@ -519,6 +519,7 @@ namespace IRT_Report
                 {
                     // On success the grid is emptied rather than reloaded, since the device holds
                     // no reports afterwards.
+                    rep = null;
                     DgvMaster.DataSource = null;
                     DgvMaster.Refresh();
                     pollTimer.Enabled = true;
@@ -1062,8 +1063,7 @@ namespace IRT_Report
         }
         /// <summary>
         /// Selects every grid cell and puts the grid content on the clipboard with header text and
-        /// without row headers. The full selection and the hidden row headers stay that way
-        /// afterwards.
+        /// without row headers. The full selection stays that way afterwards.
         /// </summary>
         void copyAlltoClipboard()
         {
@@ -1073,6 +1073,7 @@ namespace IRT_Report
 
             DgvMaster.SelectAll();
             DataObject dataObj = DgvMaster.GetClipboardContent();
+            DgvMaster.RowHeadersVisible = true;
             // GetClipboardContent returns null when there is nothing to copy, so the clipboard is
             // set only when there is content.
             if (dataObj != null)
